@@ -1,0 +1,6 @@
+namespace IDS.Classes.Managers
+{
+    public partial class SpaceManager
+    {
+    }
+}

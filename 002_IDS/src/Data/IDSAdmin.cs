@@ -1,0 +1,9 @@
+using IDS.Classes.Base;
+
+namespace IDS.Data
+{
+    public class IDSAdmin : IDSAdminBase
+    {
+       
+    }
+}

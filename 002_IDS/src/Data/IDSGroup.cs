@@ -1,0 +1,8 @@
+using IDS.Classes.Base;
+
+namespace IDS.Data
+{
+    public class IDSGroup : IDSGroupBase
+    {
+    }
+}

@@ -1,0 +1,20 @@
+using System.ServiceModel;
+using Melnotro.NetConfiguration.Classes;
+using Melnotro.Sdk.DxpAppServer;
+using Melnotro.Sdk.DxpAppServer.Behaviors;
+using Melnotro.Sdk.DxpAppServer.MorfikMessageBehavior;
+using IDSPluginInterface;
+using IDS.Classes.Managers;
+using IDS.IDSPlugin;
+using Melnotro.VaultCommon;
+
+namespace IDS
+{
+	[ServiceErrorBehavior(typeof(IDSNetServiceErrorHandler))]
+    [MorfikFormatterBehavior(true)]
+    [MorfikFaultFormatterInspector(true)]
+    public class IDSService : IDSPipeService
+    {
+
+    }
+}

@@ -1,0 +1,7 @@
+namespace PlmSyncService
+{
+    public class Constants
+    {
+        public const string Namespace = "http://plmsyncservice.example";
+    }
+}

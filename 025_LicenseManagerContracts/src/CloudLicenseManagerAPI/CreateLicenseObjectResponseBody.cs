@@ -1,0 +1,31 @@
+namespace LicenseManager.Contracts.CloudLicenseManagerAPI {
+    using System.Runtime.Serialization;
+    using System.ServiceModel;
+    using System.ComponentModel;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(EditorBrowsableState.Advanced)]
+    [DataContractAttribute(Namespace="http://tempuri.org/")]
+    public partial class CreateLicenseObjectResponseBody {
+        
+        [DataMemberAttribute(Order=0)]
+        public bool Success;
+        
+        [DataMemberAttribute(EmitDefaultValue=false, Order=1)]
+        public string ErrorMessage;
+        
+        [DataMemberAttribute(EmitDefaultValue=false, Order=2)]
+        public LicenseManager.Contracts.CloudLicenseManagerAPI.CreateLicenseObjectResult MethodResult;
+        
+        public CreateLicenseObjectResponseBody() {
+        }
+        
+        public CreateLicenseObjectResponseBody(bool Success, string ErrorMessage, LicenseManager.Contracts.CloudLicenseManagerAPI.CreateLicenseObjectResult MethodResult) {
+            this.Success = Success;
+            this.ErrorMessage = ErrorMessage;
+            this.MethodResult = MethodResult;
+        }
+    }
+}

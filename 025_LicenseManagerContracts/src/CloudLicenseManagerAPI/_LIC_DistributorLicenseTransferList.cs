@@ -1,0 +1,10 @@
+namespace LicenseManager.Contracts.CloudLicenseManagerAPI {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.CollectionDataContractAttribute(Name="_LIC_DistributorLicenseTransferList", Namespace="http://tempuri.org/", ItemName="item")]
+    public class _LIC_DistributorLicenseTransferList : System.Collections.Generic.List<LIC_DistributorLicenseTransfer> {
+    }
+}

@@ -1,0 +1,14 @@
+using System.ServiceModel;
+using System.Security;
+using DxpServerSDK.DataSets.SwxEnvelopeExec;
+
+namespace LicenseManager.Contracts.Messages
+{
+  /// <summary>
+  /// Empty base kept abstract so only concrete request types become message contracts.
+  /// </summary>
+  [MessageContract]
+  public abstract class WebMethoRequest
+  {
+  }
+}

@@ -1,0 +1,23 @@
+namespace Melnotro.Synchronization.Contracts
+{
+    /// <summary>
+    ///     Represents current state of sync agent.
+    /// </summary>
+    public enum SyncAgentState
+    {
+        /// <summary>
+        ///     Sync Agent is ready to synchronize (either for sending or getting content).
+        /// </summary>
+        Ready,
+
+        /// <summary>
+        ///     Synchronization is pending and not actually started.
+        /// </summary>
+        SynchronizationPending,
+
+        /// <summary>
+        ///     Synchronization in progress.
+        /// </summary>
+        SynchronizationInProgress,
+    }
+}

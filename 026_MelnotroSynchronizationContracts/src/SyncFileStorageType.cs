@@ -1,0 +1,15 @@
+namespace Melnotro.Synchronization.Contracts
+{
+    /// <summary>
+    ///     File storage type used by Vault.
+    /// </summary>
+    public enum SyncFileStorageType
+    {
+        /// <summary>
+        /// Storage backend for vault files.
+        /// </summary>
+        FileSystem,
+
+        S3
+    }
+}

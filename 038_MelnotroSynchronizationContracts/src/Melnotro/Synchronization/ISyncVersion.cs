@@ -1,0 +1,7 @@
+namespace Melnotro.Synchronization
+{
+	public interface ISyncVersion
+	{
+		long? SYNCVERSION { get; set; }
+	}
+}

@@ -1,0 +1,30 @@
+using System.ComponentModel.DataAnnotations.Schema;
+using LicenseManager.DataService.Models;
+
+namespace LicenseManager.DataService.Mapping
+{
+    /// <summary>
+    /// Maps license usages; same shape as license types, with per-language description columns.
+    /// </summary>
+    internal class LicenseUsageConfig : NamedEntityConfig<LicenseUsage>
+    {
+        protected override void Initialize()
+        {
+            base.Initialize();
+
+            Property(item => item.IsActive).IsRequired().HasColumnName("IsActive");
+            // Description keeps the default column name; translated ones use the
+            // underscore-suffixed names.
+            Property(t => t.Description).HasMaxLength(255);
+            Property(t => t.DescriptionFrench).HasMaxLength(255).HasColumnName("Description_French");
+            Property(t => t.DescriptionGerman).HasMaxLength(255).HasColumnName("Description_German");
+            Property(t => t.DescriptionChinese).HasMaxLength(255).HasColumnName("Description_Chinese");
+            Property(t => t.DescriptionJapanese).HasMaxLength(255).HasColumnName("Description_Japanese");
+        }
+
+        protected override string GetTableName()
+        {
+            return "LicenseUsage";
+        }
+    }
+}

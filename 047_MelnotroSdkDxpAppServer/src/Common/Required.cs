@@ -1,0 +1,9 @@
+using System;
+
+namespace Common
+{
+    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
+    public class Required : Attribute
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace Common
+{
+    public class Role
+    {
+        [Required]
+        public string RoleName { get; set; }
+    }
+}

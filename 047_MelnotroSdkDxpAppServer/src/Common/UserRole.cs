@@ -1,0 +1,11 @@
+namespace Common
+{
+    public class UserRole
+    {
+        [Required]
+        public string RoleName { get; set; }
+
+        [Required]
+        public string UserName { get; set; }
+    }
+}

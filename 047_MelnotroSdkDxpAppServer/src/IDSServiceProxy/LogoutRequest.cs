@@ -1,0 +1,30 @@
+namespace Melnotro.Sdk.DxpAppServer.IDSServiceProxy {
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    using System.Xml.Schema;
+    using System.ServiceModel;
+    using Melnotro.Sdk.DxpAppServer.IDSMessages.ISAPIMessageRequest;
+    using Melnotro.Sdk.DxpAppServer.IDSMessages.ISAPIMessageResponse;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="Logout", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class LogoutRequest {
+        
+        [System.ServiceModel.MessageHeaderAttribute(Namespace="")]
+        public string APIVersion;
+        
+        [System.ServiceModel.MessageHeaderAttribute(Namespace="")]
+        public string SessionID;
+        
+        public LogoutRequest() {
+        }
+        
+        public LogoutRequest(string APIVersion, string SessionID) {
+            this.APIVersion = APIVersion;
+            this.SessionID = SessionID;
+        }
+    }
+}

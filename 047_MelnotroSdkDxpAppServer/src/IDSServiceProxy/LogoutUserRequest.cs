@@ -1,0 +1,34 @@
+namespace Melnotro.Sdk.DxpAppServer.IDSServiceProxy {
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    using System.Xml.Schema;
+    using System.ServiceModel;
+    using Melnotro.Sdk.DxpAppServer.IDSMessages.ISAPIMessageRequest;
+    using Melnotro.Sdk.DxpAppServer.IDSMessages.ISAPIMessageResponse;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="LogoutUser", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class LogoutUserRequest {
+        
+        [System.ServiceModel.MessageHeaderAttribute(Namespace="")]
+        public string APIVersion;
+        
+        [System.ServiceModel.MessageHeaderAttribute(Namespace="")]
+        public string SessionID;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string UserID;
+        
+        public LogoutUserRequest() {
+        }
+        
+        public LogoutUserRequest(string APIVersion, string SessionID, string UserID) {
+            this.APIVersion = APIVersion;
+            this.SessionID = SessionID;
+            this.UserID = UserID;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Melnotro.Sdk.DxpAppServer.IDSServiceProxy
+{
+    using System.Runtime.Serialization;
+    using System;
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PaginationResultOfUsers", Namespace="http://schemas.datacontract.org/2004/07/IDS.Contract")]
+    [System.SerializableAttribute()]
+    public partial class PaginationResultOfUsers : PaginationResultOfIDS_UserN9IXULyb {
+    }
+}

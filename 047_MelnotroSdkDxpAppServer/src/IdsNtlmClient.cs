@@ -1,0 +1,47 @@
+using Melnotro.Sdk.DxpAppServer.IdsNtlmServiceProxy;
+using System.ServiceModel;
+
+namespace Melnotro.Sdk.DxpAppServer
+{
+    /// <summary>
+    /// Logs in with the current Windows identity. A new proxy is created for every call.
+    /// </summary>
+    public class IdsNtlmClient
+    {
+        public string ServiceUrl { get; set; }
+
+        public IdsNtlmClient(string serviceUrl)
+        {
+            ServiceUrl = serviceUrl;
+        }
+
+        public string LoginNtlm()
+        {
+            var client = CreateIdsNtlmProxyClient();
+            var result = client.Login();
+            // The client is not closed if Login throws, because there is no try/finally here.
+            client.CloseWcfClient();
+            return result;
+        }
+
+        private IdsNtlmServiceClient CreateIdsNtlmProxyClient()
+        {
+            var endpoint = new EndpointAddress(this.ServiceUrl);
+            var binding = new BasicHttpBinding();
+
+            // TransportCredentialOnly sends Windows credentials over HTTP without transport
+            // encryption. This mode does not accept an https address.
+            binding.Security.Mode = BasicHttpSecurityMode.TransportCredentialOnly;
+            binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Windows;
+            var client = new IdsNtlmServiceClient(binding, endpoint);
+            client.Endpoint.Behaviors.Add(new FaultFormatingBehavior());
+
+            // The IdentityMessageInspector instance is handed to IdentityBehavior, which attaches
+            // it to this endpoint.
+            var messageInspector = new IDSClient.IdentityMessageInspector();
+            client.Endpoint.Behaviors.Add(new IDSClient.IdentityBehavior(messageInspector));
+            return client;
+        }
+        
+    }
+}

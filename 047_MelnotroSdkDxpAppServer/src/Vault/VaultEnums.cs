@@ -1,0 +1,19 @@
+namespace Melnotro.Sdk.DxpAppServer.Vault
+{
+    /// <summary>
+    /// Plain ordinals 0..2; reordering members changes the values they map to.
+    /// </summary>
+    public enum IndexUpdateObjectType
+    {
+        Folder,
+        Item,
+        Revision
+    }
+
+    public enum IndexUpdateObjectAction
+    {
+        Add,
+        Update,
+        Delete
+    }
+}

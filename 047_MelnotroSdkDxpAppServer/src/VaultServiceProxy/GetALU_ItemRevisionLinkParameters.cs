@@ -1,0 +1,57 @@
+#pragma warning disable 1591
+
+namespace Melnotro.Sdk.DxpAppServer.VaultServiceProxy {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetALU_ItemRevisionLinkParameters", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public class GetALU_ItemRevisionLinkParametersRequest {
+        [System.ServiceModel.MessageHeaderAttribute(Namespace="")]
+        public string APIVersion;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string SessionHandle;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public _StringList Options;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
+        public string Filter;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
+        public string InputCursor;
+        
+        public GetALU_ItemRevisionLinkParametersRequest() {
+        }
+        
+        public GetALU_ItemRevisionLinkParametersRequest(string APIVersion, string SessionHandle, _StringList Options, string Filter, string InputCursor) {
+            this.APIVersion = APIVersion;
+            this.SessionHandle = SessionHandle;
+            this.Options = Options;
+            this.Filter = Filter;
+            this.InputCursor = InputCursor;
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetALU_ItemRevisionLinkParametersResponse", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public class GetALU_ItemRevisionLinkParametersResponse {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public _ALU_ItemRevisionLinkParameterList Records;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public ALU_GetResult MethodResult;
+        
+        public GetALU_ItemRevisionLinkParametersResponse() {
+        }
+        
+        public GetALU_ItemRevisionLinkParametersResponse(_ALU_ItemRevisionLinkParameterList Records, ALU_GetResult MethodResult) {
+            this.Records = Records;
+            this.MethodResult = MethodResult;
+        }
+    }
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,13 @@
+namespace Melnotro.Sdk.DxpAppServer.VaultServiceProxy {
+    using System.Runtime.Serialization;
+    using System.Collections.Generic;
+    using System;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.CollectionDataContractAttribute(Name="_ALU_ItemLinkParameterList", Namespace="http://tempuri.org/", ItemName="item")]
+    [System.SerializableAttribute()]
+    public partial class _ALU_ItemLinkParameterList : System.Collections.Generic.List<Melnotro.Sdk.DxpAppServer.VaultServiceProxy.ALU_ItemLinkParameter> {
+    }
+}

@@ -1,0 +1,48 @@
+using System.Web.Http;
+using System.Web.Mvc;
+using Microsoft.Practices.Unity;
+using System.Data.Common;
+using Melnotro.DxpAppServer.VCSManagement.Models;
+using Melnotro.DxpAppServer.VCSManagement.Data;
+using Unity.Mvc4;
+using Unity.WebApi;
+using Melnotro.NetConfiguration.Classes;
+using Melnotro.DxpAppServer.VCSManagement.UnityHelpers;
+
+namespace Melnotro.DxpAppServer.VCSManagement
+{
+    public static class Bootstrapper
+    {
+        /// <summary>
+        /// MVC and Web API keep separate resolvers; both must be set from the same container so
+        /// controllers of either kind get the same registrations.
+        /// </summary>
+        public static void Initialise()
+        {
+            IUnityContainer container = BuildUnityContainer();
+            DependencyResolver.SetResolver(new Unity.Mvc4.UnityDependencyResolver(container));
+
+            // Replace the default dependency resolver.
+            GlobalConfiguration.Configuration.DependencyResolver = new Unity.WebApi.UnityDependencyResolver(container);
+        }
+
+        private static IUnityContainer BuildUnityContainer()
+        {
+            var container = new UnityContainer();
+
+            // The connection is created once, at registration, and passed to every DataContext;
+            // each DataContext lives for one HTTP request.
+            container.RegisterType<DataContext>(new HttpContextLifetimeManager<DataContext>(), new InjectionConstructor(GetConnection()));
+            // The repository types have no lifetime manager, so a new instance is built on every
+            // resolve.
+            container.RegisterType<IVcsRepository, VcsRepository>();
+            container.RegisterType<IVcsRepositoryUser, VcsRepositoryUser>();
+            return container;
+        }
+
+        private static DbConnection GetConnection()
+        {
+            return AppsServerConfigWrapper.Instance.CreateConnection(true);
+        }
+    }
+}

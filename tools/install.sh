@@ -1,0 +1,13 @@
+#!/usr/bin/env bash
+# Installs from Debian what the build, the tests and the App Server need. Safe to run again.
+set -euo pipefail
+PACKAGES=(mono-complete)
+missing=()
+for p in "${PACKAGES[@]}"; do
+  dpkg-query -W -f='${Status}' "$p" 2>/dev/null | grep -q "install ok installed" || missing+=("$p")
+done
+if [ ${#missing[@]} -gt 0 ]; then
+  export DEBIAN_FRONTEND=noninteractive
+  apt-get update -qq
+  apt-get install -y -qq "${missing[@]}" >/dev/null
+fi

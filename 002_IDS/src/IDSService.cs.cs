@@ -2,7 +2,7 @@ using System.ServiceModel;
 using Melnotro.NetConfiguration.Classes;
 using Melnotro.Sdk.DxpAppServer;
 using Melnotro.Sdk.DxpAppServer.Behaviors;
-using Melnotro.Sdk.DxpAppServer.MorfikMessageBehavior;
+using Melnotro.Sdk.DxpAppServer.CynovioMessageBehavior;
 using IDSPluginInterface;
 using IDS.Classes.Managers;
 using IDS.IDSPlugin;
@@ -11,8 +11,8 @@ using Melnotro.VaultCommon;
 namespace IDS
 {
 	[ServiceErrorBehavior(typeof(IDSNetServiceErrorHandler))]
-    [MorfikFormatterBehavior(true)]
-    [MorfikFaultFormatterInspector(true)]
+    [CynovioFormatterBehavior(true)]
+    [CynovioFaultFormatterInspector(true)]
     public class IDSService : IDSPipeService
     {
 

@@ -6,6 +6,7 @@ using PELLELIX.Data;
 using System.Linq;
 using Melnotro.Sdk.DxpAppServer;
 using Melnotro.Sdk.DxpAppServer.Behaviors;
+using Melnotro.Sdk.DxpAppServer.CynovioMessageBehavior;
 using System.Collections.Generic;
 using System.Text;
 using System.Data.Entity.Infrastructure;
@@ -16,8 +17,8 @@ namespace PELLELIX
 {
     [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Required)]
     [ServiceErrorBehavior(typeof(PELLELIXNetServiceErrorHandler))]
-    [MorfikMessageBehavior.MorfikFaultFormatterInspector(false)]
-    [MorfikMessageBehavior.MorfikFormatterBehavior(useMorfik: true)]
+    [CynovioFaultFormatterInspector(false)]
+    [CynovioFormatterBehavior(changeNamespaces: true)]
     public class PELLELIXService : IEDSService
     {
         private const int UpdateRetryMax = 20;

@@ -1,10 +1,17 @@
 using System;
+using System.Collections.Generic;
 using System.ServiceModel;
 
 namespace Melnotro.Sdk.DxpAppServer
 {
     internal static class Extensions
     {
+        internal static void ForEach<T>(this IEnumerable<T> items, Action<T> action)
+        {
+            foreach (var item in items)
+                action(item);
+        }
+
         /// <summary>
         /// Close runs only if the action returns normally; if the action throws, the client is left
         /// open.

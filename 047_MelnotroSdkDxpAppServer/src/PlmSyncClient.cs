@@ -69,12 +69,12 @@ namespace Melnotro.Sdk.DxpAppServer
 			return client.GetByExternalId(SessionId, externalId);
 		}
 
-		public IEnumerable<PlmData> GetByInnerIds(StringList innerIds)
+		public IEnumerable<PlmData> GetByInnerIds(PlmSyncServiceProxy.StringList innerIds)
 		{
 			return client.GetByInnerIds(SessionId, innerIds);
 		}
 
-		public IEnumerable<PlmData> GetByExternalIds(StringList externalIds)
+		public IEnumerable<PlmData> GetByExternalIds(PlmSyncServiceProxy.StringList externalIds)
 		{
 			return client.GetByExternalIds(SessionId, externalIds);
 		}

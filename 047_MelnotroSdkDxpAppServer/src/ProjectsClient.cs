@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Melnotro.Sdk.DxpAppServer.ProjectsProxy;
 using System.ServiceModel;
-using Microsoft.Practices.ObjectBuilder2;
 
 namespace Melnotro.Sdk.DxpAppServer
 {

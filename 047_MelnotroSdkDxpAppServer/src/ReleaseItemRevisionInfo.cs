@@ -3,7 +3,6 @@ namespace Melnotro.Sdk.DxpAppServer
     using System;
     using System.Collections.Generic;
     using System.IO;
-    using System.Windows.Forms;
     using System.Xml;
     using System.Xml.Schema;
     using System.Xml.Serialization;

@@ -2,7 +2,6 @@ using System;
 using System.ServiceModel;
 using System.ServiceModel.Description;
 
-using Melnotro.Sdk.DxpAppServer.Properties;
 using Melnotro.Sdk.DxpAppServer.SLSServiceProxy;
 
 namespace Melnotro.Sdk.DxpAppServer

@@ -3,7 +3,6 @@ using System.Linq;
 using System.ServiceModel;
 using System.ServiceModel.Description;
 using Melnotro.Sdk.DxpAppServer.Extentions;
-using Melnotro.Sdk.DxpAppServer.Properties;
 using Melnotro.Sdk.DxpAppServer.SettingsServiceProxy;
 using DictionaryOfSetting = Melnotro.Sdk.DxpAppServer.SettingsServiceProxy.DictionaryOfSetting;
 

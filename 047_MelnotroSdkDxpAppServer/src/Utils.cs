@@ -6,7 +6,6 @@ namespace Melnotro.Sdk.DxpAppServer
     using System.Linq;
     using System.Security.Cryptography;
     using System.Text;
-    using System.Windows.Forms;
     using System.Xml.Serialization;
 
     public class Utils

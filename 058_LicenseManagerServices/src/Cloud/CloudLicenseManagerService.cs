@@ -1,4 +1,4 @@
-using Melnotro.Sdk.DxpAppServer.MorfikMessageBehavior;
+using Melnotro.Sdk.DxpAppServer.CynovioMessageBehavior;
 using LicenseManager.Common;
 using LicenseManager.Contracts.Messages;
 using Microsoft.Practices.Unity;
@@ -16,10 +16,10 @@ namespace LicenseManager.Services.Cloud
     /// WCF creates a fresh instance per call, so this class must keep no state between requests;
     /// exception details are included in faults sent to clients.
     /// </summary>
-    [MorfikFormatterBehavior(false)]
+    [CynovioFormatterBehavior(false)]
     [ValidateDataAnnotation]
     [ServiceExceptionBehavior(typeof (ServiceExceptionErrorHandler))]
-    [MorfikFaultFormatterInspector(false)]
+    [CynovioFaultFormatterInspector(false)]
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall, IncludeExceptionDetailInFaults = true)]
     public class CloudLicenseManagerService : LicenseManagerMain
     {

@@ -1,6 +1,6 @@
 namespace Melnotro.Sdk.DxpAppServer.Unity.WCF
 {
-    using Microsoft.Practices.Unity;
+    using global::Unity;
 
     /// <summary>
     /// Holds the one container that UnityServiceHost reads registrations from.

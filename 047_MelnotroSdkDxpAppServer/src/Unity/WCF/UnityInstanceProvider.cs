@@ -5,7 +5,7 @@ namespace Melnotro.Sdk.DxpAppServer.Unity.WCF
     using System.ServiceModel.Channels;
     using System.ServiceModel.Dispatcher;
 
-    using Microsoft.Practices.Unity;
+    using global::Unity;
 
     /// <summary>
     /// Supplies WCF service instances resolved from Container by ServiceType.

@@ -1,3 +1,6 @@
+using System;
+using System.Configuration;
+using System.IO;
 using SharpSvn;
 using Microsoft.Win32;
 
@@ -71,16 +74,16 @@ namespace Melnotro.DxpAppServer.SvnLib
 
         /// <summary>
         /// Reads the install path from the 32-bit view of HKLM, so a 64-bit process sees the same
-        /// key as a 32-bit installer wrote.
+        /// key as a 32-bit installer wrote (under Mono the start script writes it). Where the registry
+        /// holds nothing, the "SvnInstallationPath" setting names it, relative to the application folder.
         /// </summary>
         internal static string GetSvnInstallationPath()
         {
             RegistryKey rk = RegistryKey.OpenBaseKey(
                         RegistryHive.LocalMachine,
                         RegistryView.Registry32).OpenSubKey(@"Software\Melnotro\Melnotro Vault\Svn");
-            // The cast yields null when the "Path" value is absent; if the subkey itself is
-            // absent, rk is null and GetValue throws.
-            return (string)rk.GetValue("Path");
+            return (string)rk?.GetValue("Path") ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
+                ConfigurationManager.AppSettings["SvnInstallationPath"]);
         }
         #endregion
     }

@@ -466,7 +466,7 @@ namespace Melnotro.DxpAppServer.SvnLib
 
             //Copy hooks folder from SVN installation directory.
             repositoryPath += Path.DirectorySeparatorChar;
-            DirectoryInfo dirInfo = new DirectoryInfo(SvnConsts.GetSvnInstallationPath() + @"\hooks");
+            DirectoryInfo dirInfo = new DirectoryInfo(Path.Combine(SvnConsts.GetSvnInstallationPath(), "hooks"));
             DirectoryInfo hooksFolder = new DirectoryInfo(repositoryPath + @"hooks");
             FileInfo[] hooksFiles = dirInfo.GetFiles("*");
             foreach (FileInfo file in hooksFiles)
@@ -478,8 +478,8 @@ namespace Melnotro.DxpAppServer.SvnLib
             File.WriteAllText(repositoryPath + "conf" + Path.DirectorySeparatorChar + "svnserve.conf",
                                 "[general]\r\n" +
                                 "anon-access = none\r\n" +
-                                "password-db = ..\\..\\passwd\r\n" +
-                                "authz-db = ..\\..\\authz\r\n" +
+                                "password-db = ../../passwd\r\n" +
+                                "authz-db = ../../authz\r\n" +
                                 "force-username-case=lower\r\n\r\n"
             );
         }

@@ -1,5 +1,6 @@
 // Stand-in for SharpSvn: runs Debian's svn, svnadmin and svnlook (package subversion), the tools that do the
 // work SharpSvn's native libraries do on Windows.
+using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -17,6 +18,8 @@ namespace SharpSvn
         /// </summary>
         internal static string Run(string tool, IEnumerable<string> args, Stream input = null, Stream output = null)
         {
+            // A hook runs with an empty environment: without a PATH the tools are Debian's, in /usr/bin.
+            if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("PATH"))) tool = "/usr/bin/" + tool;
             var info = new ProcessStartInfo(tool, string.Join(" ", args.Select(Quote)))
             {
                 UseShellExecute = false,

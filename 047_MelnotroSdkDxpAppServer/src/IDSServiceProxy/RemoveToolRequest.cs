@@ -3,8 +3,6 @@ namespace Melnotro.Sdk.DxpAppServer.IDSServiceProxy {
     using System.Xml.Serialization;
     using System.Xml.Schema;
     using System.ServiceModel;
-    using Melnotro.Sdk.DxpAppServer.IDSMessages.ISAPIMessageRequest;
-    using Melnotro.Sdk.DxpAppServer.IDSMessages.ISAPIMessageResponse;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

@@ -226,7 +226,7 @@ namespace Melnotro.Synchronization.Configuration
             {
                 // The dbType default is an empty string, which is expected to fall back to MSSQL
                 // through the conversion default.
-                return configSection.DbType.ToEnum<DatabaseType>(DatabaseType.MSSQL);
+                return configSection.DbType.ToEnum<DatabaseType>(DatabaseType.MsSql);
             }
         }
 

@@ -16,7 +16,7 @@ namespace Melnotro.DXPAppsServer.DataStorageService
         {
 
             DatabaseType dbType = AppsServerConfigWrapper.Instance.DbType;
-            if (dbType == DatabaseType.Oracle10g)
+            if (dbType == DatabaseType.Oracle)
             {
                 konfiguration.ToTable(tblName, AppsServerConfigWrapper.Instance.DbUserName.ToUpper());
             }

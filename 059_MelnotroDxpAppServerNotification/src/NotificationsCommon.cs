@@ -27,13 +27,13 @@ namespace Melnotro.DxpAppServer.NotificationsCommon
         {
             switch (AppsServerConfigWrapper.Instance.DbType)
             {
-                case DatabaseType.ET_FIREBIRD:
+                case DatabaseType.Firebird:
                     // Each call opens a fresh provider connection from the full connection string.
                     // Passing true to ConnectionString is needed for the shape the providers
                     // expect here.
                     return (T)Activator.CreateInstance(typeof(T), new FbConnection(AppsServerConfigWrapper.Instance.ConnectionString(true)));
 
-                case DatabaseType.ET_ORACLE:
+                case DatabaseType.Oracle:
                     return (T)Activator.CreateInstance(typeof(T), new OracleConnection(AppsServerConfigWrapper.Instance.ConnectionString(true)));
 
                 default:
@@ -49,10 +49,10 @@ namespace Melnotro.DxpAppServer.NotificationsCommon
         {
             switch (AppsServerConfigWrapper.Instance.DbType)
             {
-                case DatabaseType.ET_FIREBIRD:
+                case DatabaseType.Firebird:
                     return (T)Activator.CreateInstance(typeof(T), connection);
 
-                case DatabaseType.ET_ORACLE:
+                case DatabaseType.Oracle:
                     return (T)Activator.CreateInstance(typeof(T), connection);
 
                 default:
@@ -67,10 +67,10 @@ namespace Melnotro.DxpAppServer.NotificationsCommon
         {
             switch (AppsServerConfigWrapper.Instance.DbType)
             {
-                case DatabaseType.ET_FIREBIRD:
+                case DatabaseType.Firebird:
                     return new FbConnection(AppsServerConfigWrapper.Instance.ConnectionString(true));
 
-                case DatabaseType.ET_ORACLE:
+                case DatabaseType.Oracle:
                     return new OracleConnection(AppsServerConfigWrapper.Instance.ConnectionString(true));
 
                 default:
@@ -107,7 +107,7 @@ namespace Melnotro.DxpAppServer.NotificationsCommon
 
             switch (AppsServerConfigWrapper.Instance.DbType)
             {
-                case DatabaseType.ET_FIREBIRD:
+                case DatabaseType.Firebird:
                     return
                         string.Format(@"INSERT INTO NTF_NOTIFICATIONS (GUID, USERGUID, MESSAGEGUID, EMAILPROCESSED)
                             SELECT uuid_to_char(gen_uuid()), F.USERGUID, @messageGuid, {0} 
@@ -117,7 +117,7 @@ namespace Melnotro.DxpAppServer.NotificationsCommon
                 // Oracle tables are qualified with the configured database user name as schema.
                 // sys_guid() returns 32 hex digits with no dashes. The regex regroups them
                 // 8-4-4-4-12 to match the dashed text that uuid_to_char gives on Firebird.
-                case DatabaseType.ET_ORACLE:
+                case DatabaseType.Oracle:
                     return
                         string.Format(@"INSERT INTO {1}.NTF_NOTIFICATIONS (GUID, USERGUID, MESSAGEGUID, EMAILPROCESSED)
                             SELECT REGEXP_REPLACE ( sys_guid() , '(........)(....)(....)(....)(............)' , '\1-\2-\3-\4-\5'), F.USERGUID, :messageGuid, {0} 
@@ -138,14 +138,14 @@ namespace Melnotro.DxpAppServer.NotificationsCommon
         {
             switch (AppsServerConfigWrapper.Instance.DbType)
             {
-                case DatabaseType.ET_FIREBIRD:
+                case DatabaseType.Firebird:
                     return
                         string.Format(@"INSERT INTO NTF_NOTIFICATIONS (GUID, USERGUID, MESSAGEGUID, EMAILPROCESSED)
                         SELECT uuid_to_char(gen_uuid()), U.GUID, '{0}', {3} 
                         FROM IDS_USER U
                         WHERE U.GUID IN ({1}) OR U.GUID IN (SELECT GM.USERGUID FROM IDS_GROUPMEMBERSHIP GM WHERE GM.ACTIVE = 1 AND GM.GROUPGUID IN ({2}))", EscapeSqlLiteral(messageGuid), GetGuids(userGuids), GetGuids(groupGuids), SmtpConfiguration.Instance.SendMailEnabled ? 0 : 1);
 
-                case DatabaseType.ET_ORACLE:
+                case DatabaseType.Oracle:
                     return
                         string.Format(@"INSERT INTO {4}.NTF_NOTIFICATIONS (GUID, USERGUID, MESSAGEGUID, EMAILPROCESSED)
                         SELECT REGEXP_REPLACE ( sys_guid() , '(........)(....)(....)(....)(............)' , '\1-\2-\3-\4-\5'), U.GUID, '{0}', {3}
@@ -165,10 +165,10 @@ namespace Melnotro.DxpAppServer.NotificationsCommon
         {
             switch (AppsServerConfigWrapper.Instance.DbType)
             {
-                case DatabaseType.ET_FIREBIRD:
+                case DatabaseType.Firebird:
                     return new FbParameter(name, value);
 
-                case DatabaseType.ET_ORACLE:
+                case DatabaseType.Oracle:
                     return new OracleParameter(name, value);
 
                 default:

@@ -18,7 +18,7 @@ namespace Melnotro.DxpAppServer.StatusReport.Classes.Data
         public static void MapTableExt<T>(this EntityTypeConfiguration<T> konfiguration, string tblName) where T : class
         {
             DatabaseType dType = AppsServerConfigWrapper.Instance.DbType;
-            if (dType == DatabaseType.ORACLE)
+            if (dType == DatabaseType.Oracle)
             {
                 konfiguration.ToTable(tblName, AppsServerConfigWrapper.Instance.DbUserName.ToUpper());
             }

@@ -88,12 +88,12 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.TasksPlugin.Classes.Parser
 
             switch (AppsServerConfigWrapper.Instance.DbType)
             {
-                case Melnotro.NetConfiguration.Classes.DatabaseType.FIREBIRD:
+                case Melnotro.NetConfiguration.Classes.DatabaseType.Firebird:
                     return string.Format(@"INSERT INTO NTF_NOTIFICATIONS (GUID, USERGUID, MESSAGEGUID, EMAILPROCESSED)
                         SELECT uuid_to_char(gen_uuid()), U.GUID, '{0}', {3} 
                         FROM IDS_USER U
                         WHERE U.GUID IN ({1}) OR U.GUID IN (SELECT GM.USERGUID FROM IDS_GROUPMEMBERSHIP GM WHERE GM.ACTIVE = 1 AND GM.GROUPGUID IN ({2}))", messageGuid, GetGuids(userGuids), GetGuids(groupGuids), SmtpConfiguration.Instance.SendMailEnabled ? 0 : 1);
-                case Melnotro.NetConfiguration.Classes.DatabaseType.ORACLE:
+                case Melnotro.NetConfiguration.Classes.DatabaseType.Oracle:
                     return string.Format(@"INSERT INTO {4}.NTF_NOTIFICATIONS (GUID, USERGUID, MESSAGEGUID, EMAILPROCESSED)
                         SELECT REGEXP_REPLACE ( sys_guid() , '(........)(....)(....)(....)(............)' , '\1-\2-\3-\4-\5'), U.GUID, '{0}', {3}
                         FROM {4}.IDS_USER U

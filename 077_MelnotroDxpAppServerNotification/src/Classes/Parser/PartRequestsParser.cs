@@ -88,7 +88,7 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.TasksPlugin.Classes.Parser
                         WHERE U.GUID IN ({1}) OR U.GUID IN (SELECT GM.USERGUID FROM IDS_GROUPMEMBERSHIP GM WHERE GM.ACTIVE = 1 AND GM.GROUPGUID IN ({2}))",
                             EscapeSqlLiteral(messageGuid), GetGuids(userGuids), GetGuids(groupGuids), SmtpConfiguration.Instance.SendMailEnabled ? 0 : 1);
                     }
-                case DatabaseType.Oracle10G:
+                case DatabaseType.Oracle:
                     {
                         // Oracle tables are qualified with the configured database user name as
                         // schema; that value is inserted without escaping.

@@ -1,0 +1,160 @@
+#!/usr/bin/env bash
+# Starts and stops the App Server on this machine (in place of IIS and the Windows services):
+#   start: the database (tools/db.sh), the layout of every built web part (tools/layout.sh), one
+#          fastcgi-mono-server4 holding every laid-out web part as a sub-application, nginx in front of it on
+#          http://localhost:9780, and the console services (015 synchronization agent, 068 pinger) once built;
+#   stop:  ends, by the pid files it wrote, exactly what start started;  status: tells what runs.
+# Build first (tools/build.sh). Logs and pid files go under the data path (LocalVault.ini's DataPath, else
+# out/data): logs/ and run/. Environment: DXP_OUT (layout folder, default <repo>/out), LOCALVAULT_INI,
+# PartBuildRoot (as given to the build), DXP_VPATHS (the web parts' table, default tools/web/vpaths),
+# DXP_FASTCGI_PORT (9781), DXP_SYNC_PORT (9782: nginx hands /Synchronization on to the synchronization agent there).
+set -euo pipefail
+root="$(cd "$(dirname "$0")/.." && pwd)"
+out="${DXP_OUT:-$root/out}"
+ini="${LOCALVAULT_INI:-$root/LocalVault.ini}"
+fcgi_port="${DXP_FASTCGI_PORT:-9781}"
+sync_port="${DXP_SYNC_PORT:-9782}"
+export DXP_VPATHS="${DXP_VPATHS:-$root/tools/web/vpaths}"
+vpaths="$DXP_VPATHS"
+
+# A value of LocalVault.ini (first key of that name, any section).
+ini_value() {
+  [ -f "$ini" ] || return 0
+  sed -n "s/^[[:space:]]*$1[[:space:]]*=[[:space:]]*\(.*\)$/\1/p" "$ini" | head -1 | tr -d '\r'
+}
+
+data="$(ini_value DataPath)"
+if [ -z "$data" ]; then
+  data="$out/data"
+elif [[ "$data" != /* ]]; then
+  data="$(dirname "$ini")/$data"
+fi
+port="$(ini_value Port)"
+port="${port:-9780}"
+run="$data/run"
+logs="$data/logs"
+
+# The console services: <project file> <name>.
+services=(
+  "015_MelnotroSynchronization/Melnotro.Synchronization.csproj sync-agent"
+  "068_MelnotroDxpAppServerSrvPngr/Melnotro.DxpAppServer.SrvPngr.csproj pinger"
+)
+
+alive() { [ -f "$1" ] && kill -0 "$(cat "$1")" 2>/dev/null; }
+
+wait_port() {
+  for _ in $(seq 1 "$2"); do
+    (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null && return 0
+    sleep 1
+  done
+  return 1
+}
+
+start() {
+  for f in "$run"/*.pid; do
+    if alive "$f"; then echo "the App Server runs already ($f); stop it first" >&2; exit 1; fi
+  done
+  mkdir -p "$run/tmp" "$logs"
+  rm -f "$run"/*.pid
+  [ -f "$ini" ] && export LOCALVAULT_INI="$ini"
+
+  if [ -f "$root/tools/db.sh" ]; then
+    bash "$root/tools/db.sh"
+  fi
+
+  bash "$root/tools/layout.sh" "$out"
+  apps=""; names=""
+  while read -r proj vpath _; do
+    case "$proj" in ''|'#'*) continue ;; esac
+    [ -d "$out/web/$vpath/bin" ] || continue
+    apps="${apps:+$apps,}/$vpath:$out/web/$vpath"
+    names="$names /$vpath"
+  done < "$vpaths"
+
+  if [ -n "$apps" ]; then
+    nohup fastcgi-mono-server4 "/applications=$apps" "/socket=tcp:127.0.0.1:$fcgi_port" \
+      "/logfile=$logs/fastcgi.log" /loglevels=Standard >> "$logs/fastcgi.out" 2>&1 < /dev/null &
+    echo $! > "$run/fastcgi.pid"
+    wait_port "$fcgi_port" 60 || { echo "fastcgi-mono-server4 did not start (see $logs/fastcgi.out)" >&2; stop; exit 1; }
+  else
+    echo "no web part is built yet: nginx answers 502 until one is" >&2
+  fi
+
+  listen="listen 127.0.0.1:$port;"
+  grep -q ' lo$' /proc/net/if_inet6 2>/dev/null && listen="$listen listen [::1]:$port;"
+  user=""
+  [ "$(id -u)" = 0 ] && user="user root root;"
+  cat > "$run/nginx.conf" <<CONF
+# Written by tools/start.sh: the App Server's front on port $port, every request handed to fastcgi-mono-server4.
+$user
+worker_processes 2;
+pid $run/nginx.pid;
+error_log $logs/nginx-error.log;
+events { worker_connections 1024; }
+http {
+  access_log $logs/nginx-access.log;
+  client_body_temp_path $run/tmp/body;
+  fastcgi_temp_path $run/tmp/fastcgi;
+  proxy_temp_path $run/tmp/proxy;
+  client_max_body_size 0;
+  server {
+    $listen
+    root $out/web;
+    location / {
+      fastcgi_pass 127.0.0.1:$fcgi_port;
+      include /etc/nginx/fastcgi_params;
+      fastcgi_param PATH_INFO "";
+      fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
+      fastcgi_read_timeout 3600s;
+      fastcgi_send_timeout 3600s;
+    }
+    location /Synchronization {
+      proxy_pass http://127.0.0.1:$sync_port;
+      proxy_read_timeout 3600s;
+    }
+  }
+}
+CONF
+  nginx -e "$logs/nginx-error.log" -c "$run/nginx.conf" -p "$run"
+  wait_port "$port" 30 || { echo "nginx did not start (see $logs/nginx-error.log)" >&2; stop; exit 1; }
+
+  for entry in "${services[@]}"; do
+    read -r proj name <<< "$entry"
+    bin="${PartBuildRoot:-$root/$(dirname "$proj")}/bin/$(basename "$proj" .csproj)"
+    asm="$(sed -n 's:.*<AssemblyName>\(.*\)</AssemblyName>.*:\1:p' "$root/$proj" | head -1)"
+    exe="$bin/${asm:-$(basename "$proj" .csproj)}.exe"
+    [ -f "$exe" ] || continue
+    nohup mono-service --no-daemon "-l:$run/$name.lock" "-d:$bin" "-m:$name" "$exe" >> "$logs/$name.log" 2>&1 < /dev/null &
+    echo $! > "$run/$name.pid"
+  done
+
+  echo "App Server on http://localhost:$port/ (web parts:${names:- none}); logs in $logs"
+}
+
+stop() {
+  for f in "$run"/*.pid; do
+    [ -f "$f" ] || continue
+    if alive "$f"; then
+      pid="$(cat "$f")"
+      kill "$pid" 2>/dev/null || true
+      for _ in $(seq 1 20); do kill -0 "$pid" 2>/dev/null || break; sleep 0.5; done
+      kill -0 "$pid" 2>/dev/null && kill -9 "$pid" 2>/dev/null || true
+      echo "stopped $(basename "$f" .pid) ($pid)"
+    fi
+    rm -f "$f"
+  done
+}
+
+status() {
+  for f in "$run"/*.pid; do
+    [ -f "$f" ] || continue
+    if alive "$f"; then echo "$(basename "$f" .pid): running ($(cat "$f"))"; else echo "$(basename "$f" .pid): not running"; fi
+  done
+}
+
+case "${1:-}" in
+  start) start ;;
+  stop) stop ;;
+  status) status ;;
+  *) echo "usage: $0 start|stop|status" >&2; exit 2 ;;
+esac

@@ -8,6 +8,7 @@ namespace Melnotro.Sdk.DxpAppServer.ProjectsProxy {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://tempuri.org/")]
     [System.Xml.Serialization.XmlRootAttribute("GetProjectParameters", Namespace="http://tempuri.org/", IsNullable=false)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://tempuri.org/")]
     public class GetProjectParametersRequestBody {
         
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=0)]
@@ -43,6 +44,7 @@ namespace Melnotro.Sdk.DxpAppServer.ProjectsProxy {
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://tempuri.org/")]
     public class GetProjectParametersResponseBody {
         
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=0)]
@@ -71,6 +73,9 @@ namespace Melnotro.Sdk.DxpAppServer.ProjectsProxy {
         }
     }
 
+    // The same interface with the Actions of 051's ASMX (http://tempuri.org/<Operation>) stands in Reference.2.cs;
+    // this WCF-style copy (http://tempuri.org/ProjectsService/<Operation>) is left out of the build.
+#if PROJECTS_WCF_STYLE_ACTIONS
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public interface ProjectsServiceSoap {
 
@@ -182,6 +187,7 @@ namespace Melnotro.Sdk.DxpAppServer.ProjectsProxy {
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ProjectsService/InviteNewUserToProject", ReplyAction="http://tempuri.org/ProjectsService/InviteNewUserToProjectResponse")]
         InviteNewUserToProjectResponse InviteNewUserToProject(InviteNewUserToProjectRequest request);
     }
+#endif
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -7,6 +7,7 @@ using System.ServiceModel.Description;
 using System.Collections.Generic;
 using Melnotro.Sdk.DxpAppServer.VaultServiceProxy;
 using Melnotro.Sdk.DxpAppServer.Vault;
+using Melnotro.NetConfiguration.Classes;
 using System.Runtime.Serialization.Json;
 using System.IO;
 
@@ -33,11 +34,11 @@ namespace Melnotro.Sdk.DxpAppServer
             get
             {
                 string temp = partCatalogUrl.Value;
-                // An empty address from the server falls back to the built-in catalogue address. A
-                // null address is returned as it is.
+                // An empty address from the server falls back to the App Server's catalogue
+                // address (CatalogServerUrl in LocalVault.ini). A null address is returned as it is.
                 if (temp == "")
                 {
-                    temp = "http://partcatalog.vendor.example/?cls=soap";
+                    temp = AppsServerConfigWrapper.Instance.CatalogServerUrl;
                 }
                 return temp;
             }

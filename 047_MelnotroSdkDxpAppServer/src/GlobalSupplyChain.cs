@@ -450,7 +450,32 @@ namespace Melnotro.Sdk.DxpAppServer
         [Description("Recursive=True")]
         Recursive,
         [Description("IncludeSystemFolders=true")]
-        IncludeSystemFolders
+        IncludeSystemFolders,
+        // Further options the SDK's callers ask for; Default asks for nothing.
+        [Description("")]
+        Default,
+        [Description("IncludeItemRevisions=True")]
+        voIncludeRevisions,
+        [Description("IncludeCustomAttributes=True")]
+        voIncludeCustomAttributes,
+        [Description("ReadUDFLimited=True")]
+        ReadUDFLimited,
+        [Description("ReadBaseLimited=True")]
+        ReadBaseLimited,
+        [Description("ReturnOnlyFirstResult=True")]
+        ReturnOnlyFirstResult,
+        [Description("MultipleTargetIIDSupport=True")]
+        MultipleTargetIIDSupport,
+        [Description("IncludeAllFolderTypeParameters=True")]
+        IncludeAllFolderTypeParameters,
+        [Description("IncludeAllRelations=True")]
+        IncludeAllRelations,
+        [Description("IncludeAllConstraints=True")]
+        IncludeAllConstraints,
+        [Description("IncludeAllRevisionParameterValues=True")]
+        IncludeAllRevisionParameterValues,
+        [Description("IncludeAllContextRuleLinks=True")]
+        IncludeAllContextRuleLinks
     }
 
     public enum VaultLevelSequence { NumericZero, NumericOne, AlphaUpper, AlphaLower, ASME_Y14_35M }

@@ -7,7 +7,9 @@ namespace Melnotro.Sdk.DxpAppServer.Vault
     {
         Folder,
         Item,
-        Revision
+        Revision,
+        // The name callers in the synchronization providers use for Revision.
+        ItemRevision = Revision
     }
 
     public enum IndexUpdateObjectAction

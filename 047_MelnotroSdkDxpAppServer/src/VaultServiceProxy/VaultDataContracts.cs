@@ -397,7 +397,21 @@ namespace Melnotro.Sdk.DxpAppServer.VaultServiceProxy {
     public partial class ALU_AsyncScriptTask : ALU_Object {
         
         [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
+        public TAsyncTaskStatus Status { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
         public string ScriptResult { get; set; }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="TAsyncTaskStatus", Namespace="http://tempuri.org/")]
+    public enum TAsyncTaskStatus : int {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        TAsyncTaskStatus_Scheduled = 0,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        TAsyncTaskStatus_Finished = 1,
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -553,6 +567,9 @@ namespace Melnotro.Sdk.DxpAppServer.VaultServiceProxy {
         
         [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
         public string Organization { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool Allowed { get; set; }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -36,6 +36,20 @@ namespace Melnotro.Sdk.DxpAppServer.VaultServiceProxy {
         
         [System.Runtime.Serialization.EnumMemberAttribute(Value="aclCollaborator")]
         aclCollaborator = 5,
+        
+        // Other names the callers give the same modes. Without EnumMember they are not names on
+        // the wire: a value goes out under its acl name.
+        User = aclUser,
+        msUser = aclUser,
+        acl_Entry_User = aclUser,
+        umUserSpecified = aclUser,
+        umCompleteAtScope = aclAll,
+        Organization = aclOrganization,
+        msOrganization = aclOrganization,
+        acl_Entry_OrgMembers = aclOrganization,
+        msGroup = aclGroup,
+        acl_Entry_UserGroup = aclGroup,
+        Email = aclCollaborator,
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Name="TFieldType", Namespace="http://tempuri.org/")]

@@ -1,6 +1,6 @@
+using System.ComponentModel;
 namespace LicenseManager.Contracts.CloudLicenseManagerAPI {
     using System.ServiceModel;
-    using System.ComponentModel;
     
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -1,7 +1,7 @@
+using System.ComponentModel;
 namespace LicenseManager.Contracts.CloudLicenseManagerAPI {
     using System.Runtime.Serialization;
     using System.ServiceModel;
-    using System.ComponentModel;
     
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]

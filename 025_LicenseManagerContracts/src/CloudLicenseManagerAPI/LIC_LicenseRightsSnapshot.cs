@@ -1,4 +1,3 @@
-using DxpServerSDK;
 using System.Runtime.Serialization;
 using System;
 

@@ -22,6 +22,9 @@ namespace LicenseManager.Contracts.Data
         Week = 3,
 
         [EnumMember()]
-        Day = 4
+        Day = 4,
+
+        // Year-level grouping with no finer date part (045's report query); not on the wire.
+        None = Year
     }
 }

@@ -1,4 +1,3 @@
-using DXPServer.Server;
 using System;
 using System.Runtime.Serialization;
 using System.Linq.Expressions;

@@ -1,5 +1,4 @@
 using System;
-using Cynovio.Client;
 using LicenseManager;
 using LicenseManager.Contracts;
 using LicenseManager.Contracts.Data;

@@ -1,4 +1,3 @@
-using Cynovio.Client;
 using LicenseManager;
 using System.Runtime.Serialization;
 using LicenseManager.Contracts;

@@ -1,5 +1,4 @@
 using System;
-using Cynovio.Client;
 using LicenseManager;
 using System.Runtime.Serialization;
 using LicenseManager.Contracts;

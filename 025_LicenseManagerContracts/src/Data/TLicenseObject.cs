@@ -40,7 +40,7 @@ namespace LicenseManager.Contracts.Data
     public int Duration { get; set; }
 
     [DataMember(Name = "Dependent", Order = 7, IsRequired = true, EmitDefaultValue = true)]
-    public MorfikList<TLicenseObject> Dependent { get; set; }
+    public CynovioList<TLicenseObject> Dependent { get; set; }
 
     /// <summary>
     /// Dependent starts as an empty list so a leaf object serializes an empty element instead of
@@ -48,7 +48,7 @@ namespace LicenseManager.Contracts.Data
     /// </summary>
     public TLicenseObject()
     {
-      this.Dependent = new MorfikList<TLicenseObject>();
+      this.Dependent = new CynovioList<TLicenseObject>();
     }
   }
 }

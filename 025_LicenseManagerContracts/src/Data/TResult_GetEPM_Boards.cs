@@ -12,6 +12,6 @@ namespace LicenseManager.Contracts.Data
         [DataMember(Name = "ExecutionDate", Order = 2, IsRequired = true, EmitDefaultValue = true)]
         public DateTime ExecutionDate { get; set; }
         [DataMember(Name = "Records", Order = 3, IsRequired = true, EmitDefaultValue = true)]
-        public MorfikList<TEPM_Board> Records { get; set; }
+        public CynovioList<TEPM_Board> Records { get; set; }
     }
 }

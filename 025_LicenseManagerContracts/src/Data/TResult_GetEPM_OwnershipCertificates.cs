@@ -16,6 +16,6 @@ namespace LicenseManager.Contracts.Data
     public DateTime ExecutionDate { get; set; }
 
     [DataMember(Name = "Records", EmitDefaultValue = true, IsRequired = true, Order = 3)]
-    public MorfikList<TEPM_OwnershipCertificate> Records { get; set; }
+    public CynovioList<TEPM_OwnershipCertificate> Records { get; set; }
   }
 }

@@ -11,6 +11,6 @@ namespace LicenseManager.Contracts.Messages
   public sealed class AddLIC_GroupLicenseAssignmentsRequest : LicenseManagerSimpleDbMethodRequest
   {
     [MessageBodyMember(Namespace = "http://tempuri.org/", Name = "Records", Order = 1)]
-    public MorfikList<LIC_GroupLicenseAssignment> Records { get; set; }
+    public CynovioList<LIC_GroupLicenseAssignment> Records { get; set; }
   }
 }

@@ -41,12 +41,12 @@ namespace LicenseManager.Contracts.Data
   public sealed class CreateLicenseObjectResultList
   {
     [DataMember(Order = 0, IsRequired = true, EmitDefaultValue = true, Name = "GUIDs")]
-    public MorfikList<CreateLicenseObjectResult> GUIDs { get; set; }
+    public CynovioList<CreateLicenseObjectResult> GUIDs { get; set; }
 
     public CreateLicenseObjectResultList()
     {
       // Initialised empty so that a new instance never sends a null required member.
-      this.GUIDs = new MorfikList<CreateLicenseObjectResult>();
+      this.GUIDs = new CynovioList<CreateLicenseObjectResult>();
     }
   }
 }
@@ -63,12 +63,12 @@ namespace LicenseManager.Contracts.Messages
   public sealed class CreateLicenseObjectsRequest : LicenseManagerSafeMethodRequest
   {
     [MessageBodyMember(Name = "Products", Order = 1)]
-    public MorfikList<TLicenseObject> Products { get; set; }
+    public CynovioList<TLicenseObject> Products { get; set; }
 
     public CreateLicenseObjectsRequest()
     {
       // An empty list means no products are sent, rather than a null Products element.
-      this.Products = new MorfikList<TLicenseObject>();
+      this.Products = new CynovioList<TLicenseObject>();
     }
   }
 

@@ -12,7 +12,7 @@ namespace LicenseManager.Contracts.Messages
     [MessageBodyMember(Name = "ContactGUID", Order = 1)]
     public string ContactGUID { get; set; }
     [MessageBodyMember(Name = "ProductLineGUIDs", Order = 2)]
-    public MorfikList<string> ProductLineGUIDs { get; set; }
+    public CynovioList<string> ProductLineGUIDs { get; set; }
   }
 
   [MessageContract(WrapperName = "GetLIC_AvailablePrivateServerLicensesResponse")]

@@ -10,7 +10,7 @@ namespace LicenseManager.Contracts.Messages
     [MessageBodyMember(Name = "LastExecuted", Order = 1)]
     public DateTime LastExecuted { get; set; }
     [MessageBodyMember(Name = "ProductGUIDs", Order = 2)]
-    public MorfikList<string> ProductGUIDs { get; set; }
+    public CynovioList<string> ProductGUIDs { get; set; }
     [MessageBodyMember(Name = "PublisherGUID", Order = 3)]
     public string PublisherGUID { get; set; }
     [MessageBodyMember(Name = "LicenseStartDateBegin", Order = 4)]

@@ -7,8 +7,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using LicenseManager.Contracts.Data;
 using LicenseManager.Contracts.Messages;
-using LicenseManager.Contracts.Common;
-using LicenseManager.Contracts.Security;
 
 namespace LicenseManager.Contracts.Messages
 {
@@ -60,7 +58,7 @@ namespace LicenseManager.Contracts.Messages
     /// above those values. Members with equal Order fall back to alphabetical sorting.
     /// </summary>
     [MessageBodyMember(Name = "LicenseGUIDs", Namespace = "http://tempuri.org/", Order = 2)]
-    public MorfikList<string> LicenseGUIDs { get; set; }
+    public CynovioList<string> LicenseGUIDs { get; set; }
 
     #endregion
 
@@ -333,7 +331,7 @@ namespace LicenseManager.Contracts.Messages
     #region Properties
 
     [MessageBodyMember(Name = "LicenseAssignmentGUIDS", Namespace = "http://tempuri.org/", Order = 2)]
-    public MorfikList<string> LicenseAssignmentGUIDS { get; set; }
+    public CynovioList<string> LicenseAssignmentGUIDS { get; set; }
 
     #endregion
 
@@ -407,7 +405,7 @@ namespace LicenseManager.Contracts.Data
   {
     public LIC_LicenseLeaseCertificateDetails()
     {
-      LeaseCertificates = new MorfikList<LIC_LicenseLeaseCertificate>();
+      LeaseCertificates = new CynovioList<LIC_LicenseLeaseCertificate>();
     }
 
     /// <summary>
@@ -415,7 +413,7 @@ namespace LicenseManager.Contracts.Data
     /// the list non-null, so it always serializes, as an empty list if nothing is added.
     /// </summary>
     [DataMember(EmitDefaultValue = true, IsRequired = true, Name = "LeaseCertificates", Order = 2)]
-    public MorfikList<LIC_LicenseLeaseCertificate> LeaseCertificates { get; set; }
+    public CynovioList<LIC_LicenseLeaseCertificate> LeaseCertificates { get; set; }
   }
 
   [DataContract(Namespace = "http://tempuri.org/")]
@@ -559,7 +557,7 @@ namespace LicenseManager.Contracts.Data
   {
     public LIC_LicenseDetails()
     {
-      Licenses = new MorfikList<LIC_License>();
+      Licenses = new CynovioList<LIC_License>();
     }
 
     #region Properties
@@ -569,7 +567,7 @@ namespace LicenseManager.Contracts.Data
     /// than nil.
     /// </summary>
     [DataMember(EmitDefaultValue = true, IsRequired = true, Name = "Licenses", Order = 2)]
-    public MorfikList<LIC_License> Licenses { get; set; }
+    public CynovioList<LIC_License> Licenses { get; set; }
 
     #endregion
 

@@ -1,7 +1,5 @@
 using System;
 using System.ServiceModel;
-using MorfikFramework.Common;
-using DxpServerSDK.DataSets.SwxEnvelopeExec;
 
 namespace LicenseManager.Contracts.Messages
 {

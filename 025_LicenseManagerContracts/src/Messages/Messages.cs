@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using LicenseManager.Contracts.Data;
-using LicenseManager.Contracts.Helpers;
 using System.ServiceModel;
 using System.Runtime.Serialization;
 using Melnotro.Sdk.DxpAppServer;
@@ -33,7 +32,7 @@ namespace LicenseManager.Contracts.Messages
         public AddLIC_LicensesRequest() : base() { }
 
         [MessageBodyMember(Name = "Records", Order = 1)]
-        public MorfikList<LIC_License> Records { get; set; }
+        public CynovioList<LIC_License> Records { get; set; }
     }
 
 
@@ -61,7 +60,7 @@ namespace LicenseManager.Contracts.Messages
         public AddLIC_ProductMapsRequest() : base() { }
 
         [MessageBodyMember(Name = "Records", Order = 1)]
-        public MorfikList<LIC_ProductMap> Records { get; set; }
+        public CynovioList<LIC_ProductMap> Records { get; set; }
     }
 
     [MessageContract(WrapperName = "AddLIC_ProductMapsResponse")]

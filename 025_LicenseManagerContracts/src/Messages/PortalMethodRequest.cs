@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using DxpServerSDK.DataSets.SwxEnvelopeExec;
 
 namespace LicenseManager.Contracts.Messages
 {

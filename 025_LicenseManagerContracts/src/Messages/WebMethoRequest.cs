@@ -1,6 +1,5 @@
 using System.ServiceModel;
 using System.Security;
-using DxpServerSDK.DataSets.SwxEnvelopeExec;
 
 namespace LicenseManager.Contracts.Messages
 {

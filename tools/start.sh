@@ -2,7 +2,8 @@
 # Starts and stops the App Server on this machine (in place of IIS and the Windows services):
 #   start: the database (tools/db.sh), the layout of every built web part (tools/layout.sh), one
 #          fastcgi-mono-server4 holding every laid-out web part as a sub-application, nginx in front of it on
-#          http://localhost:9780, and the console services (015 synchronization agent, 068 pinger) once built;
+#          http://localhost:9780, the console services (015 synchronization agent, 068 pinger) once built, and
+#          svnserve over the SVN repositories (svn://localhost/<name>);
 #   stop:  ends, by the pid files it wrote, exactly what start started;  status: tells what runs.
 # Build first (tools/build.sh). Logs and pid files go under the data path (LocalVault.ini's DataPath, else
 # out/data): logs/ and run/. Environment: DXP_OUT (layout folder, default <repo>/out), LOCALVAULT_INI,
@@ -127,6 +128,22 @@ CONF
     nohup mono-service --no-daemon "-l:$run/$name.lock" "-d:$bin" "-m:$name" "$exe" >> "$logs/$name.log" 2>&1 < /dev/null &
     echo $! > "$run/$name.pid"
   done
+
+  # SVN: svnserve serves the repositories of the data path as svn://localhost/<name>. New repositories get the
+  # hooks of the SVN install path (065 SvnLib reads it from Mono's registry): out/svn/hooks/post-commit runs 004.
+  hook_exe="${PartBuildRoot:-$root/004_MelnotroSvnHooks}/bin/Melnotro.Svn.Hooks/Melnotro.Svn.Hooks.exe"
+  if [ -f "$hook_exe" ]; then
+    mkdir -p "$out/svn/hooks"
+    printf '#!/bin/sh\nexport LOCALVAULT_INI="%s"\nexec /usr/bin/mono "%s" "$@"\n' "$ini" "$hook_exe" > "$out/svn/hooks/post-commit"
+    chmod +x "$out/svn/hooks/post-commit"
+    reg="/etc/mono/registry/LocalMachine/software/melnotro/melnotro vault/svn"
+    { mkdir -p "$reg" && printf '<values>\n<value name="Path"\ntype="string">%s</value>\n</values>\n' "$out/svn" > "$reg/values.xml"; } \
+      2>/dev/null || echo "could not write the SVN install path to Mono's registry ($reg)" >&2
+  fi
+  mkdir -p "$data/Repository"
+  nohup svnserve -d --foreground --listen-host 127.0.0.1 -r "$data/Repository" --log-file "$logs/svnserve.log" \
+    >> "$logs/svnserve.out" 2>&1 < /dev/null &
+  echo $! > "$run/svnserve.pid"
 
   echo "App Server on http://localhost:$port/ (web parts:${names:- none}); logs in $logs"
 }

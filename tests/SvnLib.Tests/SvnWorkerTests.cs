@@ -1,11 +1,18 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.ServiceModel.Channels;
+using System.ServiceModel.Description;
 using System.Threading;
+using System.Threading.Tasks;
+using System.Xml;
+using System.Xml.Linq;
 using Melnotro.DxpAppServer.SvnLib;
+using Melnotro.Sdk.DxpAppServer.IDSServiceProxy;
 using SharpSvn;
 using Xunit;
 
@@ -16,6 +23,13 @@ namespace SvnLib.Tests
     {
         private readonly string root = Path.Combine(Path.GetTempPath(), "svnlib-" + Guid.NewGuid().ToString("N"));
         private readonly SvnWorker worker;
+
+        static SvnWorkerTests()
+        {
+            // The SVN install path comes from App.config (Svn/), not from what the start script wrote into this
+            // machine's registry: Mono reads its registry from MONO_REGISTRY_PATH, when first used.
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), "svnlib-tests-registry"));
+        }
 
         public SvnWorkerTests()
         {
@@ -160,13 +174,95 @@ namespace SvnLib.Tests
             }
         }
 
-        /// <summary>Runs svnserve over the root, as the App Server's start does, on a free local port.</summary>
-        private IDisposable Svnserve(out string url)
+        [Fact]
+        public void TheCommitHookPostsTheCommitToPellelix()
+        {
+            // IDS and PELLELIX as the hook reaches them: an IDS login answered with a session, the events recorded.
+            var events = new List<XDocument>();
+            int port = FreePort();
+            var services = new HttpListener();
+            services.Prefixes.Add($"http://127.0.0.1:{port}/");
+            services.Start();
+            Task.Run(() => Serve(services, events));
+
+            string ini = Path.Combine(root, "LocalVault.ini");
+            File.WriteAllText(ini, "[General]\nSystemUserName=system\nSystemUserPassword=pw\n[Services]\n" +
+                $"IndetityServiceUrl=http://127.0.0.1:{port}/ids\nPellelixServiceUrl=http://127.0.0.1:{port}/pellelix\n");
+            // The hook of the SVN install path, as tools/start.sh writes it.
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            string hook = Path.Combine(bin, "Svn", "hooks", "post-commit");
+            File.WriteAllText(hook, $"#!/bin/sh\nexport LOCALVAULT_INI=\"{ini}\"\nexec /usr/bin/mono \"{Path.Combine(bin, "Melnotro.Svn.Hooks.exe")}\" \"$@\"\n");
+            Process.Start("chmod", $"+x \"{hook}\"").WaitForExit();
+            try
+            {
+                worker.CreateRepository("repo");
+            }
+            finally
+            {
+                File.Delete(hook);
+            }
+
+            worker.CreateUser("alice", "secret");
+            worker.SetUserPermission("repo", "alice", AccessType.ReadWrite);
+            using (Svnserve(out string url))
+                worker.CreateDirectory(url + "/repo", "trunk", "hooked", "alice", "secret");
+            services.Stop();
+
+            var post = Assert.Single(events);
+            Func<string, XElement> part = name => post.Descendants().Single(e => e.Name.LocalName == name);
+            Assert.Equal("session-1", part("SessionID").Value);
+            Assert.Equal("svn", part("ChannelName").Value);
+            var log = XDocument.Parse(part("Events").Elements().Single().Value).Root;
+            Assert.Equal("repo", log.Element("RepositoryName").Value);
+            Assert.Equal("alice", log.Element("Author").Value);
+            Assert.Equal("hooked", log.Element("Comment").Value);
+            Assert.Equal(new[] { "/trunk" }, log.Element("Files").Elements("File").Select(f => f.Value));
+        }
+
+        private static void Serve(HttpListener services, List<XDocument> events)
+        {
+            try
+            {
+                while (true)
+                {
+                    var context = services.GetContext();
+                    var request = XDocument.Load(context.Request.InputStream);
+                    context.Response.ContentType = "text/xml; charset=utf-8";
+                    Message reply;
+                    if (context.Request.Url.AbsolutePath == "/ids")
+                    {
+                        reply = TypedMessageConverter.Create(typeof(LoginResponse), "*")
+                            .ToMessage(new LoginResponse(new IDS_LoginResult { SessionId = "session-1" }), MessageVersion.Soap11);
+                    }
+                    else
+                    {
+                        events.Add(request);
+                        reply = Message.CreateMessage(MessageVersion.Soap11, "*", new XElement(XName.Get("PostEventsResponse", "http://tempuri.org/")).CreateReader());
+                    }
+                    using (var writer = XmlWriter.Create(context.Response.OutputStream))
+                        reply.WriteMessage(writer);
+                    context.Response.Close();
+                }
+            }
+            catch (HttpListenerException)
+            {
+                // Stopped.
+            }
+        }
+
+        private static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
+            return port;
+        }
+
+        /// <summary>Runs svnserve over the root, as the App Server's start does, on a free local port.</summary>
+        private IDisposable Svnserve(out string url)
+        {
+            int port = FreePort();
             var server = Process.Start(new ProcessStartInfo("svnserve",
                 $"-d --foreground --listen-host 127.0.0.1 --listen-port {port} -r \"{root}\"") { UseShellExecute = false });
             for (int i = 0; i < 50; i++)

@@ -77,7 +77,7 @@ namespace Melnotro.DxpAppServer.Search
             try
             {
                 QueryResponseClass response = null;
-                Manager.Instance.Query(indexName, request, ref response);
+                Manager.Instance.Query(indexName, request, out response);
 
                 documents = response.Documents;
                 total = response.Total;
@@ -93,7 +93,7 @@ namespace Melnotro.DxpAppServer.Search
         public void MultiQuery(string[] indexNames, QueryRequestClass request, out ScoredDocument[] documents, out int total)
         {
             QueryResponseClass response = null;
-            Manager.Instance.MultiQuery(indexNames, request, ref response);
+            Manager.Instance.MultiQuery(indexNames, request, out response);
 
             documents = response.Documents;
             total = response.Total;
@@ -128,10 +128,10 @@ namespace Melnotro.DxpAppServer.Search
             if (queryfilter == "*")
             {
                 request.Filters = new DocumentField[4];
-                request.Filters[0] = new DocumentField("DielectricDD420E8DDD8B445E911A0601BB2B6D53", "C0G", FieldType.Matched);
-                request.Filters[1] = new DocumentField("CatDD420E8DDD8B445E911A0601BB2B6D53", "CAPC1608 (0603)", FieldType.Matched);
-                request.Filters[2] = new DocumentField("DielectricDD420E8DDD8B445E911A0601BB2B6D53", "X7R", FieldType.Matched);
-                request.Filters[3] = new DocumentField("DielectricDD420E8DDD8B445E911A0601BB2B6D53", "X5R", FieldType.Matched);
+                request.Filters[0] = new DocumentField("DielectricDD420E8DDD8B445E911A0601BB2B6D53", "C0G", FieldType.TextType);
+                request.Filters[1] = new DocumentField("CatDD420E8DDD8B445E911A0601BB2B6D53", "CAPC1608 (0603)", FieldType.TextType);
+                request.Filters[2] = new DocumentField("DielectricDD420E8DDD8B445E911A0601BB2B6D53", "X7R", FieldType.TextType);
+                request.Filters[3] = new DocumentField("DielectricDD420E8DDD8B445E911A0601BB2B6D53", "X5R", FieldType.TextType);
             }
 
             if (indexName.Length < 1)
@@ -142,7 +142,7 @@ namespace Melnotro.DxpAppServer.Search
             if (indexName.Contains("Forum"))
             {
                 request.FieldsToSearchIn = new string[] { "Text" };
-                Manager.Instance.Query(indexName, request, ref response);
+                Manager.Instance.Query(indexName, request, out response);
             }
             else
             {
@@ -181,7 +181,7 @@ namespace Melnotro.DxpAppServer.Search
             out ScoredDocument[] documents, out int total)
         {
             QueryResponseClass response = null;
-            Manager.Instance.QueryRaw(indexName, condition, sortFields, offset, pageSize, ref response);
+            Manager.Instance.QueryRaw(indexName, condition, sortFields, offset, pageSize, out response);
 
             documents = response.Documents;
             total = response.Total;
@@ -196,7 +196,7 @@ namespace Melnotro.DxpAppServer.Search
         {
             QueryResponseClass response = null;
 
-            Manager.Instance.QueryRaw(indexName, condition, null, 0, int.MaxValue, ref response);
+            Manager.Instance.QueryRaw(indexName, condition, null, 0, int.MaxValue, out response);
 
             List<string> ignoredFacets = new List<string>() {
                 "CatDD420E8DDD8B445E911A0601BB2B6D53",
@@ -240,14 +240,14 @@ namespace Melnotro.DxpAppServer.Search
                 throw new ApplicationException("Index not found.");
             }
             //Check whether all fields in target index schema are stored
-            var notStoredFields = index.Schema.Fields.Where(f => f.Store == FieldStore.No).Select(s=>s.Name);
+            var notStoredFields = index.Schema.Fields.Where(f => f.Store == FieldStore.NoStore).Select(s=>s.Name);
             if (notStoredFields.Count() > 0)
             {
                 throw new ApplicationException(String.Format("All fields in target index should be stored in order to use this method. ({0})", string.Join(", ", notStoredFields.ToArray())));
             }
             var keyFieldName = index.Schema.Fields.First(f => f.IsKey).Name;
             QueryResponseClass response = null;
-            Manager.Instance.QueryRaw(indexName, condition, null, 0, int.MaxValue, ref response);
+            Manager.Instance.QueryRaw(indexName, condition, null, 0, int.MaxValue, out response);
 
             List<Document> changedDocs = new List<Document>();
             List<string> keysToRemove = new List<string>();

@@ -71,7 +71,7 @@ namespace SearchEngine
         }
         #endregion
 
-        public static bool IsStringNullOrEmpty(string data)
+        public static bool IsStringNullOrEmpty(this string data)
         {
             // Also returns true for strings made only of whitespace, such as "  ".
             return string.IsNullOrEmpty(data) || data.Trim().Length == 0;

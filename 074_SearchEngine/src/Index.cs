@@ -775,7 +775,7 @@ namespace SearchEngine
                         throw new InvalidDataException(string.Format("Key field already defined in field '{0}. Duplicate field is '{1}'", keyField.Name, field.Name));
                     }
 
-                    if (field.Index == FieldStorage.NO)
+                    if (field.Index == FieldIndex.NoIndex)
                     {
                         throw new ArgumentException(string.Format("Key field must be indexed", field.Name));
                     }
@@ -785,7 +785,7 @@ namespace SearchEngine
 
                 if (FieldType.IntegerType == field.FieldType || FieldType.DoubleType == field.FieldType || FieldType.DateTimeType == field.FieldType) //Numeric type records cannot be vectored
                 {
-                    if (field.Vector != FieldTermVector.NO)
+                    if (field.Vector != FieldTermVector.NoVector)
                     {
                         throw new ArgumentException(string.Format("Numeric fields cannot be vectored. Error in field '{0}'", field.Name));
                     }

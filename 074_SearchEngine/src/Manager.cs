@@ -137,7 +137,7 @@ namespace SearchEngine
         {
             // Creates the base folder so a first run with no Config.xml still works; indexes are
             // later saved beneath it.
-            Directory.CreateDirectory(basePath);
+            System.IO.Directory.CreateDirectory(basePath);
             lock (syncRoot)
             {
                 ReadConfigFile(GetConfigFileName());

@@ -45,7 +45,7 @@ namespace SearchEngine
                 Query subQuery = item.Item.ToQuery(indexName);
                 if (subQuery != null)
                 {
-                    query.Add(subQuery, item.Occur);
+                    query.Add(subQuery, (Occur)item.Occur);
                 }
             }
             return query;

@@ -32,15 +32,16 @@ namespace SearchEngine.Models
         }
 
         /// <summary>
-        /// Default configuration always targets MySQL and the "SearchService" database; only
-        /// location and credentials come from the server config.
+        /// Default configuration: engine, location, database file and credentials come from the
+        /// server config; the MySQL database is "SearchService".
         /// </summary>
         public DBConfig()
         {
             dbLocation = config.DbLocation;
             dbUserName = config.DbUserName;
             dbPassword = config.DbPassword;
-            dbType = "MySQL";
+            dbType = config.DbType.ToString();
+            dbPath = config.DbFilePath;
             dbName = "SearchService";
         }
 

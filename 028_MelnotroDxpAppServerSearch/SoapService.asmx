@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="SoapService.asmx.cs" Class="Melnotro.DxpAppServer.Search.SoapService" %>

@@ -1,5 +1,5 @@
 using IDS.Interfaces;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace IDS
 {

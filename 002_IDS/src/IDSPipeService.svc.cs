@@ -5,7 +5,7 @@ using System.ServiceModel.Activation;
 using IDS.Classes;
 using IDS.Contract;
 using IDS.Interfaces;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace IDS
 {

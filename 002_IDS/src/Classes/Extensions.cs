@@ -6,7 +6,6 @@ using Melnotro.NetConfiguration.Classes;
 using IDS.Contract;
 using IDS.Data;
 using IDS.Interfaces;
-using IDS.Resources;
 using System.Collections.Generic;
 using System.Linq;
 using System.Globalization;
@@ -33,9 +32,9 @@ namespace IDS.Classes
             aluObject.LastModifiedAt = Helper.DateTimeUtcNow;
             aluObject.LastModifiedByGuid = actionRequest.CurrentUserGuid;
         }
-        public static void InitializeNewObject(this IALUObject aluObject, ActionRequest actionRequest, bool alwaysGenerateGuid = true)
+        public static void InitializeNewObject(this IALUObject aluObject, ActionRequest actionRequest, bool isNew = true)
         {
-            if (alwaysGenerateGuid || string.IsNullOrEmpty(aluObject.Guid))
+            if (isNew || string.IsNullOrEmpty(aluObject.Guid))
             {
                 aluObject.Guid = Helper.GetNewGuid();
             }
@@ -168,7 +167,7 @@ namespace IDS.Classes
             return param == null ? null : param.Value;
         }
 
-        public static void CopyFromIDSDbUser(this IDSUser idsDbUser, IDS_User idsUser, bool extended)
+        public static void CopyFromIDSDbUser(this IDSUser idsDbUser, IDS_User idsUser, bool extended = false)
         {
             idsDbUser.Guid = idsUser.UserId;
             idsDbUser.OrganisationGuid = idsUser.AccountId ?? idsDbUser.OrganisationGuid;
@@ -339,6 +338,64 @@ namespace IDS.Classes
             organisation.AllowDisplayUsers = Convert.ToInt16(account.Parameters.GetParameterByName("AllowDisplayUsers").ToLower() == "true" ? "1" : "0");
             organisation.IsPublic = Convert.ToInt16(account.Parameters.GetParameterByName("IsPublic").ToLower() == "true" ? "1" : "0");
             organisation.Active = Convert.ToInt16(account.Parameters.GetParameterByName("IsActive").ToLower() == "true" ? "1" : "0");
+        }
+
+        public static void CopyFromIDSSpace(this IDSSpace space, IDS_Space idsSpace)
+        {
+            space.Name = idsSpace.Name;
+            space.Domain = idsSpace.Domain;
+            space.IsPublic = (short)(idsSpace.IsPublic ? 1 : 0);
+            space.ParentSpaceGuid = idsSpace.ParentSpaceID;
+            space.OrganisationGuid = idsSpace.AccountId ?? space.OrganisationGuid;
+            space.GroupGuid = idsSpace.GroupId;
+            space.DefaultLanguage = idsSpace.DefaultLanguage;
+            space.Parameters = idsSpace.Parameters;
+        }
+
+        public static IDS_Space ToIdsSpace(this IDSSpace space)
+        {
+            return new IDS_Space
+            {
+                SpaceID = space.Guid,
+                Name = space.Name,
+                Domain = space.Domain,
+                IsPublic = space.IsPublic == 1,
+                ParentSpaceID = space.ParentSpaceGuid,
+                AccountId = space.OrganisationGuid,
+                GroupId = space.GroupGuid,
+                DefaultLanguage = space.DefaultLanguage,
+                Parameters = space.Parameters ?? string.Empty
+            };
+        }
+
+        public static void CopyFromIDSTool(this IDSTool tool, IDS_Tool idsTool)
+        {
+            tool.SpaceGuid = idsTool.SpaceID;
+            tool.Name = idsTool.Name;
+            tool.Url = idsTool.URL;
+            tool.Category = idsTool.Category;
+            tool.Order = idsTool.Order;
+            tool.Visibility = (short)idsTool.Visibility;
+            tool.Language = idsTool.Language;
+            tool.IsFooterItem = (short)(idsTool.IsFooterItem ? 1 : 0);
+            tool.Parameters = idsTool.Parameters;
+        }
+
+        public static IDS_Tool ToIdsTool(this IDSTool tool)
+        {
+            return new IDS_Tool
+            {
+                ToolID = tool.Guid,
+                SpaceID = tool.SpaceGuid,
+                Name = tool.Name,
+                URL = tool.Url,
+                Category = tool.Category,
+                Order = tool.Order,
+                Visibility = tool.Visibility,
+                Language = tool.Language,
+                IsFooterItem = tool.IsFooterItem == 1,
+                Parameters = tool.Parameters
+            };
         }
 
         private static string FormatDateTimeForDB(DateTime dateTime)

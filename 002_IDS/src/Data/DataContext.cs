@@ -39,6 +39,14 @@ namespace IDS.Data
 
         public DbSet<IDSDeployedApp> DeployedApps { get; set; }
 
+        public DbSet<IDSSpace> Spaces { get; set; }
+
+        public DbSet<IDSSpaceMembership> SpaceMemberships { get; set; }
+
+        public DbSet<IDSMessage> Messages { get; set; }
+
+        public DbSet<IDSTool> Tools { get; set; }
+
         protected override void OnModelCreating(DbModelBuilder modelBuilder)
         {
             base.OnModelCreating(modelBuilder);
@@ -52,6 +60,10 @@ namespace IDS.Data
             modelBuilder.Configurations.Add(new FeaturesMappingMap());
             modelBuilder.Configurations.Add(new SessionUsageMap());
             modelBuilder.Configurations.Add(new DeployedAppsMap());
+            modelBuilder.Configurations.Add(new SpacesMap());
+            modelBuilder.Configurations.Add(new SpaceMembershipMap());
+            modelBuilder.Configurations.Add(new MessagesMap());
+            modelBuilder.Configurations.Add(new ToolsMap());
         }
     }
 }

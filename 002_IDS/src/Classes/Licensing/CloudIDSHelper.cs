@@ -43,7 +43,7 @@ namespace IDS.Classes.Licensing
         {
             if (!sessionLifetime.HasValue)
             {
-                sessionLifetime = Constants.IDS.DefaultSessionLifetime * 60 * 60;
+                sessionLifetime = Melnotro.Sdk.DxpAppServer.Settings.Constants.IDS.DefaultSessionLifetime * 60 * 60;
             }
             return sessionLifetime.Value;
         }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.Concurrent;
 using System.Linq;
 using System.Threading;
-using Melnotro.Ids;
 using IDS.Classes.Managers;
 using IDS.Contract;
 using LicenseManager.Contracts;
@@ -16,8 +15,7 @@ using Melnotro.Sdk.DxpAppServer;
 using Melnotro.Sdk.DxpAppServer.Settings.Constants;
 using LicenseManager.Crypto;
 using IDS.Interfaces;
-using LicenseManager.SimpleApiClient.Classes;
-using Melnotro.AP.Framework.Auth;
+using LoginRequest = LicenseManager.Contracts.Messages.LoginRequest;
 
 
 namespace IDS.Classes.Licensing

@@ -3,12 +3,9 @@ namespace IDS.Classes.Managers
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using IDS.Classes.Managers.Mappings;
     using IDS.Contract;
     using IDS.Data;
-    using Utilities;
     using System.Data.Entity;
-    using Vault.Support;
     using System.Globalization;
 
     public class AccountManager

@@ -1,4 +1,3 @@
-using Melnotro.Net.Exceptions;
 using Melnotro.NetConfiguration.Classes;
 using Melnotro.NetConfiguration.Constants;
 using IDS.Classes;
@@ -10,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Linq.Dynamic.Core;
 using System.ServiceModel.Web;
 using System.Web;
 
@@ -494,6 +494,111 @@ namespace IDS.Classes.Managers
             }
 
             return result;
-        }   
+        }
+
+        public IDS_QueryGroups DoQueryGroupDetails(IDS_GroupFilter filter, int batchSize, string recordLocator)
+        {
+            if (filter == null)
+            {
+                throw new Exception("Filter cannot be empty");
+            }
+
+            if (batchSize < 0)
+            {
+                throw new Exception("Invalid batchSize");
+            }
+
+            int take = (batchSize == 0 || batchSize > Constants.MaxBatchPerQuery) ? Constants.MaxBatchPerQuery : batchSize;
+            int skip = string.IsNullOrEmpty(recordLocator) ? 0 : Convert.ToInt32(recordLocator);
+
+            IDS_QueryGroups result = new IDS_QueryGroups { Groups = new IDS_Assets { Records = new _IDS_ParametersList() } };
+
+            using (DataContext db = new DataContext(ConfigWrapper.Helper().GetConnection()))
+            {
+                IQueryable<IDSGroup> groups = db.Groups;
+                if (filter.GroupIds != null && filter.GroupIds.Count > 0)
+                {
+                    List<string> groupIds = filter.GroupIds.ToList();
+                    groups = groups.Where(x => groupIds.Contains(x.Guid));
+                }
+
+                if (!string.IsNullOrEmpty(filter.OrganisationGUID))
+                {
+                    string organisationGuid = filter.OrganisationGUID;
+                    groups = groups.Where(x => x.OrganisationGuid.Equals(organisationGuid));
+                }
+
+                if (Helper.DateTimeIsSpecified(filter.Modified))
+                {
+                    DateTime modified = filter.Modified;
+                    groups = groups.Where(x => x.LastModifiedAt >= modified);
+                }
+
+                if (!filter.GetExtraData)
+                {
+                    groups = groups.Where(x => x.Active == 1);
+                }
+
+                foreach (IDSGroup group in groups.OrderBy(x => x.CreatedAt).Skip(skip).Take(take).ToList())
+                {
+                    int membersCount = db.GroupMemberships.Count(x => x.GroupGuid.Equals(group.Guid) && x.Active == 1);
+                    IDS_Parameters parameters = new IDS_Parameters { Records = new _IDS_ParameterList() };
+                    parameters.CopyFromIDSGroupToIDSParameters(group, membersCount);
+                    result.Groups.Records.Add(parameters);
+                }
+            }
+
+            result.RecordLocator = (skip + take).ToString(CultureInfo.InvariantCulture);
+            result.Done = result.Groups.Records.Count < take;
+            if (result.Done)
+            {
+                result.RecordLocator = null;
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        /// One page of the active groups that match the filter (a Dynamic LINQ condition over the group's columns, see
+        /// Helper.PrepareFilter), in the order of orderBy (by name when empty), with their member counts and, with
+        /// fillUsers, their active members.
+        /// </summary>
+        public PaginationResultOfGroups DoGetGroups(ActionRequest request, string filter, string orderBy, int batchSize, int recordLocator, bool fillUsers)
+        {
+            if (batchSize < 0)
+            {
+                throw new Exception("Invalid batchSize");
+            }
+
+            int take = (batchSize == 0 || batchSize > Constants.MaxBatchPerQuery) ? Constants.MaxBatchPerQuery : batchSize;
+
+            using (DataContext db = new DataContext(ConfigWrapper.Helper().GetConnection()))
+            {
+                IQueryable<IDSGroup> groups = db.Groups.Where(Helper.PrepareFilter(filter));
+                int total = groups.Count();
+                List<IDSGroup> page = groups.OrderBy(string.IsNullOrEmpty(orderBy) ? "Name" : orderBy).Skip(recordLocator).Take(take).ToList();
+
+                List<string> groupGuids = page.Select(x => x.Guid).ToList();
+                var members = (from m in db.GroupMemberships
+                               join u in db.Users on m.UserGuid equals u.Guid
+                               where m.Active == 1 && u.Active == 1 && groupGuids.Contains(m.GroupGuid)
+                               select new { m.GroupGuid, u.Guid, u.UserName, u.Email }).ToList();
+
+                return new PaginationResultOfGroups
+                {
+                    TotalCount = total,
+                    HasMore = recordLocator + page.Count < total,
+                    Items = page.Select(g => new Group
+                    {
+                        Guid = g.Guid,
+                        Name = g.Name,
+                        MemberCount = members.Count(m => m.GroupGuid == g.Guid),
+                        Users = fillUsers
+                            ? members.Where(m => m.GroupGuid == g.Guid).Select(m => new GroupUser { Guid = m.Guid, UserName = m.UserName, Email = m.Email }).ToList()
+                            : new List<GroupUser>()
+                    }).ToList()
+                };
+            }
+        }
     }
 }

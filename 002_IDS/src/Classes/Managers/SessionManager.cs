@@ -9,7 +9,7 @@ using IDS.Contract;
 using IDS.Data;
 using IDS.Interfaces;
 using System.Collections.Concurrent;
-using Microsoft.Practices.Unity;
+using Unity;
 using Melnotro.Sdk.DxpAppServer.Unity.WCF;
 using System.Net;
 using System.Data.Entity;

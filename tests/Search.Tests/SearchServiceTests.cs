@@ -14,7 +14,7 @@ namespace Search.Tests
     /// The search service (028 SoapService) over the engine (074 Manager, Lucene.Net 3 API on Lucene.Net 4.8) and the
     /// analyzers and filters of 043, with the settings of this folder's LocalVault.ini.
     /// </summary>
-    public class SearchServiceTests
+    public class SearchServiceTests : IDisposable
     {
         private const string Id = "IdC623975962814A5FAAD7FA1CD85DA0DB";
         private const string Text = "TextC623975962814A5FAAD7FA1CD85DA0DB";
@@ -43,6 +43,11 @@ namespace Search.Tests
                 Doc("doc2", "blue lamp", 5, "20", "Blue"),
                 Doc("doc3", "green chair", 7, "30.25", "Red")
             });
+        }
+
+        public void Dispose()
+        {
+            Manager.Instance.DeleteIndex(indexName);
         }
 
         private static SearchEngine.Document Doc(string id, string text, int count, string price, string color)

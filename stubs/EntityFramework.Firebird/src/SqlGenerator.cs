@@ -622,7 +622,7 @@ namespace EntityFramework.Firebird
                     return sql.Append(" ELSE ").Append(Scalar(@case.Else)).Append(" END").ToString();
                 }
                 case DbCastExpression cast:
-                    return "CAST(" + Scalar(cast.Argument) + " AS " + manifest.SqlType(cast.ResultType) + ")";
+                    return "CAST(" + Scalar(cast.Argument) + " AS " + CastType(cast.ResultType) + ")";
                 case DbFunctionExpression function:
                     return Function(function);
                 case DbIsEmptyExpression isEmpty:
@@ -635,14 +635,18 @@ namespace EntityFramework.Firebird
         }
 
         /// <summary>
-        /// A parameter, cast to its type so that Firebird knows it wherever it stands (a string without a length as
-        /// the longest VARCHAR); bare only as a value set into a column.
+        /// A parameter, cast to its type so that Firebird knows it wherever it stands; bare only as a value set
+        /// into a column. A string without a length is cast to the longest VARCHAR.
         /// </summary>
         private string Parameter(string name, TypeUsage type, bool bare)
         {
+            return bare ? "@" + name : "CAST(@" + name + " AS " + CastType(type) + ")";
+        }
+
+        private string CastType(TypeUsage type)
+        {
             string sqlType = manifest.SqlType(type);
-            return bare ? "@" + name
-                : "CAST(@" + name + " AS " + (sqlType == "BLOB SUB_TYPE TEXT" ? "VARCHAR(" + FbProviderManifest.MaxChars + ")" : sqlType) + ")";
+            return sqlType == "BLOB SUB_TYPE TEXT" ? "VARCHAR(" + FbProviderManifest.MaxChars + ")" : sqlType;
         }
 
         private string Subquery(DbExpression e, bool withColumns)
@@ -758,7 +762,10 @@ namespace EntityFramework.Firebird
             switch (value)
             {
                 case null: return "CAST(NULL AS " + manifest.SqlType(type) + ")";
-                case string s: return "'" + s.Replace("'", "''") + "'";
+                // A VARCHAR: a bare literal is a CHAR(n), which CASE and UNION would pad to the longest.
+                case string s:
+                    return s.Length > FbProviderManifest.MaxChars ? "'" + s.Replace("'", "''") + "'"
+                        : "CAST('" + s.Replace("'", "''") + "' AS VARCHAR(" + Math.Max(1, s.Length) + "))";
                 case bool b: return b ? "TRUE" : "FALSE";
                 case DateTime d: return "TIMESTAMP '" + d.ToString("yyyy-MM-dd HH:mm:ss.ffff", CultureInfo.InvariantCulture) + "'";
                 case TimeSpan t: return "TIME '" + new DateTime(t.Ticks).ToString("HH:mm:ss.ffff", CultureInfo.InvariantCulture) + "'";

@@ -47,7 +47,7 @@ fi
 touch "$applied"
 for sql in $(ls -1 [0-9][0-9][0-9]_*/Schema/*.sql 2>/dev/null | LC_ALL=C sort); do
   grep -qxF "$sql" "$applied" && continue
-  isql -user "$user" -password "$password" -i "$sql" "localhost:$db" || { echo "db.sh: $sql failed" >&2; exit 1; }
+  isql -user "$user" -password "$password" -i "$sql" "localhost:$db" >/dev/null || { echo "db.sh: $sql failed" >&2; exit 1; }
   echo "$sql" >> "$applied"
 done
 echo "$db"

@@ -2,6 +2,6 @@ namespace PlmSyncService
 {
     public class Constants
     {
-        public const string Namespace = "http://plmsyncservice.example";
+        public const string Namespace = "http://melnotro.plmsyncservice.com";
     }
 }

@@ -6,6 +6,6 @@ namespace SettingsService.Contracts
         /// Changing this URI renames every contract type and operation on the wire, breaking
         /// existing clients.
         /// </summary>
-        public const string Namespace = "http://melnotro.settingsservice.example";
+        public const string Namespace = "http://melnotro.settingsservice.com";
     }
 }

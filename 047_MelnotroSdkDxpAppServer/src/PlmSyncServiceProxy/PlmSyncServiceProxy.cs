@@ -4,7 +4,7 @@ namespace Melnotro.Sdk.DxpAppServer.PlmSyncServiceProxy {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="PlmData", Namespace="http://plmsyncservice.example")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PlmData", Namespace="http://melnotro.plmsyncservice.com")]
     public class PlmData : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
         
         [System.NonSerializedAttribute()]
@@ -65,7 +65,7 @@ namespace Melnotro.Sdk.DxpAppServer.PlmSyncServiceProxy {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="PlmSyncServiceFault", Namespace="http://plmsyncservice.example")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PlmSyncServiceFault", Namespace="http://melnotro.plmsyncservice.com")]
     public class PlmSyncServiceFault : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
         
         [System.NonSerializedAttribute()]
@@ -110,7 +110,7 @@ namespace Melnotro.Sdk.DxpAppServer.PlmSyncServiceProxy {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.CollectionDataContractAttribute(Name="StringList", Namespace="http://plmsyncservice.example", ItemName="item")]
+    [System.Runtime.Serialization.CollectionDataContractAttribute(Name="StringList", Namespace="http://melnotro.plmsyncservice.com", ItemName="item")]
     public class StringList : System.Collections.Generic.List<string> {
     }
 

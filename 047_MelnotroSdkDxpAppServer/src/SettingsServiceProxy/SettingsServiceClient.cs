@@ -2,12 +2,12 @@ namespace Melnotro.Sdk.DxpAppServer.SettingsServiceProxy {
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.CollectionDataContractAttribute(Name="DictionaryOfSetting", Namespace="http://melnotro.settingsservice.example", ItemName="item")]
+    [System.Runtime.Serialization.CollectionDataContractAttribute(Name="DictionaryOfSetting", Namespace="http://melnotro.settingsservice.com", ItemName="item")]
     public class DictionaryOfSetting : System.Collections.Generic.Dictionary<string, string> {
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.CollectionDataContractAttribute(Name="ArrayOfString", Namespace="http://melnotro.settingsservice.example", ItemName="item")]
+    [System.Runtime.Serialization.CollectionDataContractAttribute(Name="ArrayOfString", Namespace="http://melnotro.settingsservice.com", ItemName="item")]
     public class ArrayOfString : System.Collections.Generic.List<string> {
     }
     

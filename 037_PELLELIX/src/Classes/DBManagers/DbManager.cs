@@ -6,7 +6,7 @@ using System.Data;
 using System.Data.Common;
 
 using PELLELIX.Data;
-using System.Data.Objects;
+using System.Data.Entity;
 
 namespace PELLELIX.Classes.DBManagers
 {
@@ -91,7 +91,7 @@ namespace PELLELIX.Classes.DBManagers
                 // ever sees a past age.
                 var processedOldEvents =
                     context.Events.Where(x => x.Processed == 1 && Helper.DateTimeUtcNow >= x.SentTime &&
-                        Math.Abs(EntityFunctions.DiffSeconds(Helper.DateTimeUtcNow, x.SentTime).Value) > deleteEventTimeout).Take(20000);
+                        Math.Abs(DbFunctions.DiffSeconds(Helper.DateTimeUtcNow, x.SentTime).Value) > deleteEventTimeout).Take(20000);
 
                 foreach (TblEvent oldEvent in processedOldEvents)
                 {
@@ -112,7 +112,7 @@ namespace PELLELIX.Classes.DBManagers
             {
                 var lockedOldEvents =
                     context.Events.Where(x => x.Processed == 0 && !string.IsNullOrEmpty(x.LockBy) &&
-                        Helper.DateTimeUtcNow >= x.SentTime && Math.Abs(EntityFunctions.DiffSeconds(Helper.DateTimeUtcNow, x.SentTime).Value) >
+                        Helper.DateTimeUtcNow >= x.SentTime && Math.Abs(DbFunctions.DiffSeconds(Helper.DateTimeUtcNow, x.SentTime).Value) >
                         releaseEventTimeout).Take(20000);
 
                 foreach (TblEvent oldEvent in lockedOldEvents)

@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # The App Server's Firebird 3 database: starts the server when it is not running, creates the database when it is
 # absent (owned by the App Server's database user) and applies every <part>/Schema/*.sql not yet applied to it, in
-# the order of the part folders, then of the file names.
+# the order of the part folders, then of the file names. When a script applied before has changed, it makes the
+# database anew.
 #   bash tools/db.sh [--fresh] [PATH]
 # PATH defaults to $DXP_DB_PATH or /var/lib/firebird/3.0/data/dxpappserver.fdb; --fresh drops it first (tests).
 # User and password: $DXP_DB_USER / $DXP_DB_PASSWORD (default DXPAPPSERVER / dxpappserver). Prints PATH at the end.
@@ -24,6 +25,16 @@ fi
 
 isql() { isql-fb -q -bail -ch UTF8 "$@"; }
 
+scripts=$(ls -1 [0-9][0-9][0-9]_*/Schema/*.sql 2>/dev/null | LC_ALL=C sort)
+# A script applied before that has changed or gone: the database is made anew.
+if [ -f "$db" ] && [ -f "$applied" ]; then
+  while read -r sum sql; do
+    [ -f "$sql" ] && [ "$(sha1sum < "$sql" | cut -d' ' -f1)" = "$sum" ] && continue
+    echo "db.sh: $sql changed since $db was made; making it anew" >&2
+    fresh=1
+    break
+  done < "$applied"
+fi
 if [ "$fresh" = 1 ] && [ -f "$db" ]; then
   echo "DROP DATABASE;" | isql -user "$user" -password "$password" "localhost:$db" >/dev/null
 fi
@@ -45,9 +56,9 @@ SQL
 fi
 
 touch "$applied"
-for sql in $(ls -1 [0-9][0-9][0-9]_*/Schema/*.sql 2>/dev/null | LC_ALL=C sort); do
-  grep -qxF "$sql" "$applied" && continue
+for sql in $scripts; do
+  cut -d' ' -f2- "$applied" | grep -qxF "$sql" && continue
   isql -user "$user" -password "$password" -i "$sql" "localhost:$db" >/dev/null || { echo "db.sh: $sql failed" >&2; exit 1; }
-  echo "$sql" >> "$applied"
+  echo "$(sha1sum < "$sql" | cut -d' ' -f1) $sql" >> "$applied"
 done
 echo "$db"

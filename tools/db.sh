@@ -25,7 +25,7 @@ fi
 
 isql() { isql-fb -q -bail -ch UTF8 "$@"; }
 
-scripts=$(ls -1 [0-9][0-9][0-9]_*/Schema/*.sql 2>/dev/null | LC_ALL=C sort)
+scripts=$(ls -1 [0-9][0-9][0-9]_*/Schema/*.sql 2>/dev/null | LC_ALL=C sort || true)
 # A script applied before that has changed or gone: the database is made anew.
 if [ -f "$db" ] && [ -f "$applied" ]; then
   while read -r sum sql; do

@@ -8,10 +8,13 @@ namespace SettingsService
     {
 
         /// <summary>
-        /// Startup work is done in AppInitializer.AppInitialize instead.
+        /// Startup work is done in AppInitializer.AppInitialize, called from here: ASP.NET calls App_Code's
+        /// AppInitialize only for App_Code it compiles itself.
         /// </summary>
         protected void Application_Start()
-        { }
+        {
+            App_Code.AppInitializer.AppInitialize();
+        }
 
         protected void Application_Error(object sender, EventArgs e)
         {

@@ -107,7 +107,7 @@ namespace Melnotro.DxpAppServer.CommentsService.Classes
 
         public COM_THREAD[] GetThreads(string entityId)
         {
-            var threads = context.Threads.Include("Comments").Where(m => m.ENTITYID == entityId);
+            var threads = context.Threads.Include("COMMENTS").Where(m => m.ENTITYID == entityId);
             foreach (var th in threads)
             {
                 th.COMMENTS = th.COMMENTS.OrderBy(a => a.CREATEDAT).ToList();

@@ -5,7 +5,6 @@ using System.Linq;
 using Melnotro.DxpAppServer.SearchTemplatesService.Data;
 using Melnotro.NetConfiguration.Classes;
 using Melnotro.Sdk.DxpAppServer;
-using Melnotro.Sdk.DxpAppServer.IDSServiceProxy;
 using Melnotro.Sdk.DxpAppServer.SecurityServiceProxy;
 using System.ServiceModel;
 
@@ -149,17 +148,17 @@ namespace Melnotro.DxpAppServer.SearchTemplatesService.Classes.Helpers
             // is ignored without an error.
             switch ((TACLTrusteeType) acl.TRUSTEETYPE)
             {
-                case TACLTrusteeType.Group:
+                case TACLTrusteeType.ttGroup:
                     secServiceClient.GrantAccessToGroup(GetSessionId(), new _StringList { acl.OBJECTGUID }, "SearchTemplate", acl.TRUSTEEGUID, acl.ACCESSRIGHTS);
                     break;
-                case TACLTrusteeType.Organization:
+                case TACLTrusteeType.ttOrganization:
                     secServiceClient.GrantAccessToOrganization(GetSessionId(), new _StringList {acl.OBJECTGUID}, "SearchTemplate", acl.TRUSTEEGUID, acl.ACCESSRIGHTS);
                     break;
-                case TACLTrusteeType.Public:
+                case TACLTrusteeType.ttPublic:
                     // Public access has no trustee, so TRUSTEEGUID is not sent.
                     secServiceClient.GrantAccessToPublic(GetSessionId(), new _StringList {acl.OBJECTGUID}, "SearchTemplate", acl.ACCESSRIGHTS);
                     break;
-                case TACLTrusteeType.USER:
+                case TACLTrusteeType.ttUser:
                     secServiceClient.GrantAccessToUser(GetSessionId(), new _StringList { acl.OBJECTGUID }, "SearchTemplate", acl.TRUSTEEGUID, acl.ACCESSRIGHTS);
                     break;
             }
@@ -189,16 +188,16 @@ namespace Melnotro.DxpAppServer.SearchTemplatesService.Classes.Helpers
         {
             switch ((TACLTrusteeType)acl.TRUSTEETYPE)
             {
-                case TACLTrusteeType.Group:
+                case TACLTrusteeType.ttGroup:
                     secServiceClient.RevokeAccessFromGroup(GetSessionId(), new _StringList { acl.OBJECTGUID }, acl.TRUSTEEGUID, acl.ACCESSRIGHTS);
                     break;
-                case TACLTrusteeType.Organization:
+                case TACLTrusteeType.ttOrganization:
                     secServiceClient.RevokeAccessFromOrganization(GetSessionId(), new _StringList { acl.OBJECTGUID }, acl.TRUSTEEGUID, acl.ACCESSRIGHTS);
                     break;
-                case TACLTrusteeType.Public:
+                case TACLTrusteeType.ttPublic:
                     secServiceClient.RevokeAccessFromPublic(GetSessionId(), new _StringList { acl.OBJECTGUID }, acl.ACCESSRIGHTS);
                     break;
-                case TACLTrusteeType.USER:
+                case TACLTrusteeType.ttUser:
                     secServiceClient.RevokeAccessFromUser(GetSessionId(), new _StringList { acl.OBJECTGUID }, acl.TRUSTEEGUID, acl.ACCESSRIGHTS);
                     break;
             }

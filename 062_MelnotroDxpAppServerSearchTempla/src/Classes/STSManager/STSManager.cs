@@ -133,11 +133,11 @@ namespace Melnotro.DxpAppServer.SearchTemplatesService.Classes.STSManager
                 var aclList = new List<ACLDATA>();
                 aclList.Add(new ACLDATA()
                 {
-                    ACCESSRIGHTS = (int)AccessRights.FullControl,
+                    ACCESSRIGHTS = (int)AccessLevel.Full,
                     OBJECTGUID = template.GUID,
                     OBJECTTYPE = STSManager.SearchTemplateType,
                     TRUSTEEGUID = user.UserId,
-                    TRUSTEETYPE = (int)PrincipalTypes.User
+                    TRUSTEETYPE = (int)STSTrusteeType.ttUser
                 });
 
                 // ACCESSTYPE 0 is the public setting, as the read queries show. Only public
@@ -146,11 +146,11 @@ namespace Melnotro.DxpAppServer.SearchTemplatesService.Classes.STSManager
                 {
                     aclList.Add(new ACLDATA()
                     {
-                        ACCESSRIGHTS = (int)AccessRights.Read,
+                        ACCESSRIGHTS = (int)AccessLevel.Read,
                         OBJECTGUID = template.GUID,
                         OBJECTTYPE = STSManager.SearchTemplateType,
                         TRUSTEEGUID = "044927FF-D489-11E1-A429-385E32E0CE67",
-                        TRUSTEETYPE = (int)PrincipalTypes.Group
+                        TRUSTEETYPE = (int)STSTrusteeType.ttGroup
                     });
                 };
 
@@ -214,7 +214,7 @@ namespace Melnotro.DxpAppServer.SearchTemplatesService.Classes.STSManager
         /// </summary>
         public STS_TEMPLATE UpdateTemplateValidation(STS_TEMPLATE template, DataContext context)
         {
-            if (!HasPermissionOnTemplate((int)AccessRights.Write, template))
+            if (!HasPermissionOnTemplate((int)AccessLevel.Update, template))
             {
                 throw new ApplicationException(this.PrevilegeError(template.GUID));
             }
@@ -309,7 +309,7 @@ namespace Melnotro.DxpAppServer.SearchTemplatesService.Classes.STSManager
                 // before Complete rolls the removal back.
                 using (var ts = new TransactionScope())
                 {
-                    if (!this.HasPermissionOnTemplate((int)AccessRights.Delete, template))
+                    if (!this.HasPermissionOnTemplate((int)AccessLevel.Delete, template))
                     {
                         throw new ApplicationException(this.PrevilegeError(template.GUID));
                     }
@@ -487,7 +487,7 @@ namespace Melnotro.DxpAppServer.SearchTemplatesService.Classes.STSManager
 
             var isItAuthor = (template.CREATEDBYGUID == user.UserId);
 
-            return (isItAuthor || aclHelper.HasPermission((int)AccessRights.Read, templateGuid, user));
+            return (isItAuthor || aclHelper.HasPermission((int)AccessLevel.Read, templateGuid, user));
         }
 
         private bool CanEditACLs(string templateGuid)
@@ -501,7 +501,7 @@ namespace Melnotro.DxpAppServer.SearchTemplatesService.Classes.STSManager
 
             var isItAuthor = (template.CREATEDBYGUID == user.UserId);
 
-            return (isItAuthor || aclHelper.HasPermission((int)AccessRights.Write, templateGuid, user));
+            return (isItAuthor || aclHelper.HasPermission((int)AccessLevel.Update, templateGuid, user));
         }
 
         #endregion

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="CommentsService.asmx.cs" Class="Melnotro.DxpAppServer.CommentsService.CommentsService" %>

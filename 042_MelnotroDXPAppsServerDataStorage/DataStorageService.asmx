@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="DataStorageService.asmx.cs" Class="Melnotro.DXPAppsServer.DataStorageService.DataStorageService" %>

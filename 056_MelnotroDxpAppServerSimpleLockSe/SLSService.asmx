@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="SLSService.asmx.cs" Class="Melnotro.DxpAppServer.SimpleLockService.SLSService" %>

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="SearchTemplatesService.asmx.cs" Class="Melnotro.DxpAppServer.SearchTemplatesService.SearchTemplatesService" %>

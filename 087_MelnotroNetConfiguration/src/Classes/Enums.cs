@@ -7,8 +7,7 @@ namespace Melnotro.NetConfiguration.Classes
     {
         Firebird,
         Oracle,
-        MsSql,
-        PostgreSql
+        MsSql
     }
 
     /// <summary>

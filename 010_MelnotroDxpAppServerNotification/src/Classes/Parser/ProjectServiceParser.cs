@@ -80,10 +80,10 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.ProjectsPlugin.Classes.Parse
             // Quotes are doubled because the GUID is placed inside a quoted literal in the SQL
             // text. A null GUID becomes an empty literal instead of throwing.
             var escapedMessageGuid = (messageGuid ?? string.Empty).Replace("'", "''");
-            // Only PostgreSQL and Oracle are handled. Any other configured type throws.
+            // Only Firebird and Oracle are handled. Any other configured type throws.
             switch (AppsServerConfigWrapper.Instance.DbType)
             {
-                case DatabaseType.PostgreSql:
+                case DatabaseType.Firebird:
                     // EMAILPROCESSED is 0 when mail sending is enabled, so the email step still
                     // picks the row up. It is 1 otherwise, so the row never waits for mail.
                     return string.Format

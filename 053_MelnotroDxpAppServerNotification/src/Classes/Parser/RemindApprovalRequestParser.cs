@@ -78,7 +78,7 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.VaultEventsPlugin.Classes.Pa
         {
             switch (AppsServerConfigWrapper.Instance.DbType)
             {
-                case DatabaseType.MsSql:
+                case DatabaseType.Firebird:
                     // EMAILPROCESSED is 0 when mail sending is enabled, leaving e-mail pending. It
                     // is 1 when sending is disabled, so no mail is sent for these rows.
                     return string.Format(
@@ -97,7 +97,7 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.VaultEventsPlugin.Classes.Pa
                         FROM {4}.IDS_USER U 
                         WHERE U.GUID IN ({1}) OR U.GUID IN (SELECT GM.USERGUID FROM {4}.IDS_GROUPMEMBERSHIP GM WHERE GM.GROUPGUID IN ({2}))",
                         EscapeSqlLiteral(messageGuid), userGuids, groupGuids, SmtpConfiguration.Instance.SendMailEnabled ? 0 : 1, AppsServerConfigWrapper.Instance.DbUserName);
-                // Only MS SQL and Oracle are handled. Any other setting aborts the insert.
+                // Only Firebird and Oracle are handled. Any other setting aborts the insert.
                 default:
                     {
                         throw new Exception(string.Format("Unknown database type '{0}' in config file", AppsServerConfigWrapper.Instance.DbType));

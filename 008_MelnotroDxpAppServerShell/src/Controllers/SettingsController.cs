@@ -313,7 +313,7 @@ namespace Melnotro.DxpAppServer.Shell.Controllers
                     Port = settings.SmtpPort,
                     UserName = settings.SmtpUsername,
                     Password = settings.SmtpPassword,
-                    SendEmailFrom = SendEmailFrom.ApplicationSettings
+                    SendEmailFrom = SendEmailFrom.Smtp
                 },
                 settings.TestEmail);
 

@@ -12,6 +12,12 @@ namespace Melnotro.DxpAppServer.NotificationsCommon
     public enum EventTypeCommon
     {
         /// <summary>
+        /// No event type: the parent of the types with no parent.
+        /// </summary>
+        [EventTypeInfo("00000000-0000-0000-0000-000000000000", "None", ParentEvent = EventTypeCommon.None)]
+        None = -1,
+
+        /// <summary>
         /// Root type.
         /// </summary>
         [EventTypeInfo("88AB88F7-FF31-4B15-BF3C-B19E1566E8FE", "Root")]
@@ -91,7 +97,7 @@ namespace Melnotro.DxpAppServer.NotificationsCommon
         /// <summary>
         /// Добавление комментариев.
         /// </summary>
-        [EventTypeInfo("5E59CCF3-B58C-49AA-B10C-0B6E7A576E42", "Comments",
+        [EventTypeInfo("0B8C9E36-5E0B-4B39-9C54-8E4C2B1E7D14", "Comments",
         ParentEvent = EventTypeCommon.Project)]
         ProjectComments = 10,
 
@@ -119,7 +125,7 @@ namespace Melnotro.DxpAppServer.NotificationsCommon
         /// <summary>
         /// ревизии с измененным состоянием
         /// </summary>
-        [EventTypeInfo("678C397B-C885-408E-8EFE-0D809A00135", "Revision State Change",
+        [EventTypeInfo("678C397B-C885-408E-8EFE-0D809A001350", "Revision State Change",
         StreamTemplate = "The lifecycle state for {RevisionWebLink} has been changed from {LifeCycleStateBefore} to {LifeCycleStateAfter}",
         ParentEvent = EventTypeCommon.Component)]
         ComponentRevisionStateChange = 14,
@@ -242,6 +248,14 @@ namespace Melnotro.DxpAppServer.NotificationsCommon
         /// То что не прочитано
         /// </summary>
         [EventTypeInfo("1F2F0F53-6EEC-4AA7-A890-025447229915", "Unread")]
-        Unread = 30
+        Unread = 30,
+
+        /// <summary>
+        /// A project forked from another one (ProjectEventType.Fork).
+        /// </summary>
+        [EventTypeInfo("4C7E2A91-8D3B-4F6E-A215-7B9D0C3E5F82", "Project Fork",
+        StreamTemplate = "Project <a href='http://{BaseUri}/projectsmanagement/Projects/Details/{ProjectGuid}'>{ProjectHrid}</a> has been created as a fork",
+        ParentEvent = EventTypeCommon.Project)]
+        ProjectModelCreated = 31
     }
 }

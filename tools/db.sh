@@ -1,8 +1,8 @@
 #!/usr/bin/env bash
 # The App Server's Firebird 3 database: starts the server when it is not running, creates the database when it is
 # absent (owned by the App Server's database user) and applies every <part>/Schema/*.sql not yet applied to it, in
-# the order of the part folders, then of the file names. When a script applied before has changed, it makes the
-# database anew.
+# the order of the part folders, then of the file names, and then the stand-ins' stubs/*/Schema/*.sql. When a script
+# applied before has changed, it makes the database anew.
 #   bash tools/db.sh [--fresh] [PATH]
 # PATH defaults to $DXP_DB_PATH or /var/lib/firebird/3.0/data/dxpappserver.fdb; --fresh drops it first (tests).
 # User and password: $DXP_DB_USER / $DXP_DB_PASSWORD (default DXPAPPSERVER / dxpappserver). Prints PATH at the end.
@@ -25,7 +25,7 @@ fi
 
 isql() { isql-fb -q -bail -ch UTF8 "$@"; }
 
-scripts=$(ls -1 [0-9][0-9][0-9]_*/Schema/*.sql 2>/dev/null | LC_ALL=C sort || true)
+scripts=$(ls -1 [0-9][0-9][0-9]_*/Schema/*.sql stubs/*/Schema/*.sql 2>/dev/null | LC_ALL=C sort || true)
 # A script applied before that has changed or gone: the database is made anew.
 if [ -f "$db" ] && [ -f "$applied" ]; then
   while read -r sum sql; do

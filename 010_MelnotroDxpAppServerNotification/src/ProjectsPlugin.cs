@@ -56,7 +56,7 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.ProjectsPlugin
                 // The token source is local and never cancelled, so the periodic task runs for the
                 // life of the process; Shutdown does not stop it.
                 var cancellationTokenSource = new System.Threading.CancellationTokenSource();
-                PeriodicTaskFactory.Start(ReadEventsAction, SmtpConfiguration.Instance.CheckNotificationsIntervalInMs, 0, taskCreationOptions: TaskCreationOptions.None, cancelToken: cancellationTokenSource.Token);
+                PeriodicTaskFactory.Start(ReadEventsAction, SmtpConfiguration.Instance.CheckNotificationsIntervalInMs, 0, periodicTaskCreationOptions: TaskCreationOptions.None, cancelToken: cancellationTokenSource.Token);
 
                 NLogHelper.Trace("Initialized");
             }
@@ -110,7 +110,7 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.ProjectsPlugin
                                 dynamic jsonContent = JsonConvert.DeserializeObject(m.Content);
                                 // Enum.Parse throws on an unknown name. The per-message catch logs
                                 // it, and the event is still acknowledged with the batch.
-                                var projectEventType = Enum.Parse(typeof(ProjectEventType), jsonContent.Value.EventType.ToString());
+                                var projectEventType = Enum.Parse(typeof(ProjectEventType), jsonContent.EventType.Value.ToString());
 
                                 EventTypeCommon eventType = GetCommonEventType(projectEventType);
 
@@ -210,20 +210,20 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.ProjectsPlugin
         {
             switch (projectEventType)
             {
-                case ProjectEventType.MemberAdded:
-                    return EventTypeCommon.MemberAdded;
-                case ProjectEventType.MemberDeleted:
-                    return EventTypeCommon.MemberDeleted;
-                case ProjectEventType.MemberModified:
-                    return EventTypeCommon.MemberModified;
-                case ProjectEventType.ProjectDeleted:
-                    return EventTypeCommon.ProjectDeleted;
-                case ProjectEventType.SourceModified:
-                    return EventTypeCommon.SourceModified;
-                case ProjectEventType.SourceAdded:
-                    return EventTypeCommon.SourceAdded;
-                case ProjectEventType.SourceDeleted:
-                    return EventTypeCommon.SourceDeleted;
+                case ProjectEventType.Create:
+                    return EventTypeCommon.ProjectCreate;
+                case ProjectEventType.Update:
+                    return EventTypeCommon.ProjectUpdate;
+                case ProjectEventType.Delete:
+                    return EventTypeCommon.ProjectDelete;
+                case ProjectEventType.Comment:
+                    return EventTypeCommon.ProjectComments;
+                case ProjectEventType.Fork:
+                    return EventTypeCommon.ProjectModelCreated;
+                case ProjectEventType.AccessRightsGranted:
+                    return EventTypeCommon.ProjectAccessRightsAdd;
+                case ProjectEventType.AccessRightsRemoved:
+                    return EventTypeCommon.ProjectAccessRightsRemove;
                 default:
                     throw new Exception(string.Format("Undefined ProjectEventType = {0}", projectEventType));
             }

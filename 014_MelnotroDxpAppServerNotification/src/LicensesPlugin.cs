@@ -53,8 +53,8 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.LicensesPlugin
                 PeriodicTaskFactory.Start(
                     ReadEventsAction,
                     SmtpConfiguration.Instance.CheckNotificationsIntervalInMs,
-                    cancellationToken: cancellationTokenSource.Token,
-                    creationOptions: TaskCreationOptions.None);
+                    cancelToken: cancellationTokenSource.Token,
+                    periodicTaskCreationOptions: TaskCreationOptions.None);
 
                 NLogHelper.Trace("Initialized");
             }
@@ -196,9 +196,9 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.LicensesPlugin
             switch (licenseEventType)
             {
                 case LicenseEventType.AssignmentAlmostFull:
-                    return EventTypeCommon.AssignmentAlmostFull;
+                    return EventTypeCommon.LicenseAssignmentAlmostFull;
                 case LicenseEventType.LeaseRejectedNoSeats:
-                    return EventTypeCommon.LeaseRejectedNoSeats;
+                    return EventTypeCommon.LicenseLeaseRejectedNoSeats;
                 default:
                     throw new Exception(String.Format("Undefined LicenseEventType = {0}", licenseEventType));
             }

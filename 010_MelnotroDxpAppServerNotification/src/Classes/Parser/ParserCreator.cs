@@ -14,15 +14,15 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.ProjectsPlugin.Classes.Parse
 
 			switch (eventType)
 			{
-				case EventTypeCommon.ProjectChanged:
-				case EventTypeCommon.ProjectCreated:
-				case EventTypeCommon.ProjectDeleted:
+				case EventTypeCommon.ProjectUpdate:
+				case EventTypeCommon.ProjectCreate:
+				case EventTypeCommon.ProjectDelete:
 				case EventTypeCommon.ProjectModelCreated:
 				strategy = new ProjectServiceParser();
 				break;
 
-				case EventTypeCommon.AclCreated:
-				case EventTypeCommon.AclUpdated:
+				case EventTypeCommon.ProjectAccessRightsAdd:
+				case EventTypeCommon.ProjectAccessRightsRemove:
 				strategy = new AclParser();
 				break;
 

@@ -16,11 +16,9 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.LicensesPlugin.Classes.Parse
         {
             switch (eventType)
             {
-                // All three license event types share one parser, so that parser must handle
-                // adding to a group or user and removing from a group.
-                case EventTypeCommon.AddingLicensesToGroup:
-                case EventTypeCommon.AddingLicensesToUser:
-                case EventTypeCommon.RemovingLicensesFromGroup:
+                // Both license event types share one parser.
+                case EventTypeCommon.LicenseAssignmentAlmostFull:
+                case EventTypeCommon.LicenseLeaseRejectedNoSeats:
                     return new LicenseServiceParser();
                 // Any other event type, including one added to EventTypeCommon later, throws
                 // instead of returning null, so callers never receive a missing parser.

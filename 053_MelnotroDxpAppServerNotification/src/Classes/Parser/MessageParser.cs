@@ -1,6 +1,4 @@
 using Melnotro.Sdk.DxpAppServer;
-using Melnotro.DxpAppServer.NotificationPlugins.VaultEventsPlugin.Classes.ParsingStrategies;
-using Melnotro.DxpAppServer.NotificationPlugins.VaultEventsPlugin.Classes.ParsingStrategies.VaultNode;
 using Melnotro.DxpAppServer.NotificationPlugins.VaultEventsPlugin.Models;
 using Melnotro.DxpAppServer.NotificationPlugins.VaultEventsPlugin.Data;
 

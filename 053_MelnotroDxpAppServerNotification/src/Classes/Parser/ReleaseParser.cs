@@ -90,7 +90,7 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.VaultEventsPlugin.Classes.Pa
             }
 
             // FolderGuid stays empty on this path; only the component path sets it.
-            notifParams.EventKind = (int)EventKind.ProjectRelease;
+            notifParams.EventKind = (int)EventTypeCommon.ProjectRelease;
             notifParams.TargetObjectGuid = project.Guid;
 
             var jsonObject = new Dictionary<string, string>()
@@ -148,7 +148,7 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.VaultEventsPlugin.Classes.Pa
             }
 
             notifParams.FolderGuid = item.FolderGuid;
-            notifParams.EventKind = (int)EventKind.Release;
+            notifParams.EventKind = (int)EventTypeCommon.ComponentRelease;
             notifParams.TargetObjectGuid = itemGuid;
 
             Dictionary<string, string> jsonObject = new Dictionary<string, string>();

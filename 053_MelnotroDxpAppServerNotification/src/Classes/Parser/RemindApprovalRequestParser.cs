@@ -29,7 +29,7 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.VaultEventsPlugin.Classes.Pa
                 ObjectGuid = contentJson.TaskGuid.Value,
                 AuthorGuid = contentJson.CreatedByGuid.Value,
                 CreatedAt = DateTime.UtcNow,
-                EventKind = (byte)EventKind.RequestForApprovalReminderNotification,
+                EventKind = (byte)EventTypeCommon.LifecycleApprovalRequestRemind,
                 SpaceGuid = pluginParameters.Space,
                 MessageText = contentJson.Message.Value
             };
@@ -136,7 +136,7 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.VaultEventsPlugin.Classes.Pa
 
             notifParams.TargetObjectGuid = this.task.ObjectGuid;
             notifParams.ObjectName = this.task.ObjectHrid;
-            notifParams.EventKind = (byte)EventKind.RequestForApprovalReminderNotification;
+            notifParams.EventKind = (byte)EventTypeCommon.LifecycleApprovalRequestRemind;
             // This must come after TargetObjectGuid and ObjectName are set, because the text is
             // built from them. The incoming message text ends up as CreatorNote inside the
             // serialized arguments.

@@ -121,7 +121,7 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.VaultEventsPlugin.Classes.Pa
             TblProject project = repository.GetProjectById(projectId);
             if (project == null)
                 return false;
-            notifParams.EventKind = EventKind.ProjectUpdate;
+            notifParams.EventKind = (int)EventTypeCommon.ProjectRevisionStateChange;
             notifParams.TargetObjectGuid = project.Guid;
             var dict = new Dictionary<string, string>
                 {
@@ -146,7 +146,7 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.VaultEventsPlugin.Classes.Pa
         {
             // The folder path is the fallback and always succeeds once the item is known.
             notifParams.FolderGuid = item.FolderGuid;
-            notifParams.EventKind = EventKind.ContentChangeState;
+            notifParams.EventKind = (int)EventTypeCommon.ComponentRevisionStateChange;
             notifParams.TargetObjectGuid = item.Guid;
 
             var dict = new Dictionary<string, string>

@@ -108,7 +108,7 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.VcsPlugin.Classes.Parser
         /// </summary>
         public int EventKind
         {
-            // Holds an EventKind value cast to int, such as EventKind.GitCommit.
+            // Holds an EventTypeCommon value cast to int, such as EventTypeCommon.ProjectCommits.
             get;
             set;
         }

@@ -81,7 +81,7 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.VcsPlugin.Classes.Parser
                 ObjectGuid = project.Guid,
                 ObjectName = project.Hrid,
                 AuthorGuid = user.UserId,
-                EventKind = (int)EventKind.GitCommit,
+                EventKind = (int)EventTypeCommon.ProjectCommits,
                 SpaceGuid = spaceGuid,
                 CreatedAt = DateTime.UtcNow
             };

@@ -61,15 +61,15 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.TasksPlugin.Classes.Parser
             switch (action)
             {
                 case "LifecycleRequestCreate":
-                    return EventTypeCommon.TasksLifecycleRequestCreate;
+                    return EventTypeCommon.LifecycleApprovalRequestCreate;
                 case "LifecycleRequestAssigneeChange":
-                    return EventTypeCommon.TasksLifecycleRequestAssigneeChange;
+                    return EventTypeCommon.LifecycleApprovalRequestAssigneChange;
                 case "LifecycleRequestComplete":
-                    return EventTypeCommon.TasksLifecycleRequestApprove;
+                    return EventTypeCommon.LifecycleApprovalRequestComplete;
                 case "LifecycleRequestReject":
-                    return EventTypeCommon.TasksLifecycleRequestReject;
+                    return EventTypeCommon.LifecycleApprovalRequestReject;
                 case "LifecycleRequestCancel":
-                    return EventTypeCommon.TasksLifecycleRequestCancel;
+                    return EventTypeCommon.LifecycleApprovalRequestCancel;
                 default:
                     throw new Exception(String.Format("Unknow action: {0}", action));
             }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Melnotro.Sdk.DxpAppServer.TasksServiceProxy;
 using Newtonsoft.Json.Linq;
 using Melnotro.DxpAppServer.NotificationPlugins.TasksPlugin.Data;
-using Melnotro.DxpAppServer.NotificationPlugins.TasksPlugin.Properties;
 using System.Xml.Serialization;
 
 namespace Melnotro.DxpAppServer.NotificationPlugins.TasksPlugin.Classes.Parser

@@ -1,0 +1,148 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Entity.Validation;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Transactions;
+using Melnotro.DxpAppServer.NotificationPlugins.VcsPlugin.Classes.Parser;
+using Melnotro.DxpAppServer.NotificationPlugins.VcsPlugin.Data;
+using Melnotro.DxpAppServer.NotificationPlugins.VcsPlugin.Models;
+using Melnotro.DxpAppServer.NotificationsCommon;
+using Melnotro.DxpAppServer.NotificationsCommon.Data;
+using Melnotro.NetConfiguration.Classes;
+using Melnotro.Sdk.DxpAppServer;
+
+namespace Melnotro.DxpAppServer.NotificationPlugins.VcsPlugin
+{
+    /// <summary>
+    /// Listens on the "svn" channel, where the post-commit hook (004) posts each commit as an XML log, and tells the
+    /// followers of the commit's project.
+    /// </summary>
+    public class VcsPlugin : NotificationPlugin
+    {
+        private const string ChannelName = "svn";
+        private const string ListenerName = "NotifVcsPluginListener";
+
+        public VcsPlugin(IPluginParameters pluginParameters)
+            : base(pluginParameters)
+        {
+            NLogHelper.ConfigurateLogger("NotificationsService/Plugins/VcsPlugin");
+        }
+
+        public override object InitializeLifetimeService()
+        {
+            return null;
+        }
+
+        public override string Name
+        {
+            get { return GetType().Name; }
+        }
+
+        public override void Initialize()
+        {
+            NLogHelper.Trace("Initialize...");
+            try
+            {
+                PellelixClient = new PELLELIXClient(AppsServerConfigWrapper.Instance.PellelixServiceUrl);
+                PellelixClient.SessionID = SessionValidator.GetSessionId();
+                PellelixClient.RegisterEventChannel(ChannelName);
+                PellelixClient.RegisterEventListener(ListenerName, new List<string> { ChannelName });
+
+                var cancellationTokenSource = new CancellationTokenSource();
+                PeriodicTaskFactory.Start(ReadEventsAction, SmtpConfiguration.Instance.CheckNotificationsIntervalInMs, 0,
+                    synchronous: true, cancelToken: cancellationTokenSource.Token, periodicTaskCreationOptions: TaskCreationOptions.None);
+
+                NLogHelper.Trace("Initialized");
+            }
+            catch (Exception ex)
+            {
+                NLogHelper.Error("Initialize error: {0}", NLogHelper.GetExceptionDetails(ex));
+                throw;
+            }
+        }
+
+        public override void Shutdown()
+        {
+            NLogHelper.Trace("Shutdown...");
+        }
+
+        private void ReadEventsAction()
+        {
+            try
+            {
+                using (var context = NotificationsCommonUtils.GetDataContext<DataContext>())
+                {
+                    var parser = new MessageParser(new Repository(context), new IDSClient(AppsServerConfigWrapper.Instance.IndetityServiceUrl) { SessionID = SessionValidator.GetSessionId() });
+                    parser.SetStrategy(ParserCreator.Create());
+                    PellelixClient.SessionID = SessionValidator.GetSessionId();
+                    var events = PellelixClient.ReadEvents(100, ListenerName, string.Empty, "PELLELIX", Environment.MachineName);
+                    try
+                    {
+                        foreach (var m in events)
+                        {
+                            try
+                            {
+                                if (m.SentTime.AddDays(15) < DateTime.UtcNow)
+                                {
+                                    NLogHelper.Trace("message expired and will marked as processed: EventGuid='{0}'", m.ID);
+                                    continue;
+                                }
+
+                                // The event is the hook's XML log as it was posted.
+                                NotificationParams notifParams = parser.GetNotificationParams(m.Content, PluginParameters.Space, PluginParameters.Domain);
+                                if (notifParams == null)
+                                {
+                                    NLogHelper.Trace("message: {0} skipped, notificationParams = null", m.ID);
+                                    continue;
+                                }
+
+                                using (var ts = new TransactionScope())
+                                {
+                                    var newMessage = new TblMessages
+                                    {
+                                        Guid = Guid.NewGuid().ToString().ToUpper(),
+                                        CreatedByGuid = notifParams.AuthorGuid,
+                                        EventSourceId = ((EventTypeCommon)notifParams.EventKind).GetGuid(),
+                                        ObjectGuid = notifParams.ObjectGuid,
+                                        CreatedAt = notifParams.CreatedAt,
+                                        Text = System.Text.Encoding.UTF8.GetBytes(notifParams.MessageText)
+                                    };
+                                    context.Messages.Add(newMessage);
+                                    context.SaveChanges();
+
+                                    // The followers of the project.
+                                    context.Database.ExecuteSqlCommand(
+                                        NotificationsCommonUtils.GetAddNotifByFollowSql(new List<string> { notifParams.ObjectGuid }),
+                                        NotificationsCommonUtils.GetDbParameter("messageGuid", newMessage.Guid));
+                                    ts.Complete();
+                                }
+                                NLogHelper.Trace("processed message: EventGuid='{0}', ObjectGuid='{1}'", m.ID, notifParams.ObjectGuid);
+                            }
+                            catch (DbEntityValidationException valEx)
+                            {
+                                NLogHelper.Error("processing message EventGuid='{0}' error: {1}", m.ID, new FormattedDbEntityValidationException(valEx));
+                            }
+                            catch (Exception ex)
+                            {
+                                NLogHelper.Error("processing message EventGuid='{0}' error: {1}", m.ID, ex);
+                            }
+                        }
+                    }
+                    finally
+                    {
+                        if (events.Any())
+                        {
+                            PellelixClient.ProcessEvents(events.Select(e => e.ID).ToList());
+                        }
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                NLogHelper.Error(e);
+            }
+        }
+    }
+}

@@ -61,7 +61,7 @@ namespace Melnotro.DxpAppServer.ProjectsService.Classes
             eventHelper.PostEvent(new EventData
             {
                 Object = localFork,
-                EventType = ProjectEventType.forkAdded
+                EventType = ProjectEventType.Fork
             });
 
             return localFork;

@@ -437,7 +437,7 @@ namespace Melnotro.DxpAppServer.ProjectsService.Classes.PJSManager
 
             EventHelper.PostEvent(new EventData()
                 {
-                    EventType = ProjectEventType.Added,
+                    EventType = ProjectEventType.Create,
                     Object = project
                 });
 
@@ -466,7 +466,7 @@ namespace Melnotro.DxpAppServer.ProjectsService.Classes.PJSManager
 
             EventHelper.PostEvent(new EventData()
                 {
-                    EventType = ProjectEventType.Removed,
+                    EventType = ProjectEventType.Delete,
                     Object = project
                 });
         }
@@ -982,7 +982,7 @@ namespace Melnotro.DxpAppServer.ProjectsService.Classes.PJSManager
             EventHelper.PostEvent(new EventData()
             {
                 Object = addedProject,
-                EventType = ProjectEventType.Forked
+                EventType = ProjectEventType.Fork
             });
 
             return addedProject;
@@ -1019,7 +1019,7 @@ namespace Melnotro.DxpAppServer.ProjectsService.Classes.PJSManager
                 VcsHelper.UpdateDirectoryPermissions(project, acl, true);
                 if (!aclRecalc)
                 {
-                    PostEventShare(project, acl, acl.ACCESSRIGHTS == 0 ? ProjectEventType.ShareWithdrawed : ProjectEventType.ShareGranted);
+                    PostEventShare(project, acl, acl.ACCESSRIGHTS == 0 ? ProjectEventType.AccessRightsRemoved : ProjectEventType.AccessRightsGranted);
                 }
             }
         }
@@ -1046,7 +1046,7 @@ namespace Melnotro.DxpAppServer.ProjectsService.Classes.PJSManager
                 VcsHelper.UpdateDirectoryPermissions(project, acl, false);
                 if (aclRecalc)
                 {
-                    PostEventShare(project, acl, ProjectEventType.ShareWithdrawed);
+                    PostEventShare(project, acl, ProjectEventType.AccessRightsRemoved);
                 }
             }
         }

@@ -160,7 +160,7 @@ namespace Melnotro.DxpAppServer.ProjectsService.Classes.PJSManager
       #endregion
 
       // Posted after the save and the ACL change, so listeners see the committed state.
-      EventHelper.PostEvent(new EventData { EventType = ProjectEventType.MODIFIED, Object = project });
+      EventHelper.PostEvent(new EventData { EventType = ProjectEventType.Update, Object = project });
     }
 
     /// <summary>

@@ -167,7 +167,7 @@ namespace Melnotro.DxpAppServer.ProjectsService.Classes.PJSManager
                 }
                 // Posted inside the using block but after SaveChanges, so a failed save posts
                 // nothing.
-                EventHelper.PostEvent(new EventData { EventType = ProjectEventType.MODIFIED, Object = project });
+                EventHelper.PostEvent(new EventData { EventType = ProjectEventType.Update, Object = project });
             }
         }
 

@@ -72,7 +72,7 @@ namespace Melnotro.Synchronization.Providers.IDS
                 var data = batch.GetData();
                 // Each batch is rewritten without the given user; a batch holding only that user
                 // ends up empty.
-                batch.SetData(data.Where(user => (user.GUID != userGuid)).ToArray(IdsUserTable));
+                batch.SetData(data.Where(user => (((dynamic)user).GUID != userGuid)).ToArray(IdsUserTable));
             }
             dataContent.Save();
         }

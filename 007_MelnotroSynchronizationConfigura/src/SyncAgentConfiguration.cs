@@ -78,7 +78,7 @@ namespace Melnotro.Synchronization.Configuration
                 {
                     // A plain password is turned into its MD5 hash here, so callers always get the
                     // hash form.
-                    return configSection.SystemUserPassword.GetMd5Hash();
+                    return Utils.GetMd5Hash(configSection.SystemUserPassword);
                 }
                 else
                 {
@@ -171,7 +171,7 @@ namespace Melnotro.Synchronization.Configuration
                 }
                 else if (!string.IsNullOrWhiteSpace(configSection.MasterAgent.Password))
                 {
-                    return configSection.MasterAgent.Password.GetMd5Hash();
+                    return Utils.GetMd5Hash(configSection.MasterAgent.Password);
                 }
                 else
                 {

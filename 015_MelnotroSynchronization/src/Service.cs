@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.ServiceModel;
 using System.ServiceProcess;
 using Melnotro.Synchronization.Agent;
-using Melnotro.Synchronization.Common;
 using NLog;
 
 namespace Melnotro.Synchronization

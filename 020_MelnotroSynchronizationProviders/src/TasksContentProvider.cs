@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Melnotro.Synchronization.Contracts;
-using Melnotro.Synchronization.Contracts.Data;
 using NLog;
 
 namespace Melnotro.Synchronization.Providers.Tasks

@@ -1,5 +1,4 @@
 using Melnotro.Sdk.DxpAppServer;
-using Melnotro.Synchronization.Common;
 
 namespace Melnotro.Synchronization.Contracts
 {

@@ -19,5 +19,10 @@ namespace Melnotro.Synchronization.Contracts
         ///     The NetTcp binding.
         /// </summary>
         NetTcp,
+
+        /// <summary>
+        ///     The WebHttp binding, as the client names it.
+        /// </summary>
+        JsonHttp = WebHttp,
     }
 }

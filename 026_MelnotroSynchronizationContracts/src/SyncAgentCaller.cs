@@ -14,6 +14,10 @@ namespace Melnotro.Synchronization.Contracts
         ///     Other sync agent caller.
         /// </summary>
         SyncAgent,
-        
+
+        /// <summary>
+        ///     Any caller (an operation that names no caller).
+        /// </summary>
+        Any = Unknown,
     }
 }

@@ -14,5 +14,10 @@ namespace Melnotro.Synchronization.Contracts
         ///     Slave mode.
         /// </summary>
         Slave,
+
+        /// <summary>
+        ///     Neither mode set: the agent serves content and is not synchronized itself.
+        /// </summary>
+        All,
     }
 }

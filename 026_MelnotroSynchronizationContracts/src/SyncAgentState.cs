@@ -19,5 +19,20 @@ namespace Melnotro.Synchronization.Contracts
         ///     Synchronization in progress.
         /// </summary>
         SynchronizationInProgress,
+
+        /// <summary>
+        ///     Ready, as the agent names it.
+        /// </summary>
+        Idle = Ready,
+
+        /// <summary>
+        ///     Synchronization pending, as the agent names it.
+        /// </summary>
+        Synchronizing = SynchronizationPending,
+
+        /// <summary>
+        ///     Synchronization in progress (the package is loaded and applied), as the agent names it.
+        /// </summary>
+        Loading = SynchronizationInProgress,
     }
 }

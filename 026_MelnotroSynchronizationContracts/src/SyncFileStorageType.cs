@@ -10,6 +10,10 @@ namespace Melnotro.Synchronization.Contracts
         /// </summary>
         FileSystem,
 
-        S3
+        S3,
+
+        File = FileSystem,
+
+        AmazonS3 = S3
     }
 }

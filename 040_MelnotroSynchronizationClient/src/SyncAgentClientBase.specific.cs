@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
-using Melnotro.Synchronization.Common;
 using Melnotro.Synchronization.Contracts;
 
 namespace Melnotro.Synchronization.Client

@@ -64,8 +64,8 @@ namespace Melnotro.Synchronization
             foreach (ZipEntry entry in zipFile)
             {
                 // Zip entry names use forward slashes. They are converted so the path check and
-                // Combine see backslashes.
-                var relativePath = entry.FileName.Replace('/', '\\');
+                // Combine see the platform's separator.
+                var relativePath = entry.FileName.Replace('/', Path.DirectorySeparatorChar);
                 // An entry that would land outside the destination stops extraction with a
                 // SyncException. Entries extracted before it stay on disk.
                 if (!IsRelativeSubPath(relativePath))
@@ -94,7 +94,7 @@ namespace Melnotro.Synchronization
             // Rooted names such as "C:\x" or "\x" are rejected outright.
             if (Path.IsPathRooted(path))
                 return false;
-            foreach (var segment in path.Split('\\'))
+            foreach (var segment in path.Split(Path.DirectorySeparatorChar))
             {
                 // Rejects segments made only of dots and spaces that contain "..", such as ".." or
                 // "...". Names such as "a..b" pass.

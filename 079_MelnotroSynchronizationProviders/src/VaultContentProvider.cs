@@ -318,7 +318,7 @@ namespace Melnotro.Synchronization.Providers.Vault
                     transEnlist.EnlistOperation(
                         new UpdateIndexesOperation(
                             deletedIndexes, this.AgentConfiguration),
-                        EnlistOperationOptions.AfterCommit);
+                        EnlistOperationOptions.ExecuteAfterCommit);
                 }
             }
 
@@ -329,7 +329,7 @@ namespace Melnotro.Synchronization.Providers.Vault
                      select new IndexUpdateObject
                      {
                          Action = IndexUpdateObjectAction.Update,
-                         ObjectGUID = updateObj.GUID,
+                         ObjectGUID = ((dynamic)updateObj).GUID,
                          ObjectType = objectType
                      }).ToList();
 
@@ -338,7 +338,7 @@ namespace Melnotro.Synchronization.Providers.Vault
                     transEnlist.EnlistOperation(
                         new UpdateIndexesOperation(
                             updatedIndexes, this.AgentConfiguration),
-                        EnlistOperationOptions.AfterCommit);
+                        EnlistOperationOptions.ExecuteAfterCommit);
                 }
             }
         }

@@ -18,6 +18,8 @@ namespace Melnotro.Synchronization.Transactions
             var maxTimeout = TransactionManager.MaximumTimeout;
             SetTransactionManagerField("_cachedMaxTimeout", true);
             SetTransactionManagerField("_maximumTimeout", timeout);
+            // Mono's TransactionManager keeps it in this field.
+            SetTransactionManagerField("maxTimeout", timeout);
         }
 
         private static void SetTransactionManagerField(string fieldName, object value)

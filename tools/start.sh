@@ -129,6 +129,13 @@ CONF
     echo $! > "$run/$name.pid"
   done
 
+  # Mail: the SMTP sink (stubs/SmtpSink) on localhost:$DXP_SMTP_PORT (25) keeps each mail as data/mail/*.eml.
+  sink="${PartBuildRoot:-$root/stubs/SmtpSink}/bin/SmtpSink/SmtpSink.exe"
+  if [ -f "$sink" ]; then
+    nohup mono "$sink" "${DXP_SMTP_PORT:-25}" "$data/mail" >> "$logs/smtpsink.log" 2>&1 < /dev/null &
+    echo $! > "$run/smtpsink.pid"
+  fi
+
   # SVN: svnserve serves the repositories of the data path as svn://localhost/<name>. New repositories get the
   # hooks of the SVN install path (065 SvnLib reads it from Mono's registry): out/svn/hooks/post-commit runs 004.
   hook_exe="${PartBuildRoot:-$root/004_MelnotroSvnHooks}/bin/Melnotro.Svn.Hooks/Melnotro.Svn.Hooks.exe"

@@ -66,7 +66,7 @@ namespace Melnotro.DxpAppServer.NotificationsService.Classes
                     NotificationsManager.SendEmails,
                     SmtpConfiguration.Instance.CheckMailIntervalInMs,
                     cancelToken: cancellationTokenSource.Token,
-                    runOnce: true);
+                    synchronous: true);
             }
         }
     }

@@ -127,6 +127,59 @@ namespace Melnotro.DxpAppServer.NotificationsService.Classes
 
         #region Notification
 
+        /// <summary>
+        /// A page of the user's notifications, newest first: all of them (no EventSourceId), the unread ones (the
+        /// Unread type), or those of one event type and the types under it; of one object when ObjectGuid is given.
+        /// TotalRecords tells how many there are in all.
+        /// </summary>
+        public List<NotificationItem> GetNotifications(ref NotificationsSearchParams searchParams)
+        {
+            using (var ctx = GetDataContext())
+            {
+                var query =
+                    from mes in ctx.Messages
+                    join notif in ctx.Notifications on mes.Guid equals notif.MessageGuid
+                    where notif.UserGuid == user.UserId && notif.Archived == 0
+                    select new { Message = mes, notif.Guid, notif.MessageRead };
+
+                if (!string.IsNullOrEmpty(searchParams.EventSourceId))
+                {
+                    var type = NotificationsCommonUtils.GetEventTypeByGuid(searchParams.EventSourceId);
+                    if (type == EventTypeCommon.Unread)
+                    {
+                        query = query.Where(m => m.MessageRead == 0);
+                    }
+                    else
+                    {
+                        var eventSourceIds = type.GetChilds().Select(m => m.GetGuid()).ToList();
+                        eventSourceIds.Add(searchParams.EventSourceId);
+                        query = query.Where(m => eventSourceIds.Contains(m.Message.EventSourceId));
+                    }
+                }
+
+                if (!string.IsNullOrEmpty(searchParams.ObjectGuid))
+                {
+                    var objectGuid = searchParams.ObjectGuid;
+                    query = query.Where(m => m.Message.ObjectGuid == objectGuid);
+                }
+
+                searchParams.TotalRecords = query.Count();
+
+                var ordered = query.OrderByDescending(m => m.Message.CreatedAt).ThenBy(m => m.Guid);
+                var page = searchParams.ItemsPerPage > 0
+                    ? ordered.Skip(searchParams.PageIndex * searchParams.ItemsPerPage).Take(searchParams.ItemsPerPage).ToList()
+                    : ordered.ToList();
+
+                var creatorGuids = page.Select(m => m.Message.CreatedByGuid).Distinct().ToList();
+                var creators = ctx.Users.Where(m => creatorGuids.Contains(m.Guid))
+                    .Select(m => new { m.Guid, m.FirstName, m.LastName }).ToList()
+                    .ToDictionary(m => m.Guid, m => (m.FirstName + " " + m.LastName).Trim());
+
+                return page.Select(m => GetNotificationItem(m.Guid, m.MessageRead, m.Message,
+                    creators.ContainsKey(m.Message.CreatedByGuid) ? creators[m.Message.CreatedByGuid] : null)).ToList();
+            }
+        }
+
         public int GetNotificationsCount(string eventSourceId)
         {
             using (var ctx = GetDataContext())
@@ -143,7 +196,7 @@ namespace Melnotro.DxpAppServer.NotificationsService.Classes
                 }
 
                 var type = NotificationsCommonUtils.GetEventTypeByGuid(eventSourceId);
-                if (type == EventTypeCommon.All)
+                if (type == EventTypeCommon.Unread)
                 {
                     return query.Count(m => m.MessageRead == 0);
                 }
@@ -205,6 +258,59 @@ namespace Melnotro.DxpAppServer.NotificationsService.Classes
         #endregion
 
         #region Mail
+        /// <summary>
+        /// Mails each notification that waits for it (EMAILPROCESSED 0) to its user, with the subject and body
+        /// templates of its event type, through the mail transport of the settings. A notification of an event type
+        /// that sends no mail, or of a user with no e-mail address, is only marked processed; one whose mail fails
+        /// stays pending for the next run.
+        /// </summary>
+        public static void SendEmails()
+        {
+            lock (lockObj)
+            {
+                try
+                {
+                    using (var ctx = GetDataContext())
+                    {
+                        var pending =
+                            (from notif in ctx.Notifications
+                             join mes in ctx.Messages on notif.MessageGuid equals mes.Guid
+                             join usr in ctx.Users on notif.UserGuid equals usr.Guid
+                             where notif.EmailProcessed == 0 && notif.Archived == 0
+                             select new { Notification = notif, Message = mes, usr.Email, usr.FirstName, usr.LastName }).ToList();
+                        if (!pending.Any())
+                        {
+                            return;
+                        }
+
+                        var mail = MailClientCreator.CreateByIni();
+                        var baseUri = AppsServerConfigWrapper.Instance.WebServiceUrl;
+                        foreach (var item in pending)
+                        {
+                            var eventType = NotificationsCommonUtils.GetEventTypeByGuid(item.Message.EventSourceId);
+                            if (!eventType.GetSkipSendMail() && !string.IsNullOrEmpty(item.Email))
+                            {
+                                var parameters = JsonConvert.DeserializeObject<Dictionary<string, string>>(Encoding.UTF8.GetString(item.Message.Text));
+                                var account = new TemplateContextAccount { Email = item.Email, FirstName = item.FirstName, LastName = item.LastName };
+                                if (!mail.SendMail(item.Message.EventSourceId, baseUri, account, parameters))
+                                {
+                                    continue;
+                                }
+                                item.Notification.EmailSentTime = DateTime.UtcNow;
+                            }
+
+                            item.Notification.EmailProcessed = 1;
+                            ctx.SaveChanges();
+                        }
+                    }
+                }
+                catch (Exception ex)
+                {
+                    NLogHelper.Error("SendEmails error: {0}", NLogHelper.GetExceptionDetails(ex));
+                }
+            }
+        }
+
         public SendEmailResult SendTestEmail(MailSettings mailSettings, string email)
         {
             var result = new SendEmailResult();
@@ -323,64 +429,65 @@ namespace Melnotro.DxpAppServer.NotificationsService.Classes
 
             switch (eventType)
             {
-                case EventTypeCommon.LinkChange:
-                case EventTypeCommon.LinkDelete:
+                case EventTypeCommon.ProjectCreate:
+                case EventTypeCommon.ProjectCommits:
                 case EventTypeCommon.ProjectUpdate:
-                case EventTypeCommon.ProjectDelete:
+                case EventTypeCommon.ProjectRelease:
+                case EventTypeCommon.ProjectModelCreated:
                     stringBuilder.Replace($"{{{"BaseUri"}}}", baseUri);
                     stringBuilder.Replace($"{{{"ProjectGuid"}}}", parameters["ProjectGuid"]);
                     stringBuilder.Replace($"{{{"ProjectHrid"}}}", parameters["ProjectHrid"]);
                     break;
-                case EventTypeCommon.UserLeave:
-                case EventTypeCommon.UserLeaveGone:
+                case EventTypeCommon.ProjectAccessRightsAdd:
+                case EventTypeCommon.ProjectAccessRightsRemove:
                     stringBuilder.Replace($"{{{"BaseUri"}}}", baseUri);
                     stringBuilder.Replace($"{{{"ProjectGuid"}}}", parameters["ProjectGuid"]);
                     stringBuilder.Replace($"{{{"ProjectHrid"}}}", parameters["ProjectHrid"]);
                     TryReplaceCreatorNote(stringBuilder, parameters);
                     TryReplaceAccessRights(stringBuilder, parameters);
                     break;
-                case EventTypeCommon.LibraryModify:
+                case EventTypeCommon.ProjectDelete:
                     stringBuilder.Replace($"{{{"ProjectHrid"}}}", parameters["ProjectHrid"]);
                     break;
-                case EventTypeCommon.CreateComponent:
+                case EventTypeCommon.ComponentCreate:
                     TryReplaceCreateComponent(stringBuilder, parameters);
                     break;
-                case EventTypeCommon.LifeCycleChange:
-                case EventTypeCommon.LifeCycleResponsibleGroupsChange:
+                case EventTypeCommon.ComponentRevisionStateChange:
+                case EventTypeCommon.ProjectRevisionStateChange:
                     TryReplaceRevisionWebLink(stringBuilder, parameters);
                     stringBuilder.Replace($"{{{"LifeCycleStateBefore"}}}", parameters["LifeCycleStateBefore"]);
                     stringBuilder.Replace($"{{{"LifeCycleStateAfter"}}}", parameters["LifeCycleStateAfter"]);
                     break;
-                case EventTypeCommon.UserCreated:
+                case EventTypeCommon.ComponentRelease:
                     stringBuilder.Replace($"{{{"BaseUri"}}}", baseUri);
                     stringBuilder.Replace($"{{{"ItemGuid"}}}", parameters["ItemGuid"]);
                     stringBuilder.Replace($"{{{"ItemHrid"}}}", parameters["ItemHrid"]);
                     break;
-                case EventTypeCommon.DeleteComponent:
+                case EventTypeCommon.ComponentDelete:
                     TryReplaceDeleteComponent(stringBuilder, parameters);
                     TryReplaceCreatorNote(stringBuilder, parameters);
                     break;
-                case EventTypeCommon.ModifyComponent:
-                case EventTypeCommon.AddImplementingDocument:
-                case EventTypeCommon.DeleteImplementingDocuments:
-                case EventTypeCommon.ModifyImplementingDocuments:
-                case EventTypeCommon.SupplierLinkCreated:
-                case EventTypeCommon.SupplierLinkModified:
+                case EventTypeCommon.LifecycleApprovalRequestCreate:
+                case EventTypeCommon.LifecycleApprovalRequestAssigneChange:
+                case EventTypeCommon.LifecycleApprovalRequestReject:
+                case EventTypeCommon.LifecycleApprovalRequestComplete:
+                case EventTypeCommon.LifecycleApprovalRequestCancel:
+                case EventTypeCommon.LifecycleApprovalRequestRemind:
                     TryReplaceItemWebLink(stringBuilder, parameters);
                     TryReplaceCreatorNote(stringBuilder, parameters);
                     break;
-                case EventTypeCommon.IssueCreated:
+                case EventTypeCommon.PartRequestCreate:
                     TryReplaceTaskWebLink(stringBuilder, parameters);
                     break;
-                case EventTypeCommon.IssueModify:
+                case EventTypeCommon.PartRequestUpdate:
                     TryReplaceTaskWebLink(stringBuilder, parameters);
                     break;
-                case EventTypeCommon.LicensesCreated:
+                case EventTypeCommon.LicenseAssignmentAlmostFull:
                     stringBuilder.Replace($"{{{"BaseUri"}}}", baseUri);
                     stringBuilder.Replace($"{{{"LicenseHrid"}}}", parameters["LicenseHrid"]);
                     stringBuilder.Replace($"{{{"GroupHrid"}}}", parameters["GroupHrid"]);
                     break;
-                case EventTypeCommon.LicensesLinked:
+                case EventTypeCommon.LicenseLeaseRejectedNoSeats:
                     stringBuilder.Replace($"{{{"LicenseHrid"}}}", parameters["LicenseHrid"]);
                     stringBuilder.Replace($"{{{"UserFullName"}}}", parameters["UserFullName"]);
                     break;
@@ -388,7 +495,7 @@ namespace Melnotro.DxpAppServer.NotificationsService.Classes
                     return $"{eventType.GetHrid()}: event type not supported";
             }
 
-            if (eventType == EventTypeCommon.ProjectCheckIn)
+            if (eventType == EventTypeCommon.ProjectCommits)
             {
                 stringBuilder.Append(GetFilesInfoByXml(parameters["CommaSeparatedFiles"]));
                 TryReplaceCreatorNote(stringBuilder, parameters);

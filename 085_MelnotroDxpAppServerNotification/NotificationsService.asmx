@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="NotificationsService.asmx.cs" Class="Melnotro.DxpAppServer.NotificationsService.NotificationsService" %>

@@ -54,6 +54,7 @@ namespace StandIns.Vault
                     DeleteRevision(revision.GUID);
                 }
             }
+            VaultStore.Execute(connection, transaction, "DELETE FROM ALU_ACLENTRY WHERE OBJECTID = @p0", guid);
             return VaultStore.Delete(connection, transaction, type, guid) ? null : string.Format("{0} '{1}' not found.", type.Name, guid);
         }
 
@@ -140,6 +141,7 @@ namespace StandIns.Vault
             {
                 VaultStore.Delete(connection, transaction, typeof(ALU_ItemRevisionLink), link.GUID);
             }
+            VaultStore.Execute(connection, transaction, "DELETE FROM ALU_ACLENTRY WHERE OBJECTID = @p0", guid);
             string error = VaultStore.Delete(connection, transaction, typeof(ALU_ItemRevision), guid) ? null : string.Format("ALU_ItemRevision '{0}' not found.", guid);
             if (error == null)
             {
@@ -249,7 +251,7 @@ namespace StandIns.Vault
             VaultStore.Execute(connection, transaction, "DELETE FROM ALU_ACLENTRY WHERE OBJECTID = @p0", objectId);
             foreach (TACLEntry entry in entries)
             {
-                VaultStore.InsertAcl(connection, transaction, new TACLEntry
+                VaultStore.InsertRow(connection, transaction, new TACLEntry
                 {
                     ObjectID = objectId, UserScopeMode = entry.UserScopeMode, UserScope = entry.UserScope, AllowPermissions = entry.AllowPermissions,
                     UserName = entry.UserName, DisplayName = entry.DisplayName, Organization = entry.Organization, Allowed = entry.Allowed

@@ -4,6 +4,8 @@
 // A record's child lists (folder parameters, revisions, stages, states ...) are rows of their own table that name
 // their owner in the column "<owner type>GUID" (or OWNERGUID). The filters of the Get calls are the callers' SQL
 // conditions (GUID = '...', FOLDERGUID='...' AND ..., GUID IN (...)), used as the WHERE clause as the Vault did.
+// A record is any data contract with a GUID (and CreatedAt/LastModifiedAt); the PartCatalog stand-in keeps its
+// CAT_* records the same way (stubs/PartCatalog links this file).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -13,7 +15,6 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using Melnotro.NetConfiguration.Classes;
-using Melnotro.Sdk.DxpAppServer.VaultServiceProxy;
 
 namespace StandIns.Vault
 {
@@ -34,7 +35,7 @@ namespace StandIns.Vault
 
         public static string Table(Type type)
         {
-            return type == typeof(TACLEntry) ? "ALU_ACLENTRY" : "ALU_" + type.Name.Substring(4).ToUpperInvariant();
+            return type.Name == "TACLEntry" ? "ALU_ACLENTRY" : type.Name.ToUpperInvariant();
         }
 
         public static IEnumerable<PropertyInfo> Columns(Type type)
@@ -54,8 +55,8 @@ namespace StandIns.Vault
             return type.GetProperties(BindingFlags.Public | BindingFlags.Instance)
                 .Where(p => p.IsDefined(typeof(DataMemberAttribute)) && p.PropertyType.BaseType != null && p.PropertyType.BaseType.IsGenericType
                             && p.PropertyType.BaseType.GetGenericTypeDefinition() == typeof(List<>)
-                            && typeof(ALU_Object).IsAssignableFrom(p.PropertyType.BaseType.GetGenericArguments()[0])
-                            && p.PropertyType.BaseType.GetGenericArguments()[0] != typeof(ALU_Tag));
+                            && p.PropertyType.BaseType.GetGenericArguments()[0].GetProperty("GUID") != null
+                            && p.PropertyType.BaseType.GetGenericArguments()[0].Name != "ALU_Tag");
         }
 
         private static Type ItemType(PropertyInfo list)
@@ -109,7 +110,7 @@ namespace StandIns.Vault
         /// <summary>All records a filter selects, with their child lists.</summary>
         public static List<T> GetAll<T>(DbConnection connection, DbTransaction transaction, string filter, params object[] values) where T : new()
         {
-            string order = typeof(ALU_Object).IsAssignableFrom(typeof(T)) ? " ORDER BY CREATEDAT, GUID" : "";
+            string order = typeof(T).GetProperty("CreatedAt") != null ? " ORDER BY CREATEDAT, GUID" : "";
             return Select<T>(connection, transaction, "SELECT * FROM " + Table(typeof(T)) + Where(filter) + order, values);
         }
 
@@ -182,7 +183,8 @@ namespace StandIns.Vault
 
         private static string Guid(object record)
         {
-            return record is ALU_Object ? ((ALU_Object)record).GUID ?? "" : "";
+            PropertyInfo guid = record.GetType().GetProperty("GUID");
+            return guid == null ? "" : (string)guid.GetValue(record) ?? "";
         }
 
         public static bool Exists(DbConnection connection, DbTransaction transaction, Type type, string guid)
@@ -197,23 +199,28 @@ namespace StandIns.Vault
         /// Adds a record with its child lists; a record without a GUID gets one, the dates are the server's. A child takes
         /// its owner's GUID, and the owner's other *GUID values it leaves empty (a state its definition's).
         /// </summary>
-        public static void Insert(DbConnection connection, DbTransaction transaction, ALU_Object record, string ownerColumn = null, string owner = null)
+        public static void Insert(DbConnection connection, DbTransaction transaction, object record, string ownerColumn = null, string owner = null)
         {
-            if (string.IsNullOrEmpty(record.GUID))
+            if (string.IsNullOrEmpty(Guid(record)))
             {
-                record.GUID = System.Guid.NewGuid().ToString().ToUpperInvariant();
+                Set(record, "GUID", System.Guid.NewGuid().ToString().ToUpperInvariant());
             }
             DateTime now = DateTime.Now;
-            if (record.CreatedAt == default(DateTime))
+            if ((DateTime)record.GetType().GetProperty("CreatedAt").GetValue(record) == default(DateTime))
             {
-                record.CreatedAt = now;
+                Set(record, "CreatedAt", now);
             }
-            record.LastModifiedAt = now;
+            Set(record, "LastModifiedAt", now);
             WriteRow(connection, transaction, record, ownerColumn, owner);
             InsertChildren(connection, transaction, record, true);
         }
 
-        private static void InsertChildren(DbConnection connection, DbTransaction transaction, ALU_Object record, bool withSeparate)
+        private static void Set(object record, string property, object value)
+        {
+            record.GetType().GetProperty(property).SetValue(record, value);
+        }
+
+        private static void InsertChildren(DbConnection connection, DbTransaction transaction, object record, bool withSeparate)
         {
             foreach (PropertyInfo list in ChildLists(record.GetType()))
             {
@@ -223,25 +230,25 @@ namespace StandIns.Vault
                 }
                 Type childType = ItemType(list);
                 string ownerColumn = OwnerColumn(record.GetType(), childType);
-                foreach (ALU_Object child in (IList)list.GetValue(record) ?? new object[0])
+                foreach (object child in (IList)list.GetValue(record) ?? new object[0])
                 {
                     foreach (PropertyInfo key in Columns(childType).Where(p => p.Name.EndsWith("GUID") && p.PropertyType == typeof(string)))
                     {
                         PropertyInfo own = record.GetType().GetProperty(key.Name);
                         if (key.Name.ToUpperInvariant() == ownerColumn)
                         {
-                            key.SetValue(child, record.GUID);
+                            key.SetValue(child, Guid(record));
                         }
                         else if (own != null && string.IsNullOrEmpty((string)key.GetValue(child)))
                         {
                             key.SetValue(child, own.GetValue(record));
                         }
                     }
-                    if (SeparateLists.Contains(list.Name) && Exists(connection, transaction, childType, child.GUID))
+                    if (SeparateLists.Contains(list.Name) && Exists(connection, transaction, childType, Guid(child)))
                     {
                         continue;
                     }
-                    Insert(connection, transaction, child, ownerColumn == "OWNERGUID" ? ownerColumn : null, record.GUID);
+                    Insert(connection, transaction, child, ownerColumn == "OWNERGUID" ? ownerColumn : null, Guid(record));
                 }
             }
         }
@@ -273,12 +280,12 @@ namespace StandIns.Vault
         /// Writes a record's scalar values over its row (its creation stays) and replaces its own child lists; lists of
         /// records of their own (an item's revisions, a revision's state changes) are left to their calls.
         /// </summary>
-        public static bool Update(DbConnection connection, DbTransaction transaction, ALU_Object record)
+        public static bool Update(DbConnection connection, DbTransaction transaction, object record)
         {
-            record.LastModifiedAt = DateTime.Now;
+            Set(record, "LastModifiedAt", DateTime.Now);
             PropertyInfo[] columns = Columns(record.GetType()).Where(c => c.Name != "GUID" && c.Name != "CreatedAt" && c.Name != "CreatedByGUID" && c.Name != "CreatedByName").ToArray();
             var values = columns.Select(c => ToDb(c.GetValue(record))).ToList();
-            values.Add(record.GUID);
+            values.Add(Guid(record));
             string sql = string.Format("UPDATE {0} SET {1} WHERE GUID = @p{2}", Table(record.GetType()),
                 string.Join(", ", columns.Select((c, i) => "\"" + c.Name.ToUpperInvariant() + "\" = @p" + i)), columns.Length);
             int rows;
@@ -290,16 +297,15 @@ namespace StandIns.Vault
             {
                 return false;
             }
-            DeleteChildren(connection, transaction, record.GetType(), record.GUID, false);
+            DeleteChildren(connection, transaction, record.GetType(), Guid(record), false);
             InsertChildren(connection, transaction, record, false);
             return true;
         }
 
-        /// <summary>Removes a record, its child lists and its ACL entries.</summary>
+        /// <summary>Removes a record and its child lists.</summary>
         public static bool Delete(DbConnection connection, DbTransaction transaction, Type type, string guid)
         {
             DeleteChildren(connection, transaction, type, guid, true);
-            Execute(connection, transaction, "DELETE FROM ALU_ACLENTRY WHERE OBJECTID = @p0", guid);
             return Execute(connection, transaction, "DELETE FROM " + Table(type) + " WHERE GUID = @p0", guid) > 0;
         }
 
@@ -337,10 +343,10 @@ namespace StandIns.Vault
             }
         }
 
-        /// <summary>Adds an ACL entry (a row of ALU_ACLENTRY).</summary>
-        public static void InsertAcl(DbConnection connection, DbTransaction transaction, TACLEntry entry)
+        /// <summary>Adds a row of a record without children or dates (an ACL entry).</summary>
+        public static void InsertRow(DbConnection connection, DbTransaction transaction, object record)
         {
-            WriteRow(connection, transaction, entry, null, null);
+            WriteRow(connection, transaction, record, null, null);
         }
     }
 }

@@ -69,6 +69,17 @@ namespace StandIns
                     reply = Fault(ex.Message);
                 }
             }
+            Write(context, reply);
+        }
+
+        /// <summary>Answers a SOAP call with a fault (a server that refuses every call).</summary>
+        public static void Refuse(HttpContext context, string reason)
+        {
+            Write(context, Fault(reason));
+        }
+
+        private static void Write(HttpContext context, Message reply)
+        {
             context.Response.ContentType = "text/xml; charset=utf-8";
             if (reply.IsFault)
             {

@@ -8,13 +8,15 @@
 # Build first (tools/build.sh). Logs and pid files go under the data path (LocalVault.ini's DataPath, else
 # out/data): logs/ and run/. Environment: DXP_OUT (layout folder, default <repo>/out), LOCALVAULT_INI,
 # PartBuildRoot (as given to the build), DXP_VPATHS (the web parts' table, default tools/web/vpaths),
-# DXP_FASTCGI_PORT (9781), DXP_SYNC_PORT (9782: nginx hands /Synchronization on to the synchronization agent there).
+# DXP_FASTCGI_PORT (9781), DXP_SYNC_PORT (9782: nginx hands /Synchronization on to the synchronization agent there),
+# DXP_SYNC_SLAVE_PORT (9783: the slave synchronization agent).
 set -euo pipefail
 root="$(cd "$(dirname "$0")/.." && pwd)"
 out="${DXP_OUT:-$root/out}"
 ini="${LOCALVAULT_INI:-$root/LocalVault.ini}"
 fcgi_port="${DXP_FASTCGI_PORT:-9781}"
 sync_port="${DXP_SYNC_PORT:-9782}"
+sync_slave_port="${DXP_SYNC_SLAVE_PORT:-9783}"
 export DXP_VPATHS="${DXP_VPATHS:-$root/tools/web/vpaths}"
 vpaths="$DXP_VPATHS"
 
@@ -35,11 +37,19 @@ port="${port:-9780}"
 run="$data/run"
 logs="$data/logs"
 
-# The console services: <project file> <name>.
+# The console services: <project file> <name> [<LocalVault.ini of its own, in run/>].
 services=(
-  "015_MelnotroSynchronization/Melnotro.Synchronization.csproj sync-agent"
+  "015_MelnotroSynchronization/Melnotro.Synchronization.csproj sync-master sync-master.ini"
+  "015_MelnotroSynchronization/Melnotro.Synchronization.csproj sync-slave sync-slave.ini"
   "068_MelnotroDxpAppServerSrvPngr/Melnotro.DxpAppServer.SrvPngr.csproj pinger"
 )
+
+# A LocalVault.ini for one service: the App Server's with the given <key>=<value>s in place of theirs.
+service_ini() {
+  local file="$1" script="" kv; shift
+  for kv in "$@"; do script="$script;s|^${kv%%=*}=.*|$kv|"; done
+  sed -e "${script#;}" "$ini" > "$file"
+}
 
 alive() { [ -f "$1" ] && kill -0 "$(cat "$1")" 2>/dev/null; }
 
@@ -119,13 +129,30 @@ CONF
   nginx -e "$logs/nginx-error.log" -c "$run/nginx.conf" -p "$run"
   wait_port "$port" 30 || { echo "nginx did not start (see $logs/nginx-error.log)" >&2; stop; exit 1; }
 
+  # The synchronization agents (015): the master over the App Server's database on $sync_port (net.tcp: SyncAgentPort,
+  # 9790), a slave over a database of its own on $sync_slave_port (net.tcp: the next port) pulling from the master.
+  if [ -f "$ini" ]; then
+    master_db="$(ini_value DbFilePath)"
+    slave_db="${master_db%.fdb}-slave.fdb"
+    sync_tcp="$(ini_value SyncAgentPort)"
+    bash "$root/tools/db.sh" "$slave_db" > /dev/null
+    service_ini "$run/sync-master.ini" "Port=$sync_port" "DataPath=$data"
+    service_ini "$run/sync-slave.ini" "Port=$sync_slave_port" "SyncAgentMode=Slave" "SyncAgentPort=$(( ${sync_tcp:-9790} + 1 ))" \
+      "DbFilePath=$slave_db" "DataPath=$data/sync-slave" "Binding=BasicHttp" \
+      "Address=http://localhost:$port/Synchronization/Soap" "UserName=$(ini_value SystemUserName)" \
+      "Password=$(ini_value SystemUserPassword)"
+  fi
+
   for entry in "${services[@]}"; do
-    read -r proj name <<< "$entry"
+    read -r proj name own_ini <<< "$entry"
+    [ -z "$own_ini" ] || [ -f "$run/$own_ini" ] || continue
     bin="${PartBuildRoot:-$root/$(dirname "$proj")}/bin/$(basename "$proj" .csproj)"
     asm="$(sed -n 's:.*<AssemblyName>\(.*\)</AssemblyName>.*:\1:p' "$root/$proj" | head -1)"
     exe="$bin/${asm:-$(basename "$proj" .csproj)}.exe"
     [ -f "$exe" ] || continue
-    nohup mono-service --no-daemon "-l:$run/$name.lock" "-d:$bin" "-m:$name" "$exe" >> "$logs/$name.log" 2>&1 < /dev/null &
+    service_env="${LOCALVAULT_INI:-}"
+    [ -z "$own_ini" ] || service_env="$run/$own_ini"
+    LOCALVAULT_INI="$service_env" nohup mono-service --no-daemon "-l:$run/$name.lock" "-d:$bin" "-m:$name" "$exe" >> "$logs/$name.log" 2>&1 < /dev/null &
     echo $! > "$run/$name.pid"
   done
 

@@ -69,7 +69,7 @@ namespace Melnotro.Synchronization.Configuration
         /// <summary>
         /// The default sits under the default data folder, at data\revisions.
         /// </summary>
-        private static ConfigurationProperty vaultRootFolderProperty = new ConfigurationProperty("vaultRootFolder", typeof(string), Path.Combine(FileUtils.AssemblyDirectory, "data\\revisions")); 
+        private static ConfigurationProperty vaultRootFolderProperty = new ConfigurationProperty("vaultRootFolder", typeof(string), Path.Combine(FileUtils.AssemblyDirectory, "data", "revisions")); 
         private static ConfigurationProperty transactionTimeoutProperty = new ConfigurationProperty("transactionTimeout", typeof(TimeSpan), new TimeSpan(2, 0, 0)); //2 hour
         private static ConfigurationProperty sendReceiveTimeoutProperty = new ConfigurationProperty("sendReceiveTimeout", typeof(TimeSpan), new TimeSpan(1, 0, 0)); //1 hour
         private static ConfigurationProperty getContentPackageTimeoutProperty = new ConfigurationProperty("getContentPackageTimeout", typeof(TimeSpan), new TimeSpan(1, 0, 0));   //1 hour

@@ -112,9 +112,9 @@ namespace Melnotro.Synchronization.Configuration
         {
             get
             {
-                // Logs go to logs\Synchronization under the server data path; the section's
+                // Logs go to logs/Synchronization under the server data path; the section's
                 // logFolder is ignored.
-                return Path.Combine(AppsServerConfigWrapper.Instance.DataPath, @"logs\Synchronization");
+                return Path.Combine(AppsServerConfigWrapper.Instance.DataPath, "logs", "Synchronization");
             }
         }
 

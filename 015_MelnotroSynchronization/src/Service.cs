@@ -71,8 +71,9 @@ namespace Melnotro.Synchronization
             try
             {
                 // Services started by the SCM are non-interactive, so a console launch is the only
-                // path that reads switches.
-                if (Environment.UserInteractive)
+                // path that reads switches. Mono reports no interactive session at all: there a
+                // terminal on the input is one (mono-service gives the service none).
+                if (Environment.UserInteractive || !Console.IsInputRedirected)
                 {
                     var install = false;
                     var uninstall = false;

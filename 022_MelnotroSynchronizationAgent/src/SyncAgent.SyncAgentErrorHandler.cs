@@ -20,7 +20,8 @@ namespace Melnotro.Synchronization.Agent
         void IErrorHandler.ProvideFault(Exception error, MessageVersion version, ref Message fault)
         {
             var message = SyncAgent.Configuration.LogLevel > LogLevel.Debug ? error.Message : error.ToString();
-            var faultEx = new FaultException(message, new FaultCode(error.GetType().FullName));
+            // The code carries the contract's namespace: Mono's writers refuse a qualified name without one.
+            var faultEx = new FaultException(message, new FaultCode(error.GetType().FullName, SyncConstants.SoapNamespace));
             var faultMessageFault = faultEx.CreateMessageFault();
             fault = Message.CreateMessage(version, faultMessageFault, faultEx.Action);
         }

@@ -28,6 +28,14 @@ namespace Melnotro.Synchronization.Agent
 
         private static void ConfigurateServiceHost(ServiceHost serviceHost, ISyncAgentConfiguration configuration)
         {
+            // Mono's ServiceHost takes only [ServiceBehavior] from the service class: its other behaviour attributes
+            // ([ServiceBehaviors]) are added here.
+            foreach (IServiceBehavior behavior in typeof(SyncAgent).GetCustomAttributes(typeof(IServiceBehavior), true))
+            {
+                if (!serviceHost.Description.Behaviors.Contains(behavior.GetType()))
+                    serviceHost.Description.Behaviors.Add(behavior);
+            }
+
             // WebHttp
             var webHttpBinding = new WebHttpBinding();
             webHttpBinding.Security.Mode = WebHttpSecurityMode.None;

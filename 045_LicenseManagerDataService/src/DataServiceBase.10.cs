@@ -9,6 +9,8 @@ namespace LicenseManager.DataService
 {
     public abstract partial class DataServiceBase : IDataService
     {
+        public IEnumerable<TLicenseUser> RetrieveLicenseUsers() => GetLicenseUsersForGroup(Guid.Empty);
+
         public IEnumerable<TLicenseUser> GetLicenseUsersForGroup(Guid guid)
         {
             var licensesEntities = this.licensesEntities ?? this.CreateEntities();

@@ -5,7 +5,6 @@ using System.Data.Common;
 using System.Data.Entity;
 using System.Linq;
 using System.Linq.Expressions;
-using LicenseManager.Common.Interfaces;
 using LicenseManager.Contracts.Data;
 using LicenseManager.DataService.Models;
 using License = LicenseManager.DataService.Models.License;

@@ -14,7 +14,6 @@ using Melnotro.Sdk.DxpAppServer;
 using LicenseManager.Common;
 using LicenseManager.Contracts.Data;
 using LicenseManager.DataService.Models;
-using LicenseManager.DataService.Utils;
 using License = LicenseManager.DataService.Models.License;
 
 namespace LicenseManager.DataService
@@ -187,6 +186,69 @@ namespace LicenseManager.DataService
                 return this.SaveItems<LIC_AssignmentLog, AssignmentLog>(objects.OfType<LIC_AssignmentLog>(), (LicensesEntities entities) => entities.AssignmentsLog, isNew, user, resultList);
             }
             throw new Exception("SaveItems. Unknown type " + typeof(TModel).Name);
+        }
+
+        /// <summary>
+        /// Writes the models as new rows (a model without an Id gets a new GUID) or onto the stored
+        /// rows of the same Id, stamps the audit fields with the database time and the user, and
+        /// lists the Id of each written row in resultList. A model whose row is missing fails the call.
+        /// </summary>
+        private bool SaveItems<TModel, TEntity>(IEnumerable<TModel> objects, Func<LicensesEntities, DbSet<TEntity>> getEntitiesFunc, bool isNew, IDSUser user, Result_AddUpdateList resultList)
+            where TModel : PRT_DBObject
+            where TEntity : BaseEntity, IWritableEntity<TModel>, new()
+        {
+            var entities = this.licensesEntities ?? this.CreateEntities();
+            try
+            {
+                var dbSet = getEntitiesFunc(entities);
+                var now = this.GetDatabaseTime();
+                var saved = new List<TEntity>();
+                foreach (var model in objects)
+                {
+                    TEntity entity;
+                    if (isNew)
+                    {
+                        entity = new TEntity();
+                        entity.CopyFromModel(model);
+                        if (string.IsNullOrEmpty(entity.Id))
+                            entity.Id = LicenseManager.Contracts.Utils.CreateGuid();
+                        entity.CreatedAt = now;
+                        dbSet.Add(entity);
+                    }
+                    else
+                    {
+                        var id = model.Id;
+                        entity = dbSet.FirstOrDefault(e => e.Id == id);
+                        if (entity == null)
+                        {
+                            resultList.Success = false;
+                            resultList.Message = string.Format("{0} {1} not found.", typeof(TModel).Name, id);
+                            return false;
+                        }
+                        var createdAt = entity.CreatedAt;
+                        var createdBy = entity.CreatedBy;
+                        entity.CopyFromModel(model);
+                        entity.CreatedAt = createdAt;
+                        entity.CreatedBy = createdBy;
+                    }
+                    entity.LastModifiedAt = now;
+                    if (user != null)
+                        entity.Init(user);
+                    saved.Add(entity);
+                }
+                entities.SaveChanges();
+                foreach (var entity in saved)
+                    resultList.Records.Add(new Result_AddUpdate { Id = entity.Id, Success = true });
+                resultList.Success = true;
+                return true;
+            }
+            finally
+            {
+                if (!ReferenceEquals(entities, this.licensesEntities))
+                {
+                    entities.Dispose();
+                }
+            }
         }
 
         public bool InsertItem<TModel>(TModel obj, IDSUser user) where TModel : PRT_DBObject

@@ -1,6 +1,5 @@
 using System.Security.Cryptography.X509Certificates;
 using LicenseManager.Contracts;
-using LicenseManager.Contracts.Commands;
 using LicenseManager.Contracts.Data;
 using LicenseManager.Crypto;
 using System;
@@ -8,13 +7,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Transactions;
 using Melnotro.NetConfiguration;
-using LicenseManager.Contracts.Extensions;
-using File = LicenseManager.DataService.Models.File;
 using Path = System.IO.Path;
 using LicenseManager.DataService.Models;
-using LicenseManager.DataService.Extensions;
 using LicenseManager.Common;
-using LicenseManager.DataService.Utils;
 
 namespace LicenseManager.DataService
 {

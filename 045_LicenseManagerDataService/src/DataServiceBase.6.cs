@@ -4,9 +4,6 @@ using System.Linq;
 using LicenseManager.DataService.Models;
 using LicenseManager.DataService.Repositories;
 using System.Linq.Expressions;
-using System.Linq.Dynamic;
-using LicenseManager.ErrorHandling;
-using LicenseManager.Extensions;
 using LicenseManager.Contracts.Data;
 
 namespace LicenseManager.DataService

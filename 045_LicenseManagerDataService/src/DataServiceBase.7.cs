@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;
-using System.Data.Objects;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Transactions;
-using Dxp.Common.Config;
 using LicenseManager.Common;
 using LicenseManager.Contracts.Data;
 using Melnotro.NetConfiguration;

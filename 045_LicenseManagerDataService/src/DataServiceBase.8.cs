@@ -1,16 +1,12 @@
 using Melnotro.Sdk.DxpAppServer;
 using LicenseManager.Common;
-using LicenseManager.Common.Extensions;
 using LicenseManager.Contracts.Data;
-using LicenseManager.Contracts.Interfaces;
 using LicenseManager.DataService.Models;
-using LicenseManager.DataService.Models.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Data.Entity;
-using LicenseManager.Contracts.Utils;
 
 namespace LicenseManager.DataService
 {

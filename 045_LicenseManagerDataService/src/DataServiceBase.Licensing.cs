@@ -99,7 +99,7 @@ namespace LicenseManager.DataService
 		public LIC_PermissionSet RetrievePermissionSet( string id )
 		{
 			return
-				GetItems<LIC_PermissionSet, PermissionSetView>( entities => FilteredPermissionSets( id, entities ),
+				GetItems<LIC_PermissionSet, PermissionSetView>( entities => GetPermissionSetsById( entities, id ),
 					() => new LIC_PermissionSet() ).FirstOrDefault();
 		}
 

@@ -1,9 +1,6 @@
 using System;
 using Melnotro.NetConfiguration.Classes;
-using LicenseManager.Common.Classes;
-using LicenseManager.Common.Proxies;
 using LicenseManager.Contracts;
-using LicenseManager.Contracts.CloudSyncTypes;
 
 namespace LicenseManager.DataService
 {

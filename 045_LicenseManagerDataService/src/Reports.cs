@@ -369,6 +369,231 @@ namespace LicenseManager.DataService
             return sql;
         }
 
+        /// <summary>
+        /// The leases in use now (LM_VLEASECERTIFICATEREALTIME: not returned, an open expiry read as
+        /// the latest date) that have not expired, with their assignment, licence type, user and group
+        /// names, filtered like the other reports and paged in StartTime order unless OrderFields name
+        /// the order.
+        /// </summary>
+        public static IEnumerable<LeaseCertificatesRealTime> RetrieveLeaseCertificatesRealTime(LeaseCertificatesRealTimeRequest request, LicensesEntities entities, out int count)
+        {
+            count = 0;
+            var now = DateTime.UtcNow;
+            var retval =
+                from rt in entities.LeaseCertificatesRealTimes
+                join lc in entities.LeaseCertificates on rt.Id equals lc.Id
+                join t in entities.LicenseTypes on rt.LicenseTypeGuid equals t.Id into types
+                from t in types.DefaultIfEmpty()
+                join u in entities.LicenseUsers on rt.ContactGuid equals u.Id into users
+                from u in users.DefaultIfEmpty()
+                join g in entities.LicenseGroups on rt.GroupGuid equals g.Id into groups
+                from g in groups.DefaultIfEmpty()
+                where rt.ExpiryTime > now
+                select new
+                {
+                    rt.Id,
+                    rt.LicenseGuid,
+                    rt.SerialNumber,
+                    rt.ContactGuid,
+                    u.FirstName,
+                    u.LastName,
+                    rt.StartTime,
+                    rt.ReturnedTime,
+                    rt.ExpiryTime,
+                    rt.LicenseName,
+                    rt.ProductName,
+                    rt.UserCount,
+                    rt.LicenseTypeGuid,
+                    rt.ProductLineGuid,
+                    rt.OwnerAccountGuid,
+                    rt.GroupGuid,
+                    GroupName = g.Name,
+                    lc.GroupLicenseAssignmentGUID,
+                    LicenseTypeName = t.Name
+                };
+
+            if (request != null)
+            {
+                if (request.LicenseGuids != null && request.LicenseGuids.Any())
+                {
+                    retval = request.IsExcludeLicenseGuids ? retval.Where(w => !request.LicenseGuids.Contains(w.LicenseGuid)) : retval.Where(w => request.LicenseGuids.Contains(w.LicenseGuid));
+                }
+                if (request.GroupGuids != null && request.GroupGuids.Any())
+                {
+                    retval = retval.Where(w => request.GroupGuids.Contains(w.GroupGuid));
+                }
+                if (request.UserGuids != null && request.UserGuids.Any())
+                {
+                    retval = retval.Where(w => request.UserGuids.Contains(w.ContactGuid));
+                }
+                if (!String.IsNullOrEmpty(request.LicenseTypeGuid))
+                {
+                    retval = retval.Where(w => w.LicenseTypeGuid == request.LicenseTypeGuid);
+                }
+                if (!String.IsNullOrEmpty(request.OwnerAccountGuid))
+                {
+                    retval = retval.Where(w => w.OwnerAccountGuid == request.OwnerAccountGuid);
+                }
+                if (request.NeedCount != null && request.NeedCount.Value)
+                {
+                    count = retval.Count();
+                }
+                retval = request.OrderFields != null && request.OrderFields.Any()
+                    ? OrderBy(retval, request.OrderFields, request.Desc)
+                    : retval.OrderBy(w => w.StartTime);
+                retval = MakePaging(retval, request.From, request.To);
+            }
+
+            return retval.ToList().Select(lc => new LeaseCertificatesRealTime
+            {
+                Id = lc.Id,
+                LicenseGuid = lc.LicenseGuid,
+                SerialNumber = lc.SerialNumber,
+                ContactGuid = lc.ContactGuid,
+                UserName = lc.FirstName + ' ' + lc.LastName,
+                StartTime = lc.StartTime,
+                ReturnedTime = lc.ReturnedTime,
+                ExpiryTime = lc.ExpiryTime,
+                LicenseName = lc.LicenseName,
+                ProductName = lc.ProductName,
+                UserCount = lc.UserCount,
+                LicenseTypeGUID = lc.LicenseTypeGuid,
+                ProductLineGuid = lc.ProductLineGuid,
+                OwnerAccountGUID = lc.OwnerAccountGuid,
+                GroupGuid = lc.GroupGuid,
+                GroupName = lc.GroupName,
+                GroupLicenseAssignmentGUID = lc.GroupLicenseAssignmentGUID,
+                LicenseTypeName = lc.LicenseTypeName
+            }).ToList();
+        }
+
+        /// <summary>
+        /// The leases log: each lease as "Leased" at its start and "Returned" once returned before
+        /// currentTime, and each assignment log entry ("Rejected", "Almost Full") at its time, with
+        /// licence, product, user and group names; filtered like the other reports, newest first
+        /// unless OrderFields (TimeLog properties) name the order, then paged.
+        /// </summary>
+        public static IEnumerable<TimeLog> RetrieveTimeLog(AggregatedDataRequest request, LicensesEntities entities, DateTime currentTime, out int count)
+        {
+            count = 0;
+            var leases =
+                from lc in entities.LeaseCertificates
+                join a in entities.LicensesGroupAssignment on lc.GroupLicenseAssignmentGUID equals a.Id
+                join l in entities.LicensesView on lc.LicenseGUID equals l.Id
+                join u in entities.LicenseUsers on lc.ContactGUID equals u.Id into users
+                from u in users.DefaultIfEmpty()
+                join g in entities.LicenseGroups on a.GroupId equals g.Id into groups
+                from g in groups.DefaultIfEmpty()
+                select new TimeLogRow
+                {
+                    LicenseGuid = lc.LicenseGUID, LicenseName = l.ActivationCode, ProductName = l.PermissionSetName,
+                    OwnerAccountGuid = l.OwnerAccountGuid, UserGuid = lc.ContactGUID, FirstName = u.FirstName,
+                    LastName = u.LastName, GroupGuid = a.GroupId, GroupName = g.Name,
+                    ActionName = "Leased", ActionTime = lc.StartTime, ReturnedTime = lc.ReturnedTime
+                };
+            var returns = leases.Where(w => w.ReturnedTime != null && w.ReturnedTime <= currentTime)
+                .Select(w => new TimeLogRow
+                {
+                    LicenseGuid = w.LicenseGuid, LicenseName = w.LicenseName, ProductName = w.ProductName,
+                    OwnerAccountGuid = w.OwnerAccountGuid, UserGuid = w.UserGuid, FirstName = w.FirstName,
+                    LastName = w.LastName, GroupGuid = w.GroupGuid, GroupName = w.GroupName,
+                    ActionName = "Returned", ActionTime = w.ReturnedTime.Value, ReturnedTime = w.ReturnedTime
+                });
+            var logged =
+                from e in entities.AssignmentsLog
+                join a in entities.LicensesGroupAssignment on e.GroupAssignmentId equals a.Id
+                join l in entities.LicensesView on a.LicenseId equals l.Id
+                join u in entities.LicenseUsers on e.CreatedBy equals u.Id into users
+                from u in users.DefaultIfEmpty()
+                join g in entities.LicenseGroups on a.GroupId equals g.Id into groups
+                from g in groups.DefaultIfEmpty()
+                select new TimeLogRow
+                {
+                    LicenseGuid = a.LicenseId, LicenseName = l.ActivationCode, ProductName = l.PermissionSetName,
+                    OwnerAccountGuid = l.OwnerAccountGuid, UserGuid = e.CreatedBy, FirstName = u.FirstName,
+                    LastName = u.LastName, GroupGuid = a.GroupId, GroupName = g.Name,
+                    ActionName = e.ActionName, ActionTime = e.CreatedAt, ReturnedTime = null
+                };
+
+            var retval = new[] { leases, returns, logged }
+                .SelectMany(q => FilterTimeLog(q, request).ToList())
+                .Select(r => new TimeLog
+                {
+                    ProductName = r.ProductName,
+                    LicenseName = r.LicenseName,
+                    UserName = r.FirstName + ' ' + r.LastName,
+                    GroupName = r.GroupName,
+                    ActionName = r.ActionName,
+                    ActionTime = r.ActionTime
+                }).AsQueryable();
+
+            if (request == null)
+            {
+                return retval.OrderByDescending(r => r.ActionTime).ToList();
+            }
+            if (request.NeedCount != null && request.NeedCount.Value)
+            {
+                count = retval.Count();
+            }
+            retval = request.OrderFields != null && request.OrderFields.Any()
+                ? OrderBy(retval, request.OrderFields, request.Desc)
+                : retval.OrderByDescending(r => r.ActionTime);
+            return MakePaging(retval, request.From, request.To).ToList();
+        }
+
+        private static IQueryable<TimeLogRow> FilterTimeLog(IQueryable<TimeLogRow> rows, AggregatedDataRequest request)
+        {
+            if (request == null)
+            {
+                return rows;
+            }
+            if (request.LicenseGuids != null && request.LicenseGuids.Any())
+            {
+                rows = request.IsExcludeLicenseGuids ? rows.Where(w => !request.LicenseGuids.Contains(w.LicenseGuid)) : rows.Where(w => request.LicenseGuids.Contains(w.LicenseGuid));
+            }
+            if (request.GroupGuids != null && request.GroupGuids.Any())
+            {
+                rows = request.IsExcludeGroupGuids ? rows.Where(w => !request.GroupGuids.Contains(w.GroupGuid)) : rows.Where(w => request.GroupGuids.Contains(w.GroupGuid));
+            }
+            if (request.UserGuids != null && request.UserGuids.Any())
+            {
+                rows = request.IsExcludeUserGuids ? rows.Where(w => !request.UserGuids.Contains(w.UserGuid)) : rows.Where(w => request.UserGuids.Contains(w.UserGuid));
+            }
+            if (!String.IsNullOrEmpty(request.OwnerAccountGuid))
+            {
+                rows = rows.Where(w => w.OwnerAccountGuid == request.OwnerAccountGuid);
+            }
+            if (request.DateFrom != null)
+            {
+                rows = rows.Where(w => w.ActionTime >= request.DateFrom);
+            }
+            if (request.DateTo != null)
+            {
+                var date = GetEndOfDay(request.DateTo.Value);
+                rows = rows.Where(w => w.ActionTime <= date);
+            }
+            return rows;
+        }
+
+        /// <summary>
+        /// One event of the leases log as read from the database.
+        /// </summary>
+        private sealed class TimeLogRow
+        {
+            public string LicenseGuid { get; set; }
+            public string LicenseName { get; set; }
+            public string ProductName { get; set; }
+            public string OwnerAccountGuid { get; set; }
+            public string UserGuid { get; set; }
+            public string FirstName { get; set; }
+            public string LastName { get; set; }
+            public string GroupGuid { get; set; }
+            public string GroupName { get; set; }
+            public string ActionName { get; set; }
+            public DateTime ActionTime { get; set; }
+            public DateTime? ReturnedTime { get; set; }
+        }
+
         private static DateTime GetEndOfDay(DateTime date)
         {
             // The last representable millisecond of the given day, with the time of day ignored.

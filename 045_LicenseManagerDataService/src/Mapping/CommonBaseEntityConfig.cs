@@ -1,6 +1,6 @@
 using System;
 using System.Data.Entity.ModelConfiguration;
-using Microsoft.Practices.Unity;
+using Unity;
 using Melnotro.Sdk.DxpAppServer.Unity.WCF;
 
 namespace LicenseManager.DataService.Mapping

@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using LicenseManager.DataService.Models;
+using License = LicenseManager.DataService.Models.License;
 
 namespace LicenseManager.DataService.Mapping
 {

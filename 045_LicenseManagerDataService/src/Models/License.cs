@@ -8,6 +8,7 @@ using LicenseManager.Crypto;
 
 using Melnotro.Sdk.DxpAppServer;
 using System.Globalization;
+using Utils = LicenseManager.Contracts.Utils;
 
 namespace LicenseManager.DataService.Models
 {

@@ -56,7 +56,7 @@ namespace LicenseManager.DataService.Models
             this.NotificationGroupGuid = string.Empty;
             // Each new assignment gets a fresh SyncId, so two assignments built from the same
             // inputs still differ.
-            this.SyncId = LicenseManager.Contracts.Utils.CreateGuid();
+            this.SyncId = global::LicenseManager.Contracts.Utils.CreateGuid();
         }
 
         /// <summary>
@@ -80,7 +80,7 @@ namespace LicenseManager.DataService.Models
             this.EnableRejectNotifications = 0;
             this.EnableWarningNotifications = 0;
             this.NotificationGroupGuid = string.Empty;
-            this.SyncId = LicenseManager.Contracts.Utils.CreateGuid();
+            this.SyncId = global::LicenseManager.Contracts.Utils.CreateGuid();
         }
 
         /// <summary>

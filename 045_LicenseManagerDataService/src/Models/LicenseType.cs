@@ -45,7 +45,7 @@ namespace LicenseManager.DataService.Models
         /// </summary>
         /// <param name="value">Source entity from Server Model.</param>
         /// <returns>Result of the convert operation.</returns>
-        public static implicit operator LicenseType(CloudLicenseManagerAPI.LIC_LicenseKind value)
+        public static implicit operator LicenseType(Contracts.CloudLicenseManagerAPI.LIC_LicenseKind value)
         {
             // The converted kind is always marked active, whatever the source holds. Name and
             // Description are set before Init, so Init can overwrite them.

@@ -4,6 +4,8 @@ namespace LicenseManager.DataService.Models
     using Contracts;
     using Contracts.CloudLicenseManagerAPI;
     using Contracts.Data;
+    using LIC_PermissionSet = LicenseManager.Contracts.Data.LIC_PermissionSet;
+    using LIC_PermissionSetMap = LicenseManager.Contracts.Data.LIC_PermissionSetMap;
 
     /// <summary>
     /// A restricted view for the client with selected fields.
@@ -43,7 +45,7 @@ namespace LicenseManager.DataService.Models
 
             // The model's map list is replaced, not merged, so any maps it held before are
             // dropped.
-            model.PermissionMap = new MorfikList<LIC_PermissionSetMap>();
+            model.PermissionMap = new CynovioList<LIC_PermissionSetMap>();
 
             // PermissionMapsView must not be null, or this loop throws a NullReferenceException.
             // An empty collection leaves the map list empty.

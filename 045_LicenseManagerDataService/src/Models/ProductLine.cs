@@ -16,7 +16,7 @@ namespace LicenseManager.DataService.Models
         /// </summary>
         /// <param name="productLine">Aura-version of LIC_ProductLine model.</param>
         /// <returns>Server model of LIC_ProductLine</returns>
-        public static implicit operator ProductLine(CloudLicenseManagerAPI.LIC_ProductLine productLine)
+        public static implicit operator ProductLine(Contracts.CloudLicenseManagerAPI.LIC_ProductLine productLine)
         {
             // The audit fields come from the API model's GUID-suffixed and LastModifiedDate
             // properties. Every other field keeps its default.

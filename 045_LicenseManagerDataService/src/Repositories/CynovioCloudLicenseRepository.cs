@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Xml.Serialization;
-using Microsoft.Practices.Unity;
+using Unity;
 using LicenseManager.Contracts.CloudLicenseManagerAPI;
 using LicenseManager.Crypto;
 using LicenseManager.DataService.Models;

@@ -46,7 +46,7 @@ namespace Melnotro.DxpAppServer.WebSocketService
         }
     }
 
-    internal class WSChannel : WebSocketSharp.Server.WebSocketService, IWSHandler
+    internal class WSChannel : WebSocketBehavior, IWSHandler
     {
         [Obsolete("Use constant without c prefix")]
         public const string cLegacyClient = "LegacyClient"; // Deprecated
@@ -60,6 +60,7 @@ namespace Melnotro.DxpAppServer.WebSocketService
         public WSChannel()
         {
             this.Channels = new List<string>();
+            this.CookiesValidator = ValidateCookies;
         }
 
         protected override void OnMessage(MessageEventArgs e)
@@ -69,29 +70,29 @@ namespace Melnotro.DxpAppServer.WebSocketService
                 return;
             }
 
-            if (e.Type == Opcode.Text)
+            if (e.IsText)
             {
                 BroadcastMessage(e.Data);
             }
-            else if (e.Type == Opcode.Binary)
+            else if (e.IsBinary)
             {
                 BroadcastMessage(e.RawData);
             }
         }
 
-        protected override void OnError(ErrorEventArgs e)
+        protected override void OnError(WebSocketSharp.ErrorEventArgs e)
         {
             NLogHelper.Error(e.Message);
         }
 
-        protected override bool ValidateCookies(CookieCollection request, CookieCollection response)
+        private bool ValidateCookies(CookieCollection request, CookieCollection response)
         {
             try
             {
                 Cookie sessionIdCookie = request["IDS_SessionId"];
                 if (sessionIdCookie == null)
                 {
-                    Context.WebSocket.CloseAsync(CloseStatusCode.IncorrectData, "SessionID is empty");
+                    Context.WebSocket.CloseAsync(CloseStatusCode.UnsupportedData, "SessionID is empty");
                     return false;
                 }
 
@@ -105,7 +106,7 @@ namespace Melnotro.DxpAppServer.WebSocketService
             }
             catch (Exception exception)
             {
-                Context.WebSocket.CloseAsync(CloseStatusCode.IncorrectData, exception.Message);
+                Context.WebSocket.CloseAsync(CloseStatusCode.UnsupportedData, exception.Message);
                 return false;
             }
         }
@@ -150,7 +151,7 @@ namespace Melnotro.DxpAppServer.WebSocketService
                     return;
                 }
 
-                Context.WebSocket.CloseAsync(CloseStatusCode.IncorrectData, "Invalid message format");
+                Context.WebSocket.CloseAsync(CloseStatusCode.UnsupportedData, "Invalid message format");
             }
 
             if (requestParams != null)
@@ -171,7 +172,7 @@ namespace Melnotro.DxpAppServer.WebSocketService
 
                         if (String.IsNullOrEmpty(requestParams.ChannelName))
                         {
-                            Context.WebSocket.CloseAsync(CloseStatusCode.IncorrectData, "Channel name is not specified");
+                            Context.WebSocket.CloseAsync(CloseStatusCode.UnsupportedData, "Channel name is not specified");
                         }
 
                         foreach (IWSHandler handler in WSServerManager.Instance.GetHandlers(requestParams.ChannelName))

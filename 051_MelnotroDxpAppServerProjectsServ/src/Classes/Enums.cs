@@ -20,6 +20,17 @@ namespace Melnotro.DxpAppServer.ProjectsService.Classes
         ttOrganisation = 3
     }
 
+    /// <summary>
+    /// An ACL entry's TRUSTEETYPE as the VCS permissions read it (the values of PJS_TrusteeType).
+    /// </summary>
+    public enum SecurityPrincipalType
+    {
+        Public = 0,
+        User = 1,
+        Group = 2,
+        Organization = 3
+    }
+
     internal enum ProjectAccessType
     {
         Public = 0,

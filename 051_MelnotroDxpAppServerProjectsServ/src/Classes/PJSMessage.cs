@@ -1,5 +1,4 @@
 using System;
-using Melnotro.DxpAppServer.ProjectsService.Classes.Version;
 using Melnotro.Sdk.DxpAppServer.Projects;
 
 namespace Melnotro.DxpAppServer.ProjectsService.Classes

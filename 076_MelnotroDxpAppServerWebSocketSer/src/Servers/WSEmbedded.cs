@@ -9,6 +9,7 @@ using WebSocketSharp.Net;
 using WebSocketSharp.Server;
 
 using Melnotro.NetConfiguration.Classes;
+using Melnotro.NetConfiguration.Constants;
 
 namespace Melnotro.DxpAppServer.WebSocketService.Servers
 {
@@ -25,12 +26,21 @@ namespace Melnotro.DxpAppServer.WebSocketService.Servers
 
         public override void Start()
         {
-            Uri hostUri = new Uri(String.Format(@"http:\\{0}", AppsServerConfigWrapper.Instance.WebServiceUrl));
+            Uri hostUri = new Uri(String.Format(@"http://{0}", AppsServerConfigWrapper.Instance.WebServiceUrl));
             string hostName = hostUri.Host;
 
-            notificationServerUrl = String.Format("ws://{0}:{1}", hostName, DefaultPort).ToLower();
+            // LocalVault.ini [General] PushPort, else 4649.
+            string pushPort;
+            int port;
+            if (!AppsServerConfigWrapper.Instance.GetConfigSectionValues(ConfigSections.General).TryGetValue("PushPort", out pushPort)
+                || !int.TryParse(pushPort, out port))
+            {
+                port = DefaultPort;
+            }
+
+            notificationServerUrl = String.Format("ws://{0}:{1}", hostName, port).ToLower();
                     
-            notificationServer = new WebSocketServer(DefaultPort);
+            notificationServer = new WebSocketServer(port);
             notificationServer.Start();
 
             WebSocketServiceHost host;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Common;
 using System.Data.Entity;
 using System.Data.Entity.Validation;
 using System.Linq;
@@ -17,7 +18,6 @@ using Melnotro.Sdk.DxpAppServer.Projects;
 using Melnotro.Sdk.DxpAppServer.VaultServiceProxy;
 using Melnotro.NetConfiguration.Classes;
 
-using MySql.Data.MySqlClient;
 
 namespace Melnotro.DxpAppServer.ProjectsService.Classes.PJSManager
 {
@@ -190,7 +190,7 @@ namespace Melnotro.DxpAppServer.ProjectsService.Classes.PJSManager
             return prj;
         }
 
-        protected string FindProjectsSQL(ProjectsSearchParams paramList)
+        protected string FindProjectsSQL(ProjectsSearchParams paramList, out string countSQL)
         {
             List<string> whereList = new List<string>();
 
@@ -248,23 +248,26 @@ namespace Melnotro.DxpAppServer.ProjectsService.Classes.PJSManager
                 whereEx = whereEx + " AND (" + string.Join(" AND ", whereList) + ")";
             }
 
-            string sqlResult = string.Format(@"SELECT SQL_CALC_FOUND_ROWS P.GUID, P.HRID, P.CREATEDAT, P.CREATEDBYGUID, P.LASTMODIFIEDAT, P.LASTMODIFIEDBYGUID, P.ACCESSTYPE, 
-                P.DESCRIPTION, P.CREATEDBYGUID, P.REPOSITORYGUID, P.REPOSITORYPATH, 
-                U.USERNAME AS CREATORUSERNAME, U.FIRSTNAME AS CREATORFIRSTNAME, U.LASTNAME AS CREATORLASTNAME,
-                0 as COUNT
-                FROM PJS_PROJECT P
-                INNER JOIN IDS_User U ON P.CREATEDBYGUID = U.GUID                                
+            // One row per project (the joins repeat it), a page of them in GUID order, and the count of all of them:
+            // plain SQL with named parameters, run on the configured engine's connection.
+            string fromEx = string.Format(@"FROM PJS_PROJECT P
+                INNER JOIN IDS_User U ON P.CREATEDBYGUID = U.GUID
                 LEFT JOIN PJS_CATEGORYPROJECT CP ON P.GUID = CP.PROJECTGUID
                 LEFT JOIN PJS_CATEGORY C ON C.GUID = CP.CATEGORYGUID
                 INNER JOIN ACLDATA ON ACLDATA.ObjectGUID = P.GUID
-                {0}
-                GROUP BY P.GUID
+                {0}", whereEx);
 
-                LIMIT {1}, {2}",
-               whereEx,
-               (paramList.StartIndex - 1) * paramList.CountPerPage,
-               paramList.CountPerPage
-               );
+            countSQL = "SELECT COUNT(DISTINCT P.GUID) " + fromEx;
+
+            string sqlResult = @"SELECT P.GUID, P.HRID, P.CREATEDAT, P.CREATEDBYGUID, P.LASTMODIFIEDAT, P.LASTMODIFIEDBYGUID, P.ACCESSTYPE, 
+                P.DESCRIPTION, P.CREATEDBYGUID, P.REPOSITORYGUID, P.REPOSITORYPATH, 
+                U.USERNAME AS CREATORUSERNAME, U.FIRSTNAME AS CREATORFIRSTNAME, U.LASTNAME AS CREATORLASTNAME,
+                0 as ""COUNT""
+                FROM PJS_PROJECT P
+                INNER JOIN IDS_User U ON P.CREATEDBYGUID = U.GUID
+                WHERE P.GUID IN (SELECT P.GUID " + fromEx + @")
+                ORDER BY P.GUID
+                OFFSET @StartRow ROWS FETCH NEXT @CountPerPage ROWS ONLY";
 
             return sqlResult;
         }
@@ -560,12 +563,12 @@ namespace Melnotro.DxpAppServer.ProjectsService.Classes.PJSManager
             {
                 context.Database.Initialize(false);
 
-                var sqlParameters = new List<object> { new MySqlParameter("@CategoryGuid", categoryGuid) };
+                var sqlParameters = new List<object> { context.Database.Connection.CreateParameter("@CategoryGuid", categoryGuid) };
                 var projectParameterNames = new List<string>();
                 for (int i = 0; i < projectGuids.Count; i++)
                 {
                     projectParameterNames.Add("@ProjectGuid" + i);
-                    sqlParameters.Add(new MySqlParameter("@ProjectGuid" + i, projectGuids[i]));
+                    sqlParameters.Add(context.Database.Connection.CreateParameter("@ProjectGuid" + i, projectGuids[i]));
                 }
 
                 var sql = string.Format("DELETE FROM PJS_CATEGORYPROJECT WHERE CATEGORYGUID = @CategoryGuid AND PROJECTGUID IN ({0})", string.Join(",", projectParameterNames.ToArray()));
@@ -800,26 +803,32 @@ namespace Melnotro.DxpAppServer.ProjectsService.Classes.PJSManager
         public List<ProjectExt> FindProjects(ProjectsSearchParams paramList, out int total)
         {
             var result = new List<ProjectExt>();
-            string selectSQL = FindProjectsSQL(paramList); 
+            string countSQL;
+            string selectSQL = FindProjectsSQL(paramList, out countSQL);
 
             using (var context = CreateDataContext())
             {
-                using (var conn = new MySqlConnection(context.Database.Connection.ConnectionString))
+                var conn = context.Database.Connection;
                 {
-                    MySqlCommand selectCommand = new MySqlCommand(selectSQL, conn);
+                    DbCommand selectCommand = conn.CreateCommand();
+                    selectCommand.CommandText = selectSQL;
 
                     if (!String.IsNullOrEmpty(paramList.Filter))
                     {
-                        selectCommand.Parameters.AddWithValue("@Filter", String.Format("{0}%", paramList.Filter));
+                        // UPPER(P.HRID) is matched: the filter too (MySQL's collation ignored case).
+                        selectCommand.Parameters.Add(conn.CreateParameter("@Filter", String.Format("{0}%", paramList.Filter).ToUpper()));
                     }
 
                     if (!String.IsNullOrEmpty(paramList.CategoryGuid))
                     {
-                        selectCommand.Parameters.AddWithValue("@CategoryGuid", paramList.CategoryGuid);
+                        selectCommand.Parameters.Add(conn.CreateParameter("@CategoryGuid", paramList.CategoryGuid));
                     }
 
+                    selectCommand.Parameters.Add(conn.CreateParameter("@StartRow", (paramList.StartIndex - 1) * paramList.CountPerPage));
+                    selectCommand.Parameters.Add(conn.CreateParameter("@CountPerPage", paramList.CountPerPage));
+
                     conn.Open();
-                    MySqlDataReader dataReader = selectCommand.ExecuteReader();
+                    DbDataReader dataReader = selectCommand.ExecuteReader();
 
                     while (dataReader.Read())
                     {
@@ -845,7 +854,7 @@ namespace Melnotro.DxpAppServer.ProjectsService.Classes.PJSManager
                     dataReader.Close();
 
                     // Execute query for total count
-                    selectCommand.CommandText = "SELECT FOUND_ROWS()";
+                    selectCommand.CommandText = countSQL;
                     total = Convert.ToInt32(selectCommand.ExecuteScalar());
 
                     dataReader.Close();

@@ -6,7 +6,6 @@ using Melnotro.DxpAppServer.ProjectsService.Classes.Helpers.Acl;
 using Melnotro.DxpAppServer.ProjectsService.Classes.Helpers.Event;
 using Melnotro.DxpAppServer.ProjectsService.Classes.Helpers.Vault;
 using Melnotro.DxpAppServer.ProjectsService.Classes.Helpers.Vcs;
-using Melnotro.DxpAppServer.ProjectsService.Classes.Version;
 using Melnotro.DxpAppServer.ProjectsService.Data;
 using Melnotro.NetConfiguration.Classes;
 using Melnotro.Sdk.DxpAppServer;

@@ -157,7 +157,7 @@ namespace Melnotro.DxpAppServer.ProjectsService.Classes.Helpers.Acl
             // Trustee types outside these four cases fall through and nothing is granted.
             switch ((TACLTrusteeType)acl.TRUSTEETYPE)
             {
-                case TACLTrusteeType.Group:
+                case TACLTrusteeType.ttGroup:
                     {
                         SecurityClient.GrantAccessToGroup(
                                GetSessionId(),
@@ -168,7 +168,7 @@ namespace Melnotro.DxpAppServer.ProjectsService.Classes.Helpers.Acl
                         break;
                     }
 
-                case TACLTrusteeType.Organization:
+                case TACLTrusteeType.ttOrganization:
                     {
                         SecurityClient.GrantAccessToOrganization(
                                GetSessionId(),
@@ -179,7 +179,7 @@ namespace Melnotro.DxpAppServer.ProjectsService.Classes.Helpers.Acl
                         break;
                     }
 
-                case TACLTrusteeType.Public:
+                case TACLTrusteeType.ttPublic:
                     {
                         SecurityClient.GrantAccessToPublic(
                                GetSessionId(),
@@ -190,7 +190,7 @@ namespace Melnotro.DxpAppServer.ProjectsService.Classes.Helpers.Acl
                     }
 
                 // Every grant is recorded with object type "Project" and a single object id.
-                case TACLTrusteeType.User:
+                case TACLTrusteeType.ttUser:
                     {
                         SecurityClient.GrantAccessToUser(
                                GetSessionId(),
@@ -230,7 +230,7 @@ namespace Melnotro.DxpAppServer.ProjectsService.Classes.Helpers.Acl
             // Trustee types outside these four cases fall through and nothing is revoked.
             switch ((TACLTrusteeType)acl.TRUSTEETYPE)
             {
-                case TACLTrusteeType.Group:
+                case TACLTrusteeType.ttGroup:
                     {
                         SecurityClient.RevokeAccessFromGroup(
                             GetSessionId(),
@@ -241,7 +241,7 @@ namespace Melnotro.DxpAppServer.ProjectsService.Classes.Helpers.Acl
                         break;
                     }
 
-                case TACLTrusteeType.Organization:
+                case TACLTrusteeType.ttOrganization:
                     {
                         SecurityClient.RevokeAccessFromOrganization(
                             GetSessionId(),
@@ -251,7 +251,7 @@ namespace Melnotro.DxpAppServer.ProjectsService.Classes.Helpers.Acl
                         break;
                     }
 
-                case TACLTrusteeType.Public:
+                case TACLTrusteeType.ttPublic:
                     {
                         SecurityClient.RevokeAccessFromPublic(
                             GetSessionId(),
@@ -260,7 +260,7 @@ namespace Melnotro.DxpAppServer.ProjectsService.Classes.Helpers.Acl
                         break;
                     }
 
-                case TACLTrusteeType.User:
+                case TACLTrusteeType.ttUser:
                     {
                         SecurityClient.RevokeAccessFromUser(
                             GetSessionId(),

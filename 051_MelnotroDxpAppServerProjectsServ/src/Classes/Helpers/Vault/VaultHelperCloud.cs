@@ -1,6 +1,7 @@
 using Melnotro.NetConfiguration;
 using Melnotro.NetConfiguration.Classes;
 using Melnotro.Sdk.DxpAppServer;
+using VaultServiceProxy = Melnotro.Sdk.DxpAppServer.VaultServiceProxy;
 
 namespace Melnotro.DxpAppServer.ProjectsService.Classes.Helpers.Vault
 {

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="ProjectsService.asmx.cs" Class="Melnotro.DxpAppServer.ProjectsService.ProjectsService" %>

@@ -1,0 +1,1 @@
+<%@ Application Codebehind="global.asax.cs" Inherits="Melnotro.DxpAppServer.WebSocketService.Global" Language="C#" %>

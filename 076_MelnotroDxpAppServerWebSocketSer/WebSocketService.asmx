@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="WebSocketService.ashx.cs" Class="Melnotro.DxpAppServer.WebSocketService.WebSocketService" %>

@@ -65,7 +65,7 @@ namespace Melnotro.Synchronization.Validations.Data
         {
             var skipped = Call("Skip", query.Expression, query.ElementType, Expression.Constant(batchIndex * batchSize));
             var taken = Call("Take", skipped, query.ElementType, Expression.Constant(batchSize));
-            return query.Provider.CreateQuery(taken).Cast<object>().ToList();
+            return ((IEnumerable)query.Provider.CreateQuery(taken)).Cast<object>().ToList();
         }
 
         public static IEnumerable<T> Batch<T>(this IQueryable<T> query, int batchIndex, int batchSize)

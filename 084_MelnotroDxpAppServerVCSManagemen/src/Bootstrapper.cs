@@ -1,6 +1,7 @@
 using System.Web.Http;
 using System.Web.Mvc;
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Injection;
 using System.Data.Common;
 using Melnotro.DxpAppServer.VCSManagement.Models;
 using Melnotro.DxpAppServer.VCSManagement.Data;

@@ -36,7 +36,7 @@ namespace UserManagement.Classes
             return users;
         }
 
-        public static SearchItemsResponse<DXPUser> GetUsers(SearchItemRequest request)
+        public static SearchItemsResponse<DXPUser> GetUsers(this SearchItemRequest request)
         {
             return GetUsers<DXPUser>(request);
         }
@@ -116,7 +116,7 @@ namespace UserManagement.Classes
             return result;
         }
 
-        public static SearchItemsResponse<DXPGroup> GetGroups(SearchItemRequest request)
+        public static SearchItemsResponse<DXPGroup> GetGroups(this SearchItemRequest request)
         {
             return GetGroups<DXPGroup>(request);
         }
@@ -287,7 +287,7 @@ namespace UserManagement.Classes
                 Domain = user.Domain,
                 Groups = GetGroupsDictionary(user.Groups),
                 Password =
-                    user.AuthType == IDS_AuthType.Internal
+                    user.AuthType == IDS_AuthType.atNative
                         ? "*****"
                         : String.Empty,
                 IsOnline = isOnline,

@@ -4,7 +4,6 @@ using System.Web;
 using System.Web.Mvc;
 using UserManagement.Classes;
 using UserManagement.Classes.Search;
-using UserManagement.Common;
 using Melnotro.DxpAppServer.Shell.Filters;
 using Melnotro.DxpAppServer.Shell.Classes.CommonViewModels;
 

@@ -2,12 +2,10 @@ using System;
 using System.Linq;
 using Melnotro.DxpAppServer.Shell.Classes.CommonViewModels;
 using Melnotro.Sdk.DxpAppServer.IDSServiceProxy;
-using Melnotro.VaultCommon.Service;
 using UserManagement.Classes;
 using UserManagement.Controllers;
 using UserManagement.ViewModels;
 using System.Web.Mvc;
-using Melnotro.DxpAppServer.Shell.Classes.Json;
 using UserManagement.Classes.API;
 
 namespace UserManagement.Controllers

@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Web.Http;
 using Melnotro.DxpAppServer.Shell.Classes.CommonViewModels;
-using Melnotro.VaultCommon.Service;
 using UserManagement.Classes;
 using UserManagement.Classes.Search;
 using UserManagement.ViewModels;

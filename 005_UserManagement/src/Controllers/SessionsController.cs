@@ -1,6 +1,5 @@
 using System.Web.Http;
 using Melnotro.DxpAppServer.Shell.Classes.CommonViewModels;
-using Melnotro.VaultCommon.Service;
 using UserManagement.Classes;
 using UserManagement.ViewModels;
 

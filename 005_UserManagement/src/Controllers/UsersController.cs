@@ -7,7 +7,7 @@ using Melnotro.DxpAppServer.Shell.Classes.ExceptionManagement;
 using UserManagement.Classes;
 using UserManagement.Classes.Search;
 using UserManagement.ViewModels;
-using VaultCommon.Enums;
+using Melnotro.Sdk.DxpAppServer.Web;
 
 
 namespace UserManagement.Controllers

@@ -7,6 +7,7 @@ using System.Configuration;
 using System.Linq;
 using System.Web.Security;
 using UserManagement.Classes;
+using IDSServiceProxy = Melnotro.Sdk.DxpAppServer.IDSServiceProxy;
 
 namespace UserManagement.ViewModels
 {

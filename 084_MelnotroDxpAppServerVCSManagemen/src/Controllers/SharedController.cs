@@ -29,7 +29,7 @@ namespace Melnotro.DxpAppServer.VCSManagement.Controllers
                 svnrepList.Add(new RepositoryInfo{GUID = repository.Guid,
                                                   Name = repository.Hrid,
                                                   URL = repository.Url,
-                                                  IsExternal = repository.IsExternal == 1 ? Classes.RepositoryType.External : Classes.RepositoryType.Local});
+                                                  IsExternal = repository.IsExternal == 1 ? Classes.RepositoryType.rtExternal : Classes.RepositoryType.rtInternal});
             }
 
             return Json(svnrepList, JsonRequestBehavior.AllowGet);

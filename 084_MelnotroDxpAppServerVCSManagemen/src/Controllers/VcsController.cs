@@ -9,6 +9,7 @@ using Melnotro.DxpAppServer.Shell.Classes.CommonViewModels;
 using Melnotro.DxpAppServer.VCSManagement.Classes;
 using Melnotro.DxpAppServer.VCSManagement.ViewModels;
 using Melnotro.DxpAppServer.Shell.Filters;
+using Melnotro.Sdk.DxpAppServer.Web;
 
 
 namespace Melnotro.DxpAppServer.VCSManagement.Controllers

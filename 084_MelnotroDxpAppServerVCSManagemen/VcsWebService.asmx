@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="VcsWebService.asmx.cs" Class="Melnotro.DxpAppServer.VCSManagement.VcsWebService" %>

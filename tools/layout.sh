@@ -41,7 +41,7 @@ while read -r proj vpath extras; do
     [ -f "$xbin/$(assembly "${extra%%=*}").dll" ] || continue
     mkdir -p "$dest/${extra#*=}"
     for f in "$xbin"/*; do
-      [ -e "$dest/bin/$(basename "$f")" ] || cp -r "$f" "$dest/${extra#*=}/"
+      [[ "${extra#*=}" != */ && -e "$dest/bin/$(basename "$f")" ]] || cp -r "$f" "$dest/${extra#*=}/"
     done
   done
   laid+=("$vpath")

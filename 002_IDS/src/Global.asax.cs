@@ -10,6 +10,8 @@ namespace IDS
     {
         protected void Application_Start(object sender, EventArgs e)
         {
+            // AppInitialize is called by ASP.NET only for App_Code it compiles itself; here it is built into bin/.
+            App_Code.AppInitializer.AppInitialize();
         }
 
         protected void Application_Error(object sender, EventArgs e)

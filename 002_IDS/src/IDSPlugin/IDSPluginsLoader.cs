@@ -79,7 +79,7 @@ namespace IDS.IDSPlugin
                 var dir = Path.GetDirectoryName(cb);
                 if (!String.IsNullOrEmpty(dir))
                 {
-                    newDomainSetup.ApplicationBase = Path.Combine(dir, "..\\Plugins", plugInInfo.PlugInName);
+                    newDomainSetup.ApplicationBase = Path.Combine(dir, "..", PluginRegistry.PluginsFolder, plugInInfo.PlugInName);
                     var appDomain = AppDomain.CreateDomain(newDomainSetup.ApplicationName, AppDomain.CurrentDomain.Evidence, newDomainSetup);
                     return appDomain;
                 }

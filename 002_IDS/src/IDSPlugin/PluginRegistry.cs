@@ -58,9 +58,15 @@ namespace IDS.IDSPlugin
             Loader.UnloadAllPlugins();
         }
 
+        /// <summary>
+        /// The address the plug-ins call IDS back on: its internal endpoint (IDSPipeUrl), else the endpoint of this
+        /// request. Mono's WCF serves one request at a time per endpoint, so a plug-in calling back on the endpoint
+        /// whose request it serves would wait for ever.
+        /// </summary>
         private static string GetPluginParameters()
         {
-            var hostName = GetHostName();
+            var pipeUrl = AppsServerConfigWrapper.Instance.IDSPipeUrl;
+            var hostName = string.IsNullOrEmpty(pipeUrl) ? GetHostName() : pipeUrl;
             return hostName;
         }
 

@@ -280,7 +280,7 @@ namespace IDS.Classes.Managers
                 }
 
                 // 2. update users' current total points
-                user.Points = user.Points + points;
+                user.Points = user.Points.GetValueOrDefault() + points;
                 // The new total is read, changed and saved without a lock, so two concurrent
                 // updates to the same user can lose one of the changes.
                 context.SaveChanges();
@@ -302,9 +302,7 @@ namespace IDS.Classes.Managers
         ///     Update User Reputation Point with caller action (SpendFee)
         public int DoGainReputationPointsForUser(string userGuid, int points)
         {
-            // This passes -points, the same as the spend methods, so a positive value lowers the
-            // user's total.
-            return DoUpdateReputationPoint(userGuid, -points);
+            return DoUpdateReputationPoint(userGuid, points);
         }
     }
 }

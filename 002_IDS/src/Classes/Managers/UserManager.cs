@@ -962,7 +962,7 @@ namespace IDS.Classes.Managers
                 {
                     throw new Exception("Failed to get user account. Invalid user GUID");
                 }
-                if (!dbUser.TokenCreatedAt.HasValue || (Helper.DateTimeUtcNow - dbUser.TokenCreatedAt.Value).TotalSeconds <= 1)
+                if (!dbUser.TokenCreatedAt.HasValue || (Helper.DateTimeUtcNow - dbUser.TokenCreatedAt.Value).TotalDays > Constants.ResetPasswordTokenLifeTime)
                 {
                     throw new Exception("Token is invalid");
                 }

@@ -38,6 +38,14 @@ namespace Melnotro.Sdk.DxpAppServer.Unity.WCF
             base.OnOpening();
         }
 
+        protected override void OnOpened()
+        {
+            base.OnOpened();
+            // Mono's ServiceHost.Open leaves an ambient (Serializable, never completed) transaction on the opening
+            // thread; database connections opened later on that pooled thread would enlist in it.
+            System.Transactions.Transaction.Current = null;
+        }
+
         protected override void ApplyConfiguration()
         {
             base.ApplyConfiguration(); 

@@ -15,5 +15,13 @@ namespace Melnotro.Sdk.DxpAppServer.Unity.WCF
         {
             return new UnityServiceHost(serviceType, baseAddresses);
         }
+
+        /// <summary>
+        /// The overload a .svc file's handler calls with the Service attribute; Mono's base class leaves it unimplemented.
+        /// </summary>
+        public override ServiceHostBase CreateServiceHost(string constructorString, Uri[] baseAddresses)
+        {
+            return CreateServiceHost(System.Web.Compilation.BuildManager.GetType(constructorString, true), baseAddresses);
+        }
     }
 }

@@ -37,7 +37,7 @@ namespace IDS.Tests
         {
             // This folder's LocalVault.ini with free ports for the Settings service and the hosted IDS.
             var folder = AppDomain.CurrentDomain.BaseDirectory;
-            var ini = Path.Combine(Path.GetTempPath(), "ids-tests-" + Guid.NewGuid().ToString("N") + ".ini");
+            var ini = Path.Combine(Path.GetTempPath(), "ids-tests.ini");
             File.WriteAllText(ini, File.ReadAllText(Path.Combine(folder, IniFileHelpers.IniFileName))
                 .Replace("localhost:9798/", "localhost:" + SettingsPort + "/").Replace("localhost:9797/", "localhost:" + HostedPort + "/")
                 .Replace("DataPath=", "DataPath=" + folder + "/"));

@@ -130,7 +130,8 @@ CONF
   wait_port "$port" 30 || { echo "nginx did not start (see $logs/nginx-error.log)" >&2; stop; exit 1; }
 
   # The synchronization agents (015): the master over the App Server's database on $sync_port (net.tcp: SyncAgentPort,
-  # 9790), a slave over a database of its own on $sync_slave_port (net.tcp: the next port) pulling from the master.
+  # 9790), a slave over a database of its own on $sync_slave_port (net.tcp: the next port) pulling from the master over
+  # WebHttp (Mono's MTOM and net.tcp streaming fail between two agents).
   if [ -f "$ini" ]; then
     master_db="$(ini_value DbFilePath)"
     slave_db="${master_db%.fdb}-slave.fdb"
@@ -138,8 +139,8 @@ CONF
     bash "$root/tools/db.sh" "$slave_db" > /dev/null
     service_ini "$run/sync-master.ini" "Port=$sync_port" "DataPath=$data"
     service_ini "$run/sync-slave.ini" "Port=$sync_slave_port" "SyncAgentMode=Slave" "SyncAgentPort=$(( ${sync_tcp:-9790} + 1 ))" \
-      "DbFilePath=$slave_db" "DataPath=$data/sync-slave" "Binding=BasicHttp" \
-      "Address=http://localhost:$port/Synchronization/Soap" "UserName=$(ini_value SystemUserName)" \
+      "DbFilePath=$slave_db" "DataPath=$data/sync-slave" "Binding=JsonHttp" \
+      "Address=http://localhost:$port/Synchronization/Rest" "UserName=$(ini_value SystemUserName)" \
       "Password=$(ini_value SystemUserPassword)"
   fi
 

@@ -150,8 +150,8 @@ namespace Melnotro.DxpAppServer.LdapSynchronization {
 			var parsedUri = ldapUrlsToGroup.GetLdapUrlValue();
 			if (parsedUri.Port == (int)EDefaultPorts.SSL)
 			{
-				// Accepts the certificate only when no validation errors are reported.
-				conn.UserDefinedServerCertValidationDelegate += (certificate, errors) => errors == null || errors.Length == 0;
+				// Accepts the certificate only when no validation errors are reported (Mono's callback hands them as SslPolicyErrors).
+				conn.UserDefinedServerCertValidationDelegate += (certificate, errors) => errors == System.Net.Security.SslPolicyErrors.None;
 				conn.SecureSocketLayer = true;
 			}
 			// Called before the try block, so a connection failure propagates without passing

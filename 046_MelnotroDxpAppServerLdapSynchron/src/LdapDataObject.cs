@@ -5,10 +5,10 @@ using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using Melnotro.NetConfiguration.Classes;
 using Melnotro.Sdk.DxpAppServer;
-using Melnotro.Sdk.DxpAppServer.Exceptions;
+
 using Novell.Directory.Ldap;
 using Novell.Directory.Ldap.Controls;
-using Novell.Directory.Ldap.Utilklass;
+using Novell.Directory.Ldap.Utilclass;
 
 namespace Melnotro.DxpAppServer.LdapSynchronization {
     /// <summary>

@@ -14,8 +14,9 @@ namespace Melnotro.DxpAppServer.SrvPngr
 			};
 
             // Environment.UserInteractive is true when started from a console, letting the same
-            // executable run without the Service Control Manager.
-            if (Environment.UserInteractive)
+            // executable run without the Service Control Manager. Mono reports no interactive
+            // session at all: there a terminal on the input is one (mono-service gives none).
+            if (Environment.UserInteractive || !Console.IsInputRedirected)
             {
                 RunInteractive(servicesToRun);
             }

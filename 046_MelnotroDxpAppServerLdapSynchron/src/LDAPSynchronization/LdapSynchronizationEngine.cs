@@ -1,6 +1,7 @@
 using Melnotro.DxpAppServer.LdapSynchronization.Classes;
 using Melnotro.NetConfiguration.Classes;
 using Melnotro.Sdk.DxpAppServer;
+using IDSServiceProxy = Melnotro.Sdk.DxpAppServer.IDSServiceProxy;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

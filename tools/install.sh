@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Installs from Debian what the build, the tests and the App Server need. Safe to run again.
 set -euo pipefail
-PACKAGES=(mono-complete subversion nginx-light mono-fastcgi-server4 firebird3.0-server firebird3.0-utils libjs-jquery chromium)
+PACKAGES=(mono-complete subversion nginx-light mono-fastcgi-server4 firebird3.0-server firebird3.0-utils libjs-jquery chromium slapd ldap-utils)
 missing=()
 for p in "${PACKAGES[@]}"; do
   dpkg-query -W -f='${Status}' "$p" 2>/dev/null | grep -q "install ok installed" || missing+=("$p")

@@ -2,15 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.ServiceModel;
 using System.ServiceModel.Activation;
-using SecurityService.UtilityClasses;
 using SecurityService.Contract;
-using AppsServer;
 using SecurityService.Data;
 using Melnotro.Sdk.DxpAppServer;
-using Melnotro.Sdk.DxpAppServer.NotificationService;
 using Melnotro.Sdk.DxpAppServer.Behaviors;
 using Melnotro.Sdk.DxpAppServer.CynovioMessageBehavior;
-using SecurityService.AclLogic;
 using SecurityService.DBManagers;
 
 namespace SecurityService

@@ -1,0 +1,122 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.ServiceModel;
+using System.Threading;
+using Melnotro.DxpAppServer.LdapSynchronization;
+using Melnotro.DxpAppServer.LdapSynchronization.Classes;
+using Xunit;
+
+namespace LdapSynchronization.Tests
+{
+    /// <summary>
+    /// Debian's slapd with a small directory of its own (one person under ou=people) on a free port, and the
+    /// Synchronizer hosting LdapSyncCommunicator on another, called over WCF as 005's connector calls it.
+    /// </summary>
+    public sealed class LdapFixture : IDisposable
+    {
+        public readonly string Dir = Path.Combine(Path.GetTempPath(), "ldapsync-" + Guid.NewGuid().ToString("N"));
+        public readonly int LdapPort = FreePort();
+        public readonly Synchronizer Synchronizer;
+        public readonly ILdapSyncCommunicator Client;
+
+        public LdapFixture()
+        {
+            Directory.CreateDirectory(Path.Combine(Dir, "db"));
+            File.WriteAllText(Path.Combine(Dir, "slapd.conf"), string.Join("\n",
+                "include /etc/ldap/schema/core.schema", "include /etc/ldap/schema/cosine.schema",
+                "include /etc/ldap/schema/inetorgperson.schema", "modulepath /usr/lib/ldap", "moduleload back_mdb",
+                "pidfile " + Dir + "/slapd.pid", "database mdb", "suffix \"dc=example,dc=org\"",
+                "rootdn \"cn=admin,dc=example,dc=org\"", "rootpw secret", "directory " + Dir + "/db", ""));
+            File.WriteAllText(Path.Combine(Dir, "data.ldif"), string.Join("\n",
+                "dn: dc=example,dc=org", "objectClass: dcObject", "objectClass: organization", "o: Example", "dc: example", "",
+                "dn: ou=people,dc=example,dc=org", "objectClass: organizationalUnit", "ou: people", "",
+                "dn: uid=jdoe,ou=people,dc=example,dc=org", "objectClass: inetOrgPerson", "uid: jdoe", "cn: John Doe",
+                "givenName: John", "sn: Doe", "mail: jdoe@example.org", ""));
+            Run("/usr/sbin/slapd", $"-f {Dir}/slapd.conf -h ldap://127.0.0.1:{LdapPort}/");
+            for (var i = 0; i < 50 && Run("/usr/bin/ldapadd", $"-x -H ldap://127.0.0.1:{LdapPort}/ -D cn=admin,dc=example,dc=org -w secret -f {Dir}/data.ldif") != 0; i++)
+            {
+                Thread.Sleep(200);
+            }
+            File.WriteAllText(Path.Combine(Dir, "LocalVault.ini"), "[General]\nDataPath=" + Dir + "\nSystemUserName=admin\nSystemUserPassword=admin\n");
+            Environment.SetEnvironmentVariable("LOCALVAULT_INI", Path.Combine(Dir, "LocalVault.ini"));
+            var url = $"http://localhost:{FreePort()}/LDAPSynchronization";
+            Synchronizer = new Synchronizer(Dir, "http://localhost:1/ids/IDSService.svc", url);
+            Client = new ChannelFactory<ILdapSyncCommunicator>(new BasicHttpBinding(), new EndpointAddress(url)).CreateChannel();
+        }
+
+        public LdapUrlToGroup Task(string id, string dn) => new LdapUrlToGroup
+        {
+            TaskId = id, GroupName = "Engineers", LdapUrl = $"LDAP://127.0.0.1:{LdapPort}", LdapDN = dn, LdapScope = "2",
+            LdapFilter = "(objectClass=inetOrgPerson)", LdapUserName = "cn=admin,dc=example,dc=org", LdapPassword = "secret",
+            FullNameMap = "uid", FirstNameMap = "givenName", LastNameMap = "sn", EmailMap = "mail", AuthType = 2, Version = 2
+        };
+
+        private static int Run(string file, string args)
+        {
+            using (var p = Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true }))
+            {
+                p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return p.ExitCode;
+            }
+        }
+
+        private static int FreePort()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            var port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        public void Dispose()
+        {
+            Synchronizer.Dispose();
+            var pid = Path.Combine(Dir, "slapd.pid");
+            if (File.Exists(pid)) Process.GetProcessById(int.Parse(File.ReadAllText(pid).Trim())).Kill();
+        }
+    }
+
+    public class LdapSyncCommunicatorTests : IClassFixture<LdapFixture>
+    {
+        private readonly LdapFixture fx;
+
+        public LdapSyncCommunicatorTests(LdapFixture fx)
+        {
+            this.fx = fx;
+        }
+
+        [Fact]
+        public void ATaskIsValidatedAgainstTheDirectoryKeptAndListed()
+        {
+            var result = fx.Client.ValidateTask(fx.Task("t1", "ou=people,dc=example,dc=org"));
+            Assert.True(result.Success, result.ErrorMsg ?? "");
+
+            Assert.Equal(1, result.UserCount);
+            Assert.Equal(new[] { "jdoe" }, result.Top10UserNames);
+
+            string error;
+            Assert.True(fx.Client.AddTask(fx.Task("t1", "ou=people,dc=example,dc=org"), out error), error);
+            var tasks = fx.Client.GetAllTasks(out error);
+            var task = Assert.Single(tasks);
+            Assert.Equal("Engineers", task.GroupName);
+            Assert.Contains("ou=people,dc=example,dc=org", task.LdapUrlValue);
+            Assert.True(fx.Client.RemoveTask("t1", out error), error);
+            Assert.Empty(fx.Client.GetAllTasks(out error));
+        }
+
+        [Fact]
+        public void ATaskWhoseDirectoryRefusesIsNotAdded()
+        {
+            var task = fx.Task("t2", "ou=people,dc=example,dc=org");
+            task.LdapPassword = "wrong";
+            string error;
+            Assert.False(fx.Client.AddTask(task, out error));
+            Assert.StartsWith("Can't add task. Current LDAP-url is incorrect.", error);
+        }
+    }
+}

@@ -53,7 +53,17 @@ namespace Melnotro.DxpAppServer.StatusReport.Classes
                 {
                     // Prepare runs before GetFiles, so each collector's files exist before they
                     // are added to the archive.
-                    collector.Prepare();
+                    // A collector that fails (a Windows-only source this machine lacks) is logged and
+                    // reported; the files it made so far and the other collectors still go in the archive.
+                    try
+                    {
+                        collector.Prepare();
+                    }
+                    catch (Exception ex)
+                    {
+                        NLogHelper.Error(ex);
+                        DoProcess(new CollectorEventArgs { Message = string.Format("  - not collected: {0}", ex.Message) });
+                    }
 
                     foreach (var item in collector.GetFiles())
                     {

@@ -141,6 +141,10 @@ namespace Melnotro.Sdk.DxpAppServer.Web
         {
             if (timeout <= TimeSpan.Zero)
                 timeout = FormsAuthentication.Timeout;
+            // Mono's FormsAuthentication.Timeout is zero (a ticket that has expired when made): the configured one.
+            if (timeout <= TimeSpan.Zero)
+                timeout = ((System.Web.Configuration.AuthenticationSection)System.Web.Configuration.WebConfigurationManager
+                    .GetSection("system.web/authentication")).Forms.Timeout;
             var user = loginResult.User;
             var now = DateTime.Now;
             var ticket = new FormsAuthenticationTicket(1, user.UserName, now, now.Add(timeout), createPersistentCookie,

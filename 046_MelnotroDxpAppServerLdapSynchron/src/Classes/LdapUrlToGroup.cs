@@ -68,8 +68,9 @@ namespace Melnotro.DxpAppServer.LdapSynchronization
             {
                 scope = LdapConnection.SCOPE_SUB;
             }
-            return new LdapUrl(server.Host, server.Port, LdapDN ?? string.Empty, null, scope,
-                string.IsNullOrEmpty(LdapFilter) ? "(objectClass=*)" : LdapFilter, null);
+            // Mono's LdapUrl copies the attribute and extension arrays, so they are handed in empty, not null.
+            return new LdapUrl(server.Host, server.Port, LdapDN ?? string.Empty, new string[0], scope,
+                string.IsNullOrEmpty(LdapFilter) ? "(objectClass=*)" : LdapFilter, new string[0]);
         }
 
         public string GetLdapUrlString()

@@ -1,10 +1,14 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.ServiceModel;
 using System.Threading;
+using AppServerHost;
+using Melnotro.NetConfiguration.Classes;
+using Melnotro.Sdk.DxpAppServer;
 using Melnotro.DxpAppServer.LdapSynchronization;
 using Melnotro.DxpAppServer.LdapSynchronization.Classes;
 using Xunit;
@@ -13,10 +17,12 @@ namespace LdapSynchronization.Tests
 {
     /// <summary>
     /// Debian's slapd with a small directory of its own (one person under ou=people) on a free port, and the
-    /// Synchronizer hosting LdapSyncCommunicator on another, called over WCF as 005's connector calls it.
+    /// Synchronizer hosting LdapSyncCommunicator on another, called over WCF as 005's connector calls it, importing into
+    /// IDS (002) in this process over a fresh database (AppServerHost).
     /// </summary>
     public sealed class LdapFixture : IDisposable
     {
+        public readonly AppServer Server = new AppServer();
         public readonly string Dir = Path.Combine(Path.GetTempPath(), "ldapsync-" + Guid.NewGuid().ToString("N"));
         public readonly int LdapPort = FreePort();
         public readonly Synchronizer Synchronizer;
@@ -40,10 +46,11 @@ namespace LdapSynchronization.Tests
             {
                 Thread.Sleep(200);
             }
-            File.WriteAllText(Path.Combine(Dir, "LocalVault.ini"), "[General]\nDataPath=" + Dir + "\nSystemUserName=admin\nSystemUserPassword=admin\n");
-            Environment.SetEnvironmentVariable("LOCALVAULT_INI", Path.Combine(Dir, "LocalVault.ini"));
+            var config = AppsServerConfigWrapper.Instance;
+            Directory.CreateDirectory(config.DataPath);
+            File.Delete(Path.Combine(config.DataPath, LdapSyncParameters.FileName));
             var url = $"http://localhost:{FreePort()}/LDAPSynchronization";
-            Synchronizer = new Synchronizer(Dir, "http://localhost:1/ids/IDSService.svc", url);
+            Synchronizer = new Synchronizer(config.DataPath, config.IndetityServiceUrl, url);
             Client = new ChannelFactory<ILdapSyncCommunicator>(new BasicHttpBinding(), new EndpointAddress(url)).CreateChannel();
         }
 
@@ -107,6 +114,27 @@ namespace LdapSynchronization.Tests
             Assert.Contains("ou=people,dc=example,dc=org", task.LdapUrlValue);
             Assert.True(fx.Client.RemoveTask("t1", out error), error);
             Assert.Empty(fx.Client.GetAllTasks(out error));
+        }
+
+        [Fact]
+        public void ARunImportsTheDirectorysUsersIntoTheTasksGroupInIds()
+        {
+            string error;
+            Assert.True(fx.Client.AddTask(fx.Task("t3", "ou=people,dc=example,dc=org"), out error), error);
+            try
+            {
+                Assert.True(fx.Client.StartImmediate(out error), error);
+            }
+            finally
+            {
+                fx.Client.RemoveTask("t3", out error);
+            }
+
+            var account = new IDSClient(AppsServerConfigWrapper.Instance.IndetityServiceUrl) { SessionID = fx.Server.Login() }.GetAccountInfo();
+            Assert.Contains(account.Groups, g => g.First(e => e.Name == "Name").Value == "Engineers");
+            var user = Assert.Single(account.Users, u => u.UserName == "jdoe");
+            Assert.Equal(new[] { "John", "Doe", "jdoe@example.org", "True" }, new[] { user.FirstName, user.LastName, user.Email, user.GetParameterValue("AutoSync") });
+            Assert.Equal(new[] { "Engineers" }, user.Groups.Select(g => g.First(e => e.Name == "Name").Value));
         }
 
         [Fact]

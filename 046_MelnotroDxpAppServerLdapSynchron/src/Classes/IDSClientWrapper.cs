@@ -13,6 +13,7 @@ namespace Melnotro.DxpAppServer.LdapSynchronization
         private readonly IDSClient idsClient;
         private string syncCredentialsLogin;
         private string accountId;
+        private string organisation;
 
         public IDSClientWrapper(string idsServiceUrl)
         {
@@ -35,6 +36,7 @@ namespace Melnotro.DxpAppServer.LdapSynchronization
                 {
                     var login = idsClient.Login(SyncCredentialsLogin, SyncCredentialsPassword, Environment.MachineName, true);
                     accountId = login.User.AccountId;
+                    organisation = login.User.Organisation;
                 }
                 return idsClient;
             }
@@ -48,7 +50,7 @@ namespace Melnotro.DxpAppServer.LdapSynchronization
         }
 
         /// <summary>
-        /// Adds the user to the sync account's users, marked AutoSync, with the password OverwriteUser gives too.
+        /// Adds the user to the sync account's users (and its organisation, which IDS keeps on update), marked AutoSync, with the password OverwriteUser gives too.
         /// </summary>
         public string CreateUserAndAccount(LdapUser user)
         {
@@ -62,7 +64,8 @@ namespace Melnotro.DxpAppServer.LdapSynchronization
                 Email = user.Email,
                 Domain = user.Domain,
                 AuthType = (IDSServiceProxy.IDS_AuthType)(user.AuthType ?? 0),
-                AccountId = accountId
+                AccountId = accountId,
+                Organisation = organisation
             };
             idsUser.SetParameterValue("AutoSync", true.ToString());
             idsUser.UserId = client.AddUser(idsUser);

@@ -6,7 +6,8 @@ using Melnotro.DxpAppServer.ProjectsManagement.Models;
 using Melnotro.DxpAppServer.ProjectsManagement.SecurityService;
 using Melnotro.NetConfiguration.Classes;
 using Melnotro.Sdk.DxpAppServer;
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Injection;
 using Unity.Mvc4;
 using Unity.WebApi;
 

@@ -5,9 +5,7 @@ using System.Web.Mvc;
 using Melnotro.DxpAppServer.ProjectsManagement.Models;
 using Melnotro.DxpAppServer.Shell.Classes;
 using Melnotro.Sdk.DxpAppServer.Projects;
-using Melnotro.Sdk.DxpAppServer.Repository;
 using Melnotro.VaultCommon;
-using DxpServerSDK.Services;
 
 namespace Melnotro.DxpAppServer.ProjectsManagement.ViewModels
 {

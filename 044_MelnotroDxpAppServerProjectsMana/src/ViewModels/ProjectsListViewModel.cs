@@ -3,8 +3,6 @@ using System.Linq;
 using System.Web;
 using Melnotro.DxpAppServer.ProjectsManagement.Models;
 using Melnotro.Sdk.DxpAppServer.Projects;
-using Melnotro.Sdk.DxpAppServer.Repository;
-using DxpServerSDK.Services;
 
 namespace Melnotro.DxpAppServer.ProjectsManagement.ViewModels
 {

@@ -67,7 +67,7 @@ namespace Melnotro.DxpAppServer.ProjectsManagement.Controllers.Api
                 throw new Exception("Project not found in database");
             
             
-            var trustedObjects = securityRepository.GetAccessList(Utils.SessionId, projectId);
+            var trustedObjects = securityRepository.GetAccessList(Classes.Utils.SessionId, projectId);
             //load user
             var account = IDSUtils.CurrentProvider().GetAccountInfo();
             var users = (from user in account.Users
@@ -118,7 +118,7 @@ namespace Melnotro.DxpAppServer.ProjectsManagement.Controllers.Api
         {
             var account = IDSUtils.CurrentProvider().GetAccountInfo();
             var user = GetAccountUserById(account, id);
-            var accessType = AccessType.Deny;
+            var accessType = AccessType.None;
             if(user!=null)
                 RemoveAclObject(projectId,user.UserId, user.UserName.Equals("*") ? TACLTrusteeType.ttPublic : TACLTrusteeType.ttUser, accessType);
             else
@@ -148,7 +148,7 @@ namespace Melnotro.DxpAppServer.ProjectsManagement.Controllers.Api
                            ObjectType = "Project",
                            TrusteeGUID = subjectGuid,
                            TrusteeType = (int)trustType,
-                           AccessRights = accessType == AccessType.Allow ? 1 : 15
+                           AccessRights = accessType == AccessType.Read ? 1 : 15
                        };
         }
         private void SaveAclObject(string objectGuid, string subjectGuid, TACLTrusteeType trustType, AccessType accessType)

@@ -1,5 +1,8 @@
+using System;
 using System.IO;
 using System.Net;
+using AppServerHost;
+using Melnotro.Sdk.DxpAppServer;
 using Melnotro.Synchronization.Client;
 using Melnotro.Synchronization.Contracts;
 using Xunit;
@@ -7,7 +10,7 @@ using Xunit;
 namespace Synchronization.Tests
 {
     /// <summary>
-    /// The slave agent's WCF endpoint (SyncAgentServiceHost) with an IDS session in the SyncAgent header: queried as
+    /// The slave agent's WCF endpoint (SyncAgentServiceHost) with a session of IDS in the SyncAgent header: queried as
     /// 040's client does over WebHttp (JsonHttp). Under Mono its MTOM reader refuses the MIME header of its own MTOM
     /// writer (BasicHttp), net.tcp streaming fails its preamble, and the WebHttp client raises no fault for a void
     /// operation: the administrator's operations are called on the endpoint's HTTP face and their faults read there.
@@ -21,6 +24,21 @@ namespace Synchronization.Tests
         public AgentEndpointTests(SyncFixture fixture)
         {
             this.fixture = fixture;
+        }
+
+        /// <summary>
+        /// A session of a new user of the default account, in no group.
+        /// </summary>
+        private static string UserSession()
+        {
+            var ids = new Uri(AppServer.BaseUri, "ids/IDSService.svc").ToString();
+            var administrator = new IDSClient(ids);
+            administrator.Login("system", "system", false);
+            var name = "sync" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var user = new IDSUser { UserName = name, FirstName = "Sync", LastName = "User", Email = name + "@localhost", AccountId = "81132D6C-88D1-42A0-8ABB-08B0393537B9" };
+            user.SetParameterValue("Password", Utils.GetMd5Hash("secret"));
+            administrator.AddUser(user);
+            return new IDSClient(ids).Login(name, "secret", false).SessionId;
         }
 
         private static string Call(string operation, string sessionId, out HttpStatusCode status)
@@ -45,7 +63,7 @@ namespace Synchronization.Tests
         [Fact]
         public void AdministratorQueriesTheAgentAndTheLicenceGateRefusesSynchronization()
         {
-            var session = fixture.Ids.NewSession(true);
+            var session = fixture.Ids.Login();
             HttpStatusCode status;
             using (var agent = new SyncAgentClient(SyncAgentBinding.JsonHttp, Address, session))
             {
@@ -64,7 +82,7 @@ namespace Synchronization.Tests
         [Fact]
         public void CallerWithoutTheAdministratorRoleIsRefused()
         {
-            var session = fixture.Ids.NewSession(false);
+            var session = UserSession();
             HttpStatusCode status;
             using (var agent = new SyncAgentClient(SyncAgentBinding.JsonHttp, Address, session))
                 Assert.Equal(SyncAgentState.Idle, agent.GetState());

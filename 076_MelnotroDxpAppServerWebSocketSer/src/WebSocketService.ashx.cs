@@ -85,6 +85,10 @@ namespace Melnotro.DxpAppServer.WebSocketService
             NLogHelper.Error(e.Message);
         }
 
+        /// <summary>
+        /// Runs during the handshake (the behaviour's CookiesValidator): false refuses it with HTTP 400, before any
+        /// close frame could be sent.
+        /// </summary>
         private bool ValidateCookies(CookieCollection request, CookieCollection response)
         {
             try
@@ -92,7 +96,6 @@ namespace Melnotro.DxpAppServer.WebSocketService
                 Cookie sessionIdCookie = request["IDS_SessionId"];
                 if (sessionIdCookie == null)
                 {
-                    Context.WebSocket.CloseAsync(CloseStatusCode.UnsupportedData, "SessionID is empty");
                     return false;
                 }
 
@@ -106,7 +109,7 @@ namespace Melnotro.DxpAppServer.WebSocketService
             }
             catch (Exception exception)
             {
-                Context.WebSocket.CloseAsync(CloseStatusCode.UnsupportedData, exception.Message);
+                NLogHelper.Debug("Refused session: {0}", exception.Message);
                 return false;
             }
         }

@@ -18,9 +18,11 @@ namespace Melnotro.Sdk.DxpAppServer.Web
         private static readonly PropertyInfo Behavior =
             typeof(HttpContext).GetProperty("SessionStateBehavior", BindingFlags.Instance | BindingFlags.NonPublic);
 
+        /// <summary>Registers this module and SessionCookieModule in every application that has this library.</summary>
         public static void Register()
         {
             HttpApplication.RegisterModule(typeof(SessionStateBehaviorModule));
+            HttpApplication.RegisterModule(typeof(SessionCookieModule));
         }
 
         public void Init(HttpApplication application)

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Net;
 using Melnotro.NetConfiguration.Classes;
 using Newtonsoft.Json.Linq;
+using UiTests;
 using Xunit;
 
 namespace VCSManagement.Tests
@@ -46,8 +47,7 @@ namespace VCSManagement.Tests
         {
             var user = new Melnotro.Sdk.DxpAppServer.IDSUser { UserName = "carol", FirstName = "Carol", LastName = "Tester", Email = "carol@localhost", AccountId = UiFixture.DefaultAccountGuid };
             fixture.Ids().AddUser(user);
-            VcsFixture.Svn().CreateUser("carol", "secret");
-            VcsFixture.Svn().CreateGroup("readers");
+            fixture.Ids().CreateGroup("readers");
             var browser = fixture.Browser();
             browser.Send("GET", "");
             var id = (string)JToken.Parse(browser.Send("POST", "api/repository", "{\"HRID\":\"shared\",\"IsExternal\":0}"))["GUID"];

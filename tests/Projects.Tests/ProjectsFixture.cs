@@ -2,11 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
 using System.ServiceModel;
 using System.ServiceModel.Description;
+using Melnotro.DxpAppServer.SvnLib;
 using Melnotro.NetConfiguration.Classes;
 using Melnotro.Sdk.DxpAppServer;
 using Melnotro.Sdk.DxpAppServer.SettingsServiceProxy;
@@ -15,14 +17,15 @@ using Xunit;
 namespace Projects.Tests
 {
     /// <summary>
-    /// IDS, PELLELIX and Security in this process (and Settings with nothing set) over a fresh database; the projects (051) and push (076)
-    /// services as the App Server lays them out (markup, Web.config, bin/) in web applications of their own
-    /// (stubs/Cassini) at their LocalVault.ini addresses; the system user (an administrator) and a plain user.
+    /// IDS, PELLELIX and Security in this process (and Settings with nothing set) over a fresh database; the projects
+    /// (051), push (076) and VCS management (084) services as the App Server lays them out (markup, Web.config, bin/)
+    /// in web applications of their own (stubs/Cassini) at their LocalVault.ini addresses; the system user (an
+    /// administrator), a plain user and an SVN repository.
     /// </summary>
     public class ProjectsFixture : IDisposable
     {
         private readonly List<ServiceHost> hosts = new List<ServiceHost>();
-        private readonly Cassini.Server projects, push;
+        private readonly Cassini.Server projects, push, vcs;
 
         public ProjectsFixture()
         {
@@ -36,7 +39,11 @@ namespace Projects.Tests
             File.WriteAllText(ini, File.ReadAllText(Path.Combine(folder, "LocalVault.ini"))
                 .Replace("localhost:9780/", "localhost:" + port + "/").Replace("DataPath=", "DataPath=" + folder + "/"));
             Environment.SetEnvironmentVariable(IniFileHelpers.IniFilePathVariable, ini);
+            // An empty registry: new SVN repositories take their hooks from 084's SvnInstallationPath.
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), "projects-tests-registry"));
             var config = AppsServerConfigWrapper.Instance;
+            if (Directory.Exists(config.GetDataPath("Repository")))
+                Directory.Delete(config.GetDataPath("Repository"), true);
 
             var db = Process.Start(new ProcessStartInfo("bash", "tools/db.sh --fresh " + config.DbFilePath) { WorkingDirectory = RepositoryRoot(), UseShellExecute = false, RedirectStandardOutput = true });
             db.StandardOutput.ReadToEnd();
@@ -48,8 +55,9 @@ namespace Projects.Tests
             Host(typeof(NoSettings), typeof(ISettingsService), config.SettingsServiceUrl);
             Host(typeof(PELLELIX.PELLELIXService), typeof(PELLELIX.Contract.IEDSService), config.PellelixServiceUrl);
             Host(typeof(SecurityService.Security), typeof(SecurityService.Contract.ISecurityService), config.SecurityServiceUrl);
-            projects = Site("051_MelnotroDxpAppServerProjectsServ", "projects", "ProjectsService.asmx");
-            push = Site("076_MelnotroDxpAppServerWebSocketSer", "push", "WebSocketService.asmx");
+            projects = Site("051_MelnotroDxpAppServerProjectsServ", "projects");
+            push = Site("076_MelnotroDxpAppServerWebSocketSer", "push");
+            vcs = Site("084_MelnotroDxpAppServerVCSManagemen", "vcsmanagement");
 
             Admin = new IDSClient(config.IndetityServiceUrl).Login(config.SystemUserName, config.SystemUserPassword, true);
             var ids = new IDSClient(config.IndetityServiceUrl) { SessionID = Admin.SessionId };
@@ -57,7 +65,17 @@ namespace Projects.Tests
             user.SetParameterValue("Password", IDS.Classes.Extensions.GetMD5("secret"));
             ids.AddUser(user);
             User = ids.Login("projectsuser", "secret", false);
+            // The SVN users IDS's VcsSync plug-in (063) keeps.
+            Svn = new SvnWorker { RepositoryRoot = config.GetDataPath("Repository") };
+            Svn.CreateUser(config.SystemUserName, "secret");
+            Svn.CreateUser("projectsuser", "secret");
+            RepositoryGuid = new VCSClient(config.VCSManagementServiceUrl) { SessionID = Admin.SessionId }.CreateRepository("projects");
         }
+
+        public SvnWorker Svn { get; }
+
+        /// <summary>The SVN repository "projects" (084) the projects keep their folders in.</summary>
+        public string RepositoryGuid { get; }
 
         public IDSLoginResult Admin { get; }
 
@@ -72,11 +90,12 @@ namespace Projects.Tests
             hosts.Add(host);
         }
 
-        private static Cassini.Server Site(string part, string vpath, string page)
+        private static Cassini.Server Site(string part, string vpath)
         {
             var site = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "projects-tests-" + vpath + "-" + Guid.NewGuid().ToString("N"))).FullName;
-            foreach (var file in new[] { page, "Global.asax", "Web.config" })
-                File.Copy(Path.Combine(RepositoryRoot(), part, file), Path.Combine(site, file));
+            foreach (var file in Directory.GetFiles(Path.Combine(RepositoryRoot(), part)).Where(f => !f.EndsWith(".csproj")))
+                File.Copy(file, Path.Combine(site, Path.GetFileName(file)));
+            Directory.CreateDirectory(Path.Combine(site, "Svn", "hooks"));
             var bin = Directory.CreateDirectory(Path.Combine(site, "bin")).FullName;
             foreach (var dll in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
                 File.Copy(dll, Path.Combine(bin, Path.GetFileName(dll)));
@@ -94,6 +113,7 @@ namespace Projects.Tests
         {
             projects.Stop();
             push.Stop();
+            vcs.Stop();
             hosts.ForEach(h => h.Abort());
         }
     }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using System.Threading;
+using SvnLib = Melnotro.DxpAppServer.SvnLib;
 using Melnotro.NetConfiguration.Classes;
 using Melnotro.Sdk.DxpAppServer;
 using Melnotro.Sdk.DxpAppServer.Projects;
@@ -13,8 +14,9 @@ using Xunit;
 namespace Projects.Tests
 {
     /// <summary>
-    /// 051 ProjectsService through 047's SOAP client, as 008 and 044 call it; its events read from PELLELIX's
-    /// ProjectsChannel as the projects notification plug-in (010) reads them.
+    /// 051 ProjectsService through 047's SOAP client, as 008 and 044 call it: the projects' folders and SVN rights
+    /// in the repository of 084, their events read from PELLELIX's ProjectsChannel as the notification plug-in (010)
+    /// reads them.
     /// </summary>
     [Collection("Projects")]
     public class ProjectsServiceTests
@@ -46,7 +48,7 @@ namespace Projects.Tests
 
         private PJS_PROJECT Add(string name, int accessType = 1, string source = null)
         {
-            var project = new PJS_PROJECT { HRID = name, REPOSITORYGUID = "", REPOSITORYPATH = name, PROJECTTYPE = "Software", DESCRIPTION = "About " + name, ACCESSTYPE = accessType, SOURCEPROJECTGUID = source };
+            var project = new PJS_PROJECT { HRID = name, REPOSITORYGUID = fixture.RepositoryGuid, REPOSITORYPATH = name, PROJECTTYPE = "Software", DESCRIPTION = "About " + name, ACCESSTYPE = accessType, SOURCEPROJECTGUID = source };
             return source == null ? Client().AddProject(fixture.Admin.SessionId, project) : Client().AddForkProject(fixture.Admin.SessionId, project);
         }
 
@@ -74,6 +76,7 @@ namespace Projects.Tests
             var client = Client();
             var session = fixture.Admin.SessionId;
             var project = Add("Alpha");
+            Assert.True(fixture.Svn.DirectoryExists("projects", "Alpha"));
             Assert.Equal(project.GUID, client.GetProjectByGuid(session, project.GUID).GUID);
             Assert.True(client.ProjectNameExists(session, "ALPHA"));
             Assert.Contains("Software", client.GetProjectTypes(session));
@@ -90,6 +93,7 @@ namespace Projects.Tests
             client.DeleteProject(session, project);
             Assert.Null(client.GetProjectByGuid(session, project.GUID));
             Assert.False(client.ProjectNameExists(session, "Alpha"));
+            Assert.False(fixture.Svn.DirectoryExists("projects", "Alpha"));
             Assert.Equal("Create Update Delete", string.Join(" ", EventsOf(project.GUID, 3)));
         }
 
@@ -137,12 +141,14 @@ namespace Projects.Tests
 
             Assert.True(client.HasPermissionOnProject(fixture.User.SessionId, 1, project.GUID));
             Assert.False(client.HasPermissionOnProject(fixture.User.SessionId, 2, project.GUID));
+            Assert.Equal(SvnLib.AccessType.Read, fixture.Svn.GetUserPermission("projects", "projectsuser", "Gamma"));
             Assert.Equal(project.GUID, client.GetProjectByGuid(fixture.User.SessionId, project.GUID).GUID);
             Assert.Contains(client.GetACL(fixture.Admin.SessionId, project.GUID), a => a.TRUSTEEGUID == acl.TRUSTEEGUID && a.ACCESSRIGHTS == 1);
             Assert.Throws<FaultException>(() => client.DeleteProject(fixture.User.SessionId, project));
 
             client.DeleteSharing(fixture.Admin.SessionId, acl);
             Assert.False(client.HasPermissionOnProject(fixture.User.SessionId, 1, project.GUID));
+            Assert.Equal(SvnLib.AccessType.None, fixture.Svn.GetUserPermission("projects", "projectsuser", "Gamma"));
             Assert.Equal("Create AccessRightsGranted AccessRightsRemoved", string.Join(" ", EventsOf(project.GUID, 3)));
         }
 

@@ -1,12 +1,12 @@
 -- 017 Comments (Data/ComThreadMap.cs): threads on an entity (STATUS 1 open, 0 closed) and their comments, which go
--- with their thread.
+-- with their thread. ENTITYID, the caller's id, is a VARCHAR: a CHAR would come back padded with blanks.
 CREATE TABLE COM_THREAD (
     GUID CHAR(36) NOT NULL PRIMARY KEY,
     CREATEDAT TIMESTAMP NOT NULL,
     CREATEDBYGUID CHAR(36) NOT NULL,
     MODIFIEDAT TIMESTAMP NOT NULL,
     MODIFIEDBYGUID CHAR(36) NOT NULL,
-    ENTITYID CHAR(36) NOT NULL,
+    ENTITYID VARCHAR(36) NOT NULL,
     DATA BLOB SUB_TYPE TEXT,
     STATUS INTEGER NOT NULL
 );

@@ -5,14 +5,13 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.ServiceModel.Channels;
-using System.ServiceModel.Description;
 using System.Threading;
-using System.Threading.Tasks;
-using System.Xml;
 using System.Xml.Linq;
+using AppServerHost;
 using Melnotro.DxpAppServer.SvnLib;
-using Melnotro.Sdk.DxpAppServer.IDSServiceProxy;
+using Melnotro.NetConfiguration.Classes;
+using Melnotro.Sdk.DxpAppServer;
+using Microsoft.Win32;
 using SharpSvn;
 using Xunit;
 
@@ -26,9 +25,12 @@ namespace SvnLib.Tests
 
         static SvnWorkerTests()
         {
-            // The SVN install path comes from App.config (Svn/), not from what the start script wrote into this
-            // machine's registry: Mono reads its registry from MONO_REGISTRY_PATH, when first used.
+            // The SVN install path (Svn/ beside the tests) in a registry of the tests, as tools/start.sh writes it into
+            // this machine's: Mono reads its registry from MONO_REGISTRY_PATH, when first used. (App.config's setting
+            // is gone once PELLELIX's Scheduler has started System.Web's configuration in this process.)
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), "svnlib-tests-registry"));
+            using (var key = Registry.LocalMachine.CreateSubKey(@"Software\Melnotro\Melnotro Vault\Svn"))
+                key.SetValue("Path", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Svn"));
         }
 
         public SvnWorkerTests()
@@ -177,21 +179,19 @@ namespace SvnLib.Tests
         [Fact]
         public void TheCommitHookPostsTheCommitToPellelix()
         {
-            // IDS and PELLELIX as the hook reaches them: an IDS login answered with a session, the events recorded.
-            var events = new List<XDocument>();
-            int port = FreePort();
-            var services = new HttpListener();
-            services.Prefixes.Add($"http://127.0.0.1:{port}/");
-            services.Start();
-            Task.Run(() => Serve(services, events));
+            // IDS and PELLELIX in this process; the "svn" channel read as 054's VcsPlugin reads it.
+            var server = new AppServer();
+            string url = AppsServerConfigWrapper.Instance.PellelixServiceUrl;
+            var host = server.Host(typeof(PELLELIX.PELLELIXService), typeof(PELLELIX.Contract.IEDSService), url);
+            var client = new PELLELIXClient(url) { SessionID = server.Login() };
+            client.RegisterEventChannel("svn");
+            client.RegisterEventListener("SvnLibTestsListener", new List<string> { "svn" });
 
-            string ini = Path.Combine(root, "LocalVault.ini");
-            File.WriteAllText(ini, "[General]\nSystemUserName=system\nSystemUserPassword=pw\n[Services]\n" +
-                $"IndetityServiceUrl=http://127.0.0.1:{port}/ids\nPellelixServiceUrl=http://127.0.0.1:{port}/pellelix\n");
-            // The hook of the SVN install path, as tools/start.sh writes it.
+            // The hook of the SVN install path, as tools/start.sh writes it (svnserve runs hooks with no environment).
             string bin = AppDomain.CurrentDomain.BaseDirectory;
             string hook = Path.Combine(bin, "Svn", "hooks", "post-commit");
-            File.WriteAllText(hook, $"#!/bin/sh\nexport LOCALVAULT_INI=\"{ini}\"\nexec /usr/bin/mono \"{Path.Combine(bin, "Melnotro.Svn.Hooks.exe")}\" \"$@\"\n");
+            File.WriteAllText(hook, $"#!/bin/sh\nexport LOCALVAULT_INI=\"{Environment.GetEnvironmentVariable("LOCALVAULT_INI")}\"\n" +
+                $"exec /usr/bin/mono \"{Path.Combine(bin, "Melnotro.Svn.Hooks.exe")}\" \"$@\"\n");
             Process.Start("chmod", $"+x \"{hook}\"").WaitForExit();
             try
             {
@@ -204,50 +204,23 @@ namespace SvnLib.Tests
 
             worker.CreateUser("alice", "secret");
             worker.SetUserPermission("repo", "alice", AccessType.ReadWrite);
-            using (Svnserve(out string url))
-                worker.CreateDirectory(url + "/repo", "trunk", "hooked", "alice", "secret");
-            services.Stop();
+            using (Svnserve(out string svn))
+                worker.CreateDirectory(svn + "/repo", "trunk", "hooked", "alice", "secret");
 
-            var post = Assert.Single(events);
-            Func<string, XElement> part = name => post.Descendants().Single(e => e.Name.LocalName == name);
-            Assert.Equal("session-1", part("SessionID").Value);
-            Assert.Equal("svn", part("ChannelName").Value);
-            var log = XDocument.Parse(part("Events").Elements().Single().Value).Root;
+            // The hook posts with a delay of 10 seconds; the Scheduler relays about every 3.
+            var read = new List<PELLELIXQueueMessage>();
+            for (int i = 0; i < 40 && read.Count == 0; i++)
+            {
+                Thread.Sleep(1000);
+                read = client.ReadEvents(100, "SvnLibTestsListener", string.Empty, "PELLELIX", Environment.MachineName).ToList();
+            }
+            host.Close();
+
+            var log = XDocument.Parse(Assert.Single(read).Content).Root;
             Assert.Equal("repo", log.Element("RepositoryName").Value);
             Assert.Equal("alice", log.Element("Author").Value);
             Assert.Equal("hooked", log.Element("Comment").Value);
             Assert.Equal(new[] { "/trunk" }, log.Element("Files").Elements("File").Select(f => f.Value));
-        }
-
-        private static void Serve(HttpListener services, List<XDocument> events)
-        {
-            try
-            {
-                while (true)
-                {
-                    var context = services.GetContext();
-                    var request = XDocument.Load(context.Request.InputStream);
-                    context.Response.ContentType = "text/xml; charset=utf-8";
-                    Message reply;
-                    if (context.Request.Url.AbsolutePath == "/ids")
-                    {
-                        reply = TypedMessageConverter.Create(typeof(LoginResponse), "*")
-                            .ToMessage(new LoginResponse(new IDS_LoginResult { SessionId = "session-1" }), MessageVersion.Soap11);
-                    }
-                    else
-                    {
-                        events.Add(request);
-                        reply = Message.CreateMessage(MessageVersion.Soap11, "*", new XElement(XName.Get("PostEventsResponse", "http://tempuri.org/")).CreateReader());
-                    }
-                    using (var writer = XmlWriter.Create(context.Response.OutputStream))
-                        reply.WriteMessage(writer);
-                    context.Response.Close();
-                }
-            }
-            catch (HttpListenerException)
-            {
-                // Stopped.
-            }
         }
 
         private static int FreePort()

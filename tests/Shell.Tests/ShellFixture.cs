@@ -15,7 +15,7 @@ using Xunit;
 namespace Shell.Tests
 {
     /// <summary>
-    /// The Shell (/shell) with IDS (/ids) and Settings (/settings), each laid out like tools/layout.sh does and hosted
+    /// The Shell (/shell) with IDS (/ids), Settings (/settings) and Notifications (/notifications, no plug-ins), each laid out like tools/layout.sh does and hosted
     /// as an ASP.NET application over stubs/Cassini, on a fresh database of their own (tools/db.sh --fresh). IDS reads
     /// its own settings from an empty settings service, so no licence manager is asked and no licence is leased.
     /// </summary>
@@ -47,6 +47,7 @@ namespace Shell.Tests
             Host("002_IDS", 9761, "/ids");
             Host("013_SettingsService", 9762, "/settings");
             Host("008_MelnotroDxpAppServerShell", 9763, "/shell");
+            Host("085_MelnotroDxpAppServerNotification", 9765, "/notifications");
         }
 
         public void Dispose()

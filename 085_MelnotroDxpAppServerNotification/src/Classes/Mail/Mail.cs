@@ -124,7 +124,8 @@ namespace Melnotro.DxpAppServer.NotificationsService.Classes.Mail
 
                 using (var memoryStreamOutput = new MemoryStream())
                 {
-                    var writer = new XmlTextWriter(memoryStreamOutput, new UnicodeEncoding());
+                    // No byte order mark: it would stay at the start of the subject and the body.
+                    var writer = new XmlTextWriter(memoryStreamOutput, new UnicodeEncoding(false, false));
                     xslTransform.Transform(myXPathDoc, null, writer);
                     writer.Close();
                     string result = Encoding.Unicode.GetString(memoryStreamOutput.ToArray());

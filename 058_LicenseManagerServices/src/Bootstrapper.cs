@@ -1,10 +1,9 @@
 using LicenseManager.Common;
-using LicenseManager.Common.Interfaces;
 using LicenseManager.DataService;
 using LicenseManager.Services.Core;
 using LicenseManager.Services.LicenseHelper;
 using Melnotro.NetConfiguration.Classes;
-using Microsoft.Practices.Unity;
+using Unity;
 using Melnotro.Sdk.DxpAppServer.Unity.WCF;
 using Melnotro.Sdk.DxpAppServer;
 using Melnotro.Sdk.DxpAppServer.Unity;

@@ -7,8 +7,14 @@ namespace LicenseManager.Services
 {
 	public class Global : System.Web.HttpApplication
 	{
+		/// <summary>
+		/// Startup runs in AppInitializer.AppInitialize, called from here: ASP.NET calls App_Code's AppInitialize only
+		/// for App_Code it compiles itself.
+		/// </summary>
 		protected void Application_Start(object sender, EventArgs e)
-		{}
+		{
+			App_Code.AppInitializer.AppInitialize();
+		}
 
 		protected void Session_Start(object sender, EventArgs e)
 		{}

@@ -3,7 +3,7 @@ using Melnotro.NetConfiguration.Classes;
 using LicenseManager.DataService;
 using LicenseManager.DataAggregator;
 using LicenseManager.Services.LicenseHelper;
-using Microsoft.Practices.Unity;
+using Unity;
 using Melnotro.Sdk.DxpAppServer.Unity.WCF;
 
 namespace LicenseManager.Services

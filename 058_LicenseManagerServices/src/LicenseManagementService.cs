@@ -16,7 +16,7 @@ using LicenseManager.Services.LicenseHelper;
 using System.ServiceModel.Activation;
 using LicenseManager.Contracts.Messages;
 using LicenseManager.DataAggregator;
-using Microsoft.Practices.Unity;
+using Unity;
 using LicenseManager.DataService;
 
 namespace LicenseManager.Services
@@ -42,6 +42,37 @@ namespace LicenseManager.Services
         }
 
 
+
+        /// <summary>
+        /// Runs one request of the management contract: the caller's session is validated (with the
+        /// License Manager feature check), the manager is bound to that session and to an IDS client on
+        /// it, and the action fills the response; a failure of the action comes back in Message.
+        /// </summary>
+        private TResp ProcessTORBETORClientRequest<TReq, TResp>(TReq input, TResp response, Action<ILicenseManagementManager, TReq, TResp> action)
+            where TReq : SecurePortalMethodRequest
+            where TResp : SecurePortalMethodResponse
+        {
+            if (!ValidateHandle(input, response))
+            {
+                return response;
+            }
+            try
+            {
+                licenseManager.Init(response.Session, () =>
+                {
+                    var client = IdsClientFactory();
+                    client.SessionID = input.Handle;
+                    return client;
+                });
+                action(licenseManager, input, response);
+            }
+            catch (Exception ex)
+            {
+                NLogHelper.Error(typeof(TReq).Name + " : " + ex);
+                response.Message = ex.Message;
+            }
+            return response;
+        }
 
         private Dictionary<string, string> GetLicensesStatus(IList<License> cloudLicenses, IList<LIC_LicenseLeaseCertificate> cloudLeaseCertificates,
                                                              IList<License> localLicenses)

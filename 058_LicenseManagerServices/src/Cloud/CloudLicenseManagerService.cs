@@ -1,7 +1,7 @@
 using Melnotro.Sdk.DxpAppServer.CynovioMessageBehavior;
 using LicenseManager.Common;
 using LicenseManager.Contracts.Messages;
-using Microsoft.Practices.Unity;
+using Unity;
 using System;
 using System.ServiceModel;
 using LicenseManager.Crypto;

@@ -286,6 +286,14 @@ namespace LicenseManager.Services.Core
 			return client.QueryOrganisations(filter, 0);
 		}
 
+		/// <summary>
+		/// The product line a request names, Melnotro Designer's when it names none (Lic_Utils.GetProductLineGuid).
+		/// </summary>
+		public static string GetProductLineGuid(this string productLineGuid)
+		{
+			return Lic_Utils.GetProductLineGuid(productLineGuid);
+		}
+
 		public static string GetQuotedStringList_FromCommaText(this string commaText)
 		{
 			// Empty entries are dropped, so "a,,b" gives "'a', 'b'"; values are not escaped, so a

@@ -15,7 +15,7 @@ namespace LicenseManager.Services.Core
         /// The license and message are passed by ref so results come back through the same
         /// arguments.
         /// </summary>
-        void CreateLicense(string userId, string organisationId, string productId, string licenseId, int userCount, int duration, DateTime? startDate, ref LIC_License license, ref string message, bool createSubscription);
+        void CreateLicense(string userId, string organisationId, string productId, string licenseId, int userCount, int duration, DateTime? startDate, ref LIC_License license, ref string message, bool createSubscription = true);
 
         LIC_Product CreateExtensionLicenseProduct(string extensionId, string productLineId, string publisherId, string technologyName,
                                                   string licenseTypeId, string licenseUsageId, string geographicScopeId, int licenseDuration);
@@ -112,7 +112,7 @@ namespace LicenseManager.Services.Core
         /// Applies the given Zuora subscriptions to local licenses within the given session.
         /// </summary>
         void SynchronizeWithZuora(IEnumerable<TZuoraSubscription> subscriptions, string sessionid);
-        LIC_Subscription GetSubscription(string subscriptionId, bool isActive);
+        LIC_Subscription GetSubscription(string subscriptionId, bool isActive = true);
         void CancelSubscription(string subscriptionId, out string message);
 
         void UpdateZuoraLicense(TZuoraLicense license);

@@ -8,6 +8,7 @@ using LicenseManager.Contracts.Messages;
 using LicenseManager.Contracts.Data;
 using Melnotro.NetConfiguration.Classes;
 using Melnotro.Sdk.DxpAppServer;
+using Utils = Melnotro.Sdk.DxpAppServer.Utils;
 
 namespace LicenseManager.Services.Core
 {

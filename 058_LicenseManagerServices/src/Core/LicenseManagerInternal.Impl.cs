@@ -12,6 +12,7 @@ using LicenseManager.Contracts.Data;
 using LicenseManager.Crypto;
 using LicenseManager.DataService;
 using LicenseManager.Services.LicenseHelper;
+using Utils = LicenseManager.Contracts.Utils;
 
 namespace LicenseManager.Services.Core
 {
@@ -69,13 +70,13 @@ namespace LicenseManager.Services.Core
             // Get the license assignments assigned for the above given groups
             // and the implicit contact's private license.
             string searchContactGuid = StringsEqual(productLineGuid, CircuitMakerProductLineGuid) ? Session.UserId : string.Empty;
-            result.GroupLicenseAssignments = new MorfikList<LIC_GroupLicenseAssignment>(RetrieveGroupLicenseAssignments_ForGroups(groupIDs, searchContactGuid, productLineGuid));
+            result.GroupLicenseAssignments = new CynovioList<LIC_GroupLicenseAssignment>(RetrieveGroupLicenseAssignments_ForGroups(groupIDs, searchContactGuid, productLineGuid));
 
             //After getting all the various group Ids, we need to get a set of groups that have different parameters.
-            result.Groups = new MorfikList<PrtContactGroup>(RetrieveGroups_ForMembershipsAndGUID(allGroups));
+            result.Groups = new CynovioList<PrtContactGroup>(RetrieveGroups_ForMembershipsAndGUID(allGroups));
 
             //Next, we get the Subscription ID's from EcServices.
-            result.Licenses = new MorfikList<LIC_License>(DataService.RetrieveOnDemandLicenses_ForAccount(productLineGuid, Session.AccountId, searchContactGuid));
+            result.Licenses = new CynovioList<LIC_License>(DataService.RetrieveOnDemandLicenses_ForAccount(productLineGuid, Session.AccountId, searchContactGuid));
 
             foreach (LIC_GroupLicenseAssignment groupLicenseAssignment in result.GroupLicenseAssignments.Where(a => a.MaxUserCount == 0 && a.MaxUserCount != null))
             {
@@ -2213,7 +2214,7 @@ namespace LicenseManager.Services.Core
                 }
 
                 // return only leases of contact for this product line
-                result.LeaseCertificates = new MorfikList<LIC_LicenseLeaseCertificate>(certificates.LeaseCertificates.Where(c => c.ContactGUID == Session.UserId));
+                result.LeaseCertificates = new CynovioList<LIC_LicenseLeaseCertificate>(certificates.LeaseCertificates.Where(c => c.ContactGUID == Session.UserId));
             }
         }
 
@@ -2703,7 +2704,7 @@ namespace LicenseManager.Services.Core
                 NLogHelper.Info("StartDate       = {0}", licenseObject.StartDate.Value.ToString("yyyy-MM-dd HH:mm:ss"));
             NLogHelper.Info("Duration        = {0}", licenseObject.Duration);
             if (licenseObject.Dependent == null)
-                licenseObject.Dependent = new MorfikList<TLicenseObject>();
+                licenseObject.Dependent = new CynovioList<TLicenseObject>();
             NLogHelper.Info("Dependent count = {0}", licenseObject.Dependent.Count);
 
             LIC_Product product = DataService.RetrieveProduct(licenseObject.ProductGUID);

@@ -13,8 +13,7 @@ using LicenseManager.Common;
 using LicenseManager.Contracts;
 using LicenseManager.Contracts.Data;
 using LicenseManager.Contracts.Messages;
-using LicenseManager.Services.Core.Interfaces;
-using Microsoft.Practices.Unity;
+using Unity;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using LicenseManager.Services.LicenseHelper;
@@ -647,7 +646,7 @@ namespace LicenseManager.Services.Core
             var licenses = LicenseManager.GetLicensesExt(input.PublisherGUID, input.ProductGUIDs, input.LicenseStartDateBegin,
                 input.LicenseStartDateEnd, input.LicenseAutoname,
                 input.StartOffset, input.Count, out totalRecords);
-            output.WebResult.Records = new MorfikList<LIC_LicenseExt>(licenses);
+            output.WebResult.Records = new CynovioList<LIC_LicenseExt>(licenses);
             output.WebResult.StartOffset = input.StartOffset;
             output.WebResult.PageSize = input.Count ?? totalRecords;
             output.WebResult.Success = true;
@@ -662,7 +661,7 @@ namespace LicenseManager.Services.Core
                 return output;
 
             NLogHelper.Debug("GetLIC_LicenseUsages: {0}. LastExecuted: {1}", input.Filter, input.LastExecuted);
-            output.WebResult.Records = new MorfikList<LIC_LicenseUsage>(LicenseManager.GetLicenseUsages(input.Filter, true));
+            output.WebResult.Records = new CynovioList<LIC_LicenseUsage>(LicenseManager.GetLicenseUsages(input.Filter, true));
             output.WebResult.Success = true;
             return output;
         }
@@ -674,7 +673,7 @@ namespace LicenseManager.Services.Core
                 return output;
 
             NLogHelper.Debug("GetLIC_LicenseKinds: {0}. LastExecuted: {1}", input.Filter, input.LastExecuted);
-            output.WebResult.Records = new MorfikList<LIC_LicenseKind>(LicenseManager.GetLicenseKinds(input.Filter));
+            output.WebResult.Records = new CynovioList<LIC_LicenseKind>(LicenseManager.GetLicenseKinds(input.Filter));
             output.WebResult.Success = true;
             return output;
         }
@@ -693,7 +692,7 @@ namespace LicenseManager.Services.Core
                     products = LicenseManager.GetProducts(input.Filter);
                 else
                     products = LicenseManager.GetProducts(input.Filter, output.Session.AccountId);
-                output.WebResult.Records = new MorfikList<LIC_Product>(products);
+                output.WebResult.Records = new CynovioList<LIC_Product>(products);
                 output.WebResult.Success = true;
             }
             catch (Exception ex)
@@ -712,7 +711,7 @@ namespace LicenseManager.Services.Core
                 return output;
 
             NLogHelper.Debug("GetLIC_LicenseGeographicScopes: {0}. LastExecuted: {1}", input.Filter, input.LastExecuted);
-            output.WebResult.Records = new MorfikList<LIC_LicenseGeographicScope>(LicenseManager.GetLicenseGeographicScopes(input.Filter, true));
+            output.WebResult.Records = new CynovioList<LIC_LicenseGeographicScope>(LicenseManager.GetLicenseGeographicScopes(input.Filter, true));
             output.WebResult.Success = true;
             return output;
         }
@@ -726,7 +725,7 @@ namespace LicenseManager.Services.Core
             NLogHelper.Debug("GetLIC_Licenses: {0}. LastExecuted: {1}", input.Filter, input.LastExecuted);
             try
             {
-                output.WebResult.Records = new MorfikList<LIC_License>(LicenseManager.GetLicenses(input.Filter, input.ProductGUID, input.ActivationCode));
+                output.WebResult.Records = new CynovioList<LIC_License>(LicenseManager.GetLicenses(input.Filter, input.ProductGUID, input.ActivationCode));
             }
             catch (Exception ex)
             {
@@ -839,7 +838,7 @@ namespace LicenseManager.Services.Core
                 var productMaps = string.IsNullOrEmpty(input.Filter)
                     ? LicenseManager.GetProductMaps(input.ProductGUIDs)
                     : LicenseManager.GetProductMaps(input.Filter);
-                output.WebResult.Records = new MorfikList<LIC_ProductMap>(productMaps);
+                output.WebResult.Records = new CynovioList<LIC_ProductMap>(productMaps);
                 output.WebResult.Success = true;
             }
             catch (Exception ex)
@@ -1060,7 +1059,7 @@ namespace LicenseManager.Services.Core
             if (!ValidateHandle(input, output))
                 return output;
 
-            output.LicenseDetails.Licenses = new MorfikList<LIC_License>(
+            output.LicenseDetails.Licenses = new CynovioList<LIC_License>(
                 LicenseManager.GetLIC_AvailablePrivateServerLicenses(input.ProductLineGUIDs));
             output.LicenseDetails.Success = output.LicenseDetails.Licenses.Count > 0;
             return output;
@@ -1073,7 +1072,7 @@ namespace LicenseManager.Services.Core
                 return output;
 
             string errorMessage;
-            output.LeasedLicenses.LeasedLicenses = new MorfikList<LIC_LeasedLicense>(
+            output.LeasedLicenses.LeasedLicenses = new CynovioList<LIC_LeasedLicense>(
                 LicenseManager.LIC_LeasePrivateServerLicense(input.LicenseGUID, input.IsPrimary, input.Version,
                     input.ProductLineGUID, input.NodeDetails, out errorMessage));
             output.LeasedLicenses.Success = output.LeasedLicenses.LeasedLicenses.Count > 0;
@@ -1087,7 +1086,7 @@ namespace LicenseManager.Services.Core
                 return output;
 
             NLogHelper.Debug("GetLIC_ProductLines: " + input.Filter + ". LastExecuted: " + input.LastExecuted);
-            output.WebResult.Records = new MorfikList<LIC_ProductLine>(LicenseManager.GetLIC_ProductLines(input.Filter));
+            output.WebResult.Records = new CynovioList<LIC_ProductLine>(LicenseManager.GetLIC_ProductLines(input.Filter));
             output.WebResult.Success = true;
             return output;
         }

@@ -15,7 +15,7 @@ using LicenseManager.DataService;
 using LicenseManager.DataService.Models;
 using LicenseManager.Services.TORBETOR;
 using TORBETOR_ILicenseManagementManager = LicenseManager.Services.TORBETOR.ILicenseManagementManager;
-using Microsoft.Practices.Unity;
+using Unity;
 using Newtonsoft.Json;
 
 namespace LicenseManager.Services.LicenseHelper

@@ -3,7 +3,7 @@ using System;
 using Melnotro.Sdk.DxpAppServer;
 using Melnotro.Sdk.DxpAppServer.Settings.Constants;
 using Melnotro.Sdk.DxpAppServer.Unity.WCF;
-using Microsoft.Practices.Unity;
+using Unity;
 using LicenseManager.Common;
 using LicenseManager.Services.LicenseHelper;
 using System.Linq;

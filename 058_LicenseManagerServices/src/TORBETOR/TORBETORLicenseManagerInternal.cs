@@ -4,12 +4,12 @@ using System.Linq;
 using System.Security.Cryptography;
 using Melnotro.NetConfiguration.Classes;
 using Melnotro.Sdk.DxpAppServer;
+using Utils = Melnotro.Sdk.DxpAppServer.Utils;
 using LicenseManager.Common;
-using LicenseManager.Common.Data;
-using LicenseManager.Common.Exceptions;
 using LicenseManager.Contracts;
 using LicenseManager.Contracts.Data;
 using LicenseManager.Crypto;
+using LicenseManager.DataService;
 using LicenseManager.DataService.Models;
 using LicenseManager.Services.Core;
 using LicenseManager.Services.LicenseHelper;
@@ -171,7 +171,7 @@ namespace LicenseManager.Services.TORBETOR
                 return null;
             }
 
-            var users = idsClient.QueryUsers("UserName=" + userName, accountId: accountId, isPreload: true);
+            var users = idsClient.QueryUsers("UserName=" + userName, accountId: accountId, exact: true);
             if (users != null && users.Records.Count() == 1)
             {
                 return users.Records.First().UserId;

@@ -3,7 +3,7 @@ using LicenseManager.Services.Core;
 using LicenseManager.Services.LicenseHelper;
 using System;
 using System.ServiceModel;
-using Microsoft.Practices.Unity;
+using Unity;
 using Melnotro.NetConfiguration.Classes;
 using Melnotro.Sdk.DxpAppServer.CynovioMessageBehavior;
 using Melnotro.Sdk.DxpAppServer;

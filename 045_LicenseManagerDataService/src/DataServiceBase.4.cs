@@ -236,6 +236,12 @@ namespace LicenseManager.DataService
                         entity.Init(user);
                     saved.Add(entity);
                 }
+                // Only the models' own rows are written: the lookups a model brings along (a licence's kind, usage,
+                // scope, family) are referred to by their keys.
+                foreach (var entry in entities.ChangeTracker.Entries().Where(e => e.State == EntityState.Added && !(e.Entity is TEntity)))
+                {
+                    entry.State = EntityState.Unchanged;
+                }
                 entities.SaveChanges();
                 foreach (var entity in saved)
                     resultList.Records.Add(new Result_AddUpdate { Id = entity.Id, Success = true });

@@ -86,7 +86,7 @@ namespace Security.Tests
             client.AssignAccessRights(session, parent, children, TACLAssignMode.amCopy);
 
             Assert.Equal(new[] { Administrators + " 15", user + " 1" },
-                client.GetAccessList(session, child).Records.Select(a => a.TrusteeGUID + " " + a.AccessRights).OrderBy(a => a));
+                client.GetAccessList(session, child).Records.OrderByDescending(a => a.AccessRights).Select(a => a.TrusteeGUID + " " + a.AccessRights));
             Assert.Contains("amInherit", Assert.ThrowsAny<FaultException>(() => client.AssignAccessRights(session, parent, children, TACLAssignMode.amInherit)).Message);
         }
 

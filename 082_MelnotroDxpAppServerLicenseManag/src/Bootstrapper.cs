@@ -8,7 +8,8 @@ using LicenseManager.Contracts.Messages;
 using LicenseManager.DataService;
 using LicenseManager.DataService.TORBETOR;
 using LicenseManager.DataService.Mapping;
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Injection;
 
 using System;
 using System.Linq;

@@ -9,6 +9,7 @@ namespace Melnotro.DxpAppServer.LicenseManagerUI.Controllers
     using System.Web.Http.Controllers;
     using Melnotro.DxpAppServer.LicenseManagerUI.ViewModels;
     using Melnotro.DxpAppServer.Shell.Classes.ExceptionManagement;
+    using Melnotro.Sdk.DxpAppServer.Web;
 
     using Classes;
 

@@ -2,8 +2,7 @@ namespace Melnotro.DxpAppServer.LicenseManagerUI.Controllers
 {
     using System;
     using System.Web.Mvc;
-    using Shell.Classes.Azure;
-    using Shell.Classes.Logging;
+    using Melnotro.Sdk.DxpAppServer.Web;
 
     /// <summary>
     /// Home controller

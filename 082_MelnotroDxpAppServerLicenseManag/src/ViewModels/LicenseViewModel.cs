@@ -79,6 +79,13 @@ namespace Melnotro.DxpAppServer.LicenseManagerUI.ViewModels
     {
         None,
         ByKillSession,
-        ByRelease
+        ByRelease,
+        // The names the repository and the real-time report use: a Vault licence's seat ends with the user's
+        // session (its client instance), any other floating licence's lease is released.
+        NoPossibility = None,
+        Admin = ByKillSession,
+        ClientInstance = ByKillSession,
+        Self = ByRelease,
+        FloatingLicense = ByRelease
     }
 }

@@ -7,6 +7,11 @@ namespace Melnotro.DxpAppServer.LicenseManagerUI.Classes.Extensions
     public static class ControllerExtension
     {
         /// <summary>
+        /// The default query of the user and group searches: active entries only.
+        /// </summary>
+        public const string UsersPage = "ACTIVE=1";
+
+        /// <summary>
         /// Renders a partial view with no model.
         /// </summary>
         public static string RenderPartialViewToString(this Controller controller, string viewName)

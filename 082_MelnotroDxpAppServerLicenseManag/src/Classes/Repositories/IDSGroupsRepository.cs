@@ -4,6 +4,7 @@ using System.Linq;
 using Melnotro.DxpAppServer.Shell.Classes;
 using Melnotro.NetConfiguration.Classes;
 using Melnotro.Sdk.DxpAppServer;
+using IDSServiceProxy = Melnotro.Sdk.DxpAppServer.IDSServiceProxy;
 using Melnotro.DxpAppServer.LicenseManagerUI.ViewModels;
 
 namespace Melnotro.DxpAppServer.LicenseManagerUI.Classes.Repositories

@@ -14,7 +14,6 @@ using Melnotro.Sdk.DxpAppServer.VaultServiceProxy;
 using NLog;
 using Microsoft.Deployment.WindowsInstaller;
 using Melnotro.Installation.InstallationSchema;
-using INIFileParser;
 using Ionic.Zip;
 using Melnotro.DxpAppServer.NIS.AppRegistryService;
 

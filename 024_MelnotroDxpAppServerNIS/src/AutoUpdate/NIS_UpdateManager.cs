@@ -54,7 +54,7 @@ namespace Melnotro.DxpAppServer.NIS.AutoUpdate
 
         public NIS_UpdateManager(string userName, string password)
         {
-            var loginResult = Utils.IDS_Login(AppsServerConfigWrapper.Instance.IndetityServiceUrl, userName, password.GetMd5Hash(), true);
+            var loginResult = Utils.IDS_Login(AppsServerConfigWrapper.Instance.IndetityServiceUrl, userName, Sdk.DxpAppServer.Utils.GetMd5Hash(password), true);
             if (loginResult == null)
                 throw new Exception("Cannot login with specified user credentials.");
 
@@ -108,7 +108,7 @@ namespace Melnotro.DxpAppServer.NIS.AutoUpdate
             }
             catch (Exception ex)
             {
-                logger.Error("GetCredentials failed{0}", ex.GetExceptionDetails());
+                logger.Error("GetCredentials failed{0}", NLogHelper.GetExceptionDetails(ex));
                 throw;
             }
         }
@@ -121,7 +121,7 @@ namespace Melnotro.DxpAppServer.NIS.AutoUpdate
             }
             catch (Exception ex)
             {
-                logger.Error("SetCredentials failed{0}", ex.GetExceptionDetails());
+                logger.Error("SetCredentials failed{0}", NLogHelper.GetExceptionDetails(ex));
                 throw;
             }
         }
@@ -170,7 +170,7 @@ namespace Melnotro.DxpAppServer.NIS.AutoUpdate
             }
             catch (Exception ex)
             {
-                logger.Error("GetCheckUpdatesInterval failed{0}", ex.GetExceptionDetails());
+                logger.Error("GetCheckUpdatesInterval failed{0}", NLogHelper.GetExceptionDetails(ex));
                 throw;
             }
         }
@@ -183,7 +183,7 @@ namespace Melnotro.DxpAppServer.NIS.AutoUpdate
             }
             catch (Exception ex)
             {
-                logger.Error("SetCheckUpdatesInterval failed{0}", ex.GetExceptionDetails());
+                logger.Error("SetCheckUpdatesInterval failed{0}", NLogHelper.GetExceptionDetails(ex));
                 throw;
             }
         }
@@ -196,7 +196,7 @@ namespace Melnotro.DxpAppServer.NIS.AutoUpdate
             }
             catch (Exception ex)
             {
-                logger.Error("SetAutoUpdateProduct failed{0}", ex.GetExceptionDetails());
+                logger.Error("SetAutoUpdateProduct failed{0}", NLogHelper.GetExceptionDetails(ex));
                 throw;
             }
         }
@@ -209,7 +209,7 @@ namespace Melnotro.DxpAppServer.NIS.AutoUpdate
             }
             catch (Exception ex)
             {
-                logger.Error("GetAutoUpdateProducts failed{0}", ex.GetExceptionDetails());
+                logger.Error("GetAutoUpdateProducts failed{0}", NLogHelper.GetExceptionDetails(ex));
                 throw;
             }
         }

@@ -90,7 +90,7 @@ namespace Melnotro.DxpAppServer.NIS.AutoUpdate
             }
             catch (Exception ex)
             {
-                logger.Error("CheckUpdates failed{0}", ex.GetExceptionDetails());
+                logger.Error("CheckUpdates failed{0}", NLogHelper.GetExceptionDetails(ex));
             }
             finally
             {
@@ -141,7 +141,7 @@ namespace Melnotro.DxpAppServer.NIS.AutoUpdate
             var context = new DataContext(AppsServerConfigWrapper.Instance.ConnectionString(false));
 
             context.Settings["NIS.AutoUpdate.RemoteUser"]     = creds.RemoteUser;
-            context.Settings["NIS.AutoUpdate.RemotePassword"] = creds.RemotePassword.GetMd5Hash();
+            context.Settings["NIS.AutoUpdate.RemotePassword"] = Sdk.DxpAppServer.Utils.GetMd5Hash(creds.RemotePassword);
 
             context.SaveChanges();
         }

@@ -57,7 +57,7 @@ namespace Melnotro.DxpAppServer.NIS.Deployment
                         if (updateFiles)
                         {
                             int[] hashData = new int[4];
-                            Installer.GetFileHash(nisDeployFile, hashData);
+                            Microsoft.Deployment.WindowsInstaller.Installer.GetFileHash(nisDeployFile, hashData);
                             var fileHash = GetFileHashString(hashData);
 
                             if (package.Tables.Contains("MsiFileHash"))

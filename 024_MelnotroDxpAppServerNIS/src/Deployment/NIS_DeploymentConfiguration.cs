@@ -1,6 +1,5 @@
 using System;
 using Melnotro.DxpAppServer.NIS.Data;
-using Melnotro.DxpAppServer.NIS.Processes;
 using Melnotro.Installation;
 
 namespace Melnotro.DxpAppServer.NIS.Deployment

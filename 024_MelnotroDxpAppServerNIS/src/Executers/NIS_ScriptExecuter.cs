@@ -80,7 +80,7 @@ namespace Melnotro.DxpAppServer.NIS.Executers
                     Progress = 0;
 
                     // get task GUID
-                    string taskGuid = vaultClient.ExecuteScriptAsync(script);
+                    string taskGuid = vaultClient.ExecuteScriptAsync(script).TaskGUID;
 
                     if (string.IsNullOrWhiteSpace(taskGuid))
                     {

@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="Melnotro.DxpAppServer.NIS.Global" Language="C#" %>

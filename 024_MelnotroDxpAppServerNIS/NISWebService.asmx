@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="NISWebService.asmx.cs" Class="Melnotro.DxpAppServer.NIS.NISWebService" %>

@@ -1,5 +1,6 @@
 using System.Web.Mvc;
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Injection;
 using Unity.Mvc4;
 using Melnotro.DxpAppServer.VaultExplorer.Plugins.AspectLifecycle.IoC;
 using Melnotro.DxpAppServer.VaultExplorer.Plugins.AspectLifecycle.Models;

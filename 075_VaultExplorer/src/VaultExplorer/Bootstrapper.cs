@@ -7,7 +7,8 @@ using System.Web;
 using System.Web.Compilation;
 using System.Web.Mvc;
 using System.Web.WebPages;
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Injection;
 using Melnotro.Sdk.DxpAppServer;
 using VaultExplorer.Interfaces;
 using RazorGenerator.Mvc;
@@ -16,6 +17,11 @@ using VaultExplorer.IoC;
 using NLog;
 using VaultExplorer.Models;
 using Melnotro.NetConfiguration.Classes;
+
+// The plug-ins are loaded (their areas, views and assemblies made known) before Application_Start, whose Bootstrapper
+// registers their types; the precompiled views are found once the application runs.
+[assembly: WebActivatorEx.PreApplicationStartMethod(typeof(VaultExplorer.PluginAreaBootstrapper), "Init")]
+[assembly: WebActivatorEx.PostApplicationStartMethod(typeof(VaultExplorer.RazorGeneratorMvcStart), "Start")]
 
 namespace VaultExplorer
 {

@@ -8,7 +8,6 @@ using System.Web.Mvc;
 using System.Web.Security;
 using System.Xml.Serialization;
 using Melnotro.Sdk.DxpAppServer;
-using Melnotro.Sdk.DxpAppServer.ServerSDK;
 using Melnotro.DxpAppServer.Shell.Filters;
 using Melnotro.Sdk.DxpAppServer.Web;
 using DevExpress.Web.ASPxTreeList;
@@ -17,6 +16,7 @@ using VaultExplorer.Interfaces;
 using VaultExplorer.Models;
 using VaultExplorer.ViewModel;
 using VaultExplorer.Classes;
+using Utils = VaultExplorer.Classes.Utils;
 
 namespace VaultExplorer.Controllers
 {

@@ -4,6 +4,7 @@ using Melnotro.DxpAppServer.Shell.Filters;
 using VaultExplorer.Models;
 using VaultExplorer.ViewModel;
 using Melnotro.Sdk.DxpAppServer;
+using Melnotro.Sdk.DxpAppServer.Web;
 using DevExpress.Web.Mvc;
 using VaultExplorer.Classes;
 using System.Web.SessionState;

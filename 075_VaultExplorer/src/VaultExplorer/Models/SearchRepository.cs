@@ -15,7 +15,7 @@ namespace VaultExplorer.Models
 
         public ScoredDocument[] Query(string searchString)
         {
-            var service = new SearchService();
+            var service = new SearchService.SearchService();
             var queryRequest = new QueryRequestClass
             {
                 Query = string.Format("{0}*", searchString),
@@ -50,7 +50,7 @@ namespace VaultExplorer.Models
         /// </summary>
         public QueryResponseClass QueryEx(string searchString)
         {
-            var service = new SearchService();
+            var service = new SearchService.SearchService();
             var queryRequest = new QueryRequestClass
             {
                 Query = string.Format("{0}*", searchString),

@@ -6,6 +6,7 @@ using Melnotro.Sdk.DxpAppServer;
 using Melnotro.Sdk.DxpAppServer.VaultServiceProxy;
 using Melnotro.Sdk.DxpAppServer.Web;
 using VaultExplorer.Classes;
+using Utils = VaultExplorer.Classes.Utils;
 
 namespace VaultExplorer.Models
 {

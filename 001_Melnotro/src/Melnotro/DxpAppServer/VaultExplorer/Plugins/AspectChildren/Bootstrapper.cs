@@ -1,4 +1,5 @@
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Injection;
 using System.Web;
 using Melnotro.DxpAppServer.VaultExplorer.Plugins.AspectChildren.Models;
 using Melnotro.DxpAppServer.VaultExplorer.Plugins.AspectChildren.IoC;

@@ -55,7 +55,7 @@ namespace UiTests
         }
 
         /// <summary>The part's files beside src/, the assemblies of the tests (not their own) in bin/ and the extra folder.</summary>
-        private static Cassini.Server Site(string part, string vpath, int port, string extra)
+        protected static Cassini.Server Site(string part, string vpath, int port, string extra)
         {
             var site = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), vpath + "-tests-" + Guid.NewGuid().ToString("N"))).FullName;
             var source = Path.Combine(RepositoryRoot(), part);

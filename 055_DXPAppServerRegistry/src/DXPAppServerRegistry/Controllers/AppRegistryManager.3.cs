@@ -7,9 +7,7 @@ using System.Linq.Expressions;
 using System.Web;
 using System.Xml.Serialization;
 using DXPAppServerRegistry.Models;
-using DxpServerSDK;
 using Melnotro.Sdk.DxpAppServer.IDSServiceProxy;
-using Melnotro.Sdk.DxpAppServer.WCFService;
 using NLog;
 
 namespace DXPAppServerRegistry.Controllers
@@ -60,6 +58,18 @@ namespace DXPAppServerRegistry.Controllers
             }
 
             return null;
+        }
+
+        /// <summary>
+        /// The versions of GetProductVersionByGUID for each GUID, less those it does not return.
+        /// </summary>
+        public List<ASR_ProductVersion> GetProductVersionsByGUIDs(string[] versionGuids, ASR_PlatformVersion platformVersion, string licenseCode)
+        {
+            Logger.Debug("GetProductVersionsByGUIDs: versionGuids = {0}", string.Join(", ", versionGuids));
+
+            return versionGuids.Select(versionGuid => GetProductVersionByGUID(versionGuid, platformVersion, licenseCode))
+                               .Where(version => version != null)
+                               .ToList();
         }
 
         /// <summary>

@@ -7,7 +7,6 @@ using System.Web.Mvc;
 using System.ServiceModel;
 using System.Security.Cryptography;
 using DXPAppServerRegistry.Models;
-using Melnotro.Utils;
 using System.Collections.Concurrent;
 
 using System.Data.Entity;

@@ -1,11 +1,7 @@
 using Melnotro;
-using Melnotro.DXP.AppServerRegistry.SDK;
-using Melnotro.DXP.Ids;
-using Melnotro.DXP.Security;
 using Melnotro.NetConfiguration;
 using System.Data;
 using System.Data.Entity;
-using Melnotro.Install;
 using DXPAppServerRegistry.Models;
 using Melnotro.Sdk.DxpAppServer.IDSServiceProxy;
 using System;

@@ -5,13 +5,11 @@ using System.Linq;
 using System.Linq.Expressions;
 using Melnotro.Installation;
 using Melnotro.Sdk.DxpAppServer;
-using Melnotro.Sdk.DxpAppServer.Configuration;
 using Melnotro.Sdk.DxpAppServer.IDSServiceProxy;
 using Melnotro.Sdk.DxpAppServer.VaultServiceProxy;
 using DXPAppServerRegistry.Models;
 
 using Ionic.Zip;
-using DXPAppServerRegistry.ComponentService;
 
 namespace DXPAppServerRegistry.Controllers
 {

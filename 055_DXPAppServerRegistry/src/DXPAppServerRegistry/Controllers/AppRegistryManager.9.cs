@@ -14,8 +14,7 @@ using Melnotro.Sdk.DxpAppServer.VaultServiceProxy;
 using Melnotro.Installation.Classes;
 using Ionic.Zip;
 using Melnotro.Sdk.DxpAppServer.IDSServiceProxy;
-using NetConfigurations;
-using Result = DXPAppServerRegistry.Models.Result;
+using ASR_ACLUserScopeMode = Melnotro.Sdk.DxpAppServer.VaultServiceProxy.TACLUserScopeMode;
 
 namespace DXPAppServerRegistry.Controllers
 {

@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Melnotro.DataMapper.Exceptions;
 using Melnotro.Sdk.DxpAppServer;
 using Melnotro.Sdk.DxpAppServer.IDSServiceProxy;
 using Melnotro.Sdk.DxpAppServer.VaultServiceProxy;
-using Melnotro.Sdk.Exceptions;
-using Melnotro.Sdk.Extensions;
 using Melnotro.NetConfiguration.Classes;
 using Melnotro.NetConfiguration.Enums;
 using DXPAppServerRegistry.Models;

@@ -8,6 +8,7 @@ using System.Web;
 using System.Web.Compilation;
 using System.Xml.Serialization;
 using System.Web.Services;
+using ASR_ACLUserScopeMode = Melnotro.Sdk.DxpAppServer.VaultServiceProxy.TACLUserScopeMode;
 
 namespace DXPAppServerRegistry.Models
 {

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="AppRegistryWebService.asmx.cs" Class="DXPAppServerRegistry.Models.AppRegistryWebService" %>

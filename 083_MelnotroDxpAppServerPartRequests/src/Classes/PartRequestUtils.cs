@@ -9,7 +9,7 @@ using Melnotro.DxpAppServer.Shell.Classes;
 
 namespace Melnotro.DxpAppServer.PartRequestsManagement.Classes
 {
-    public class PartRequestUtils
+    public static class PartRequestUtils
     {
         /// <summary>
         /// Round-trip format, so a date written by StringDateToParam parses back exactly in
@@ -21,7 +21,7 @@ namespace Melnotro.DxpAppServer.PartRequestsManagement.Classes
         /// Returns an empty string when no key matches, ignoring case; when several match, the
         /// first one wins.
         /// </summary>
-        public static string GetTaskKeyValuePairValue(TaskKeyValuePair[] fields, string fieldValue)
+        public static string GetTaskKeyValuePairValue(this TaskKeyValuePair[] fields, string fieldValue)
         {
             var field = fields.FirstOrDefault(m => m.Key.Equals(fieldValue, StringComparison.InvariantCultureIgnoreCase));
             if (field != null)
@@ -61,7 +61,7 @@ namespace Melnotro.DxpAppServer.PartRequestsManagement.Classes
         /// Gives "PR-???" for a null task, no additional fields, or an empty Id; otherwise an Id of
         /// 42 gives "PR-42".
         /// </summary>
-        public static string GetTaskId(TaskExt task)
+        public static string GetTaskId(this TaskExt task)
         {
             if (task == null || task.AdditionalFields == null)
             {

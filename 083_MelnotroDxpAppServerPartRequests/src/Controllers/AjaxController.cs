@@ -151,12 +151,13 @@ namespace Melnotro.DxpAppServer.PartRequestsManagement.Controllers
             // The list builds a two-level dropdown. "all", "opened" and "closed" are group keys
             // that ParseHash understands, and each custom state under its group uses its numeric
             // id as the key and is indented with "---- ". GetStates has no try/catch, so a service
-            // failure is not turned into a Status=false response.
+            // failure is not turned into a Status=false response. A custom state's StateType is 0
+            // for an opened state and 1 for a closed one (as the Shell's settings keep them).
             var list = new List<KeyValuePair<string, string>>();
             list.Add(new KeyValuePair<string, string>("all", "All"));
             list.Add(new KeyValuePair<string, string>("opened", "  Opened"));
             list.AddRange(
-                states.Where(m => m.StateType == TaskStateType.Opened).Select(
+                states.Where(m => m.StateType == 0).Select(
                     m =>
                     new KeyValuePair<string, string>(
                         m.Id.ToString(CultureInfo.InvariantCulture),
@@ -164,7 +165,7 @@ namespace Melnotro.DxpAppServer.PartRequestsManagement.Controllers
 
             list.Add(new KeyValuePair<string, string>("closed", "  Closed"));
             list.AddRange(
-                states.Where(m => m.StateType == TaskStateType.Closed).Select(
+                states.Where(m => m.StateType == 1).Select(
                     m =>
                     new KeyValuePair<string, string>(
                         m.Id.ToString(CultureInfo.InvariantCulture),

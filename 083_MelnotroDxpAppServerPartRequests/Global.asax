@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="Melnotro.DxpAppServer.PartRequestsManagement.MvcApplication" Language="C#" %>

@@ -21,6 +21,8 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.ProjectsPlugin
         private const String ObjectKind = "59DDB15E-221A-11E4-8393-12313D23ED0D";
         private const String ChannelName = "ProjectsChannel";
         private const String ListenerName = "NotifProjectsPluginListener";
+        private System.Threading.CancellationTokenSource cancellationTokenSource;
+        private Task readEventsTask;
 
         public ProjectsPlugin(IPluginParameters pluginParameters)
             : base(pluginParameters)
@@ -53,10 +55,10 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.ProjectsPlugin
                 PellelixClient.RegisterEventChannel(ChannelName);
                 PellelixClient.RegisterEventListener(ListenerName, new List<string>() { ChannelName });
 
-                // The token source is local and never cancelled, so the periodic task runs for the
-                // life of the process; Shutdown does not stop it.
-                var cancellationTokenSource = new System.Threading.CancellationTokenSource();
-                PeriodicTaskFactory.Start(ReadEventsAction, SmtpConfiguration.Instance.CheckNotificationsIntervalInMs, 0, periodicTaskCreationOptions: TaskCreationOptions.None, cancelToken: cancellationTokenSource.Token);
+                // Shutdown cancels the token source. The runs do not overlap: a run reads again the events the one
+                // before it has not yet marked processed.
+                cancellationTokenSource = new System.Threading.CancellationTokenSource();
+                readEventsTask = PeriodicTaskFactory.Start(ReadEventsAction, SmtpConfiguration.Instance.CheckNotificationsIntervalInMs, 0, synchronous: true, periodicTaskCreationOptions: TaskCreationOptions.None, cancelToken: cancellationTokenSource.Token);
 
                 NLogHelper.Trace("Initialized");
             }
@@ -70,6 +72,10 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.ProjectsPlugin
         public override void Shutdown()
         {
             NLogHelper.Trace("Shutdown...");
+            // Stops the periodic read and waits for a run under way: the host unloads this domain next, and a domain
+            // unloaded in the middle of a call to PELLELIX never finishes unloading (under Mono).
+            cancellationTokenSource?.Cancel();
+            try { readEventsTask?.Wait(); } catch (AggregateException) { }
         }
 
         /// <summary>

@@ -18,6 +18,8 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.LicensesPlugin
 
         private const string ChannelName = "LicensesChannel";
         private const string ListenerName = "NotifLicensesPluginListener";
+        private CancellationTokenSource cancellationTokenSource;
+        private Task readEventsTask;
 
         public LicensesPlugin(IPluginParameters pluginParameters)
             : base(pluginParameters)
@@ -49,10 +51,12 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.LicensesPlugin
                 PellelixClient.RegisterEventChannel(ChannelName);
                 PellelixClient.RegisterEventListener(ListenerName, new List<String>() { ChannelName });
 
-                var cancellationTokenSource = new CancellationTokenSource();
-                PeriodicTaskFactory.Start(
+                // The runs do not overlap: a run reads again the events the one before it has not yet marked processed.
+                cancellationTokenSource = new CancellationTokenSource();
+                readEventsTask = PeriodicTaskFactory.Start(
                     ReadEventsAction,
                     SmtpConfiguration.Instance.CheckNotificationsIntervalInMs,
+                    synchronous: true,
                     cancelToken: cancellationTokenSource.Token,
                     periodicTaskCreationOptions: TaskCreationOptions.None);
 
@@ -68,6 +72,10 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.LicensesPlugin
         public override void Shutdown()
         {
             NLogHelper.Trace("Shutdown...");
+            // Stops the periodic read and waits for a run under way: the host unloads this domain next, and a domain
+            // unloaded in the middle of a call to PELLELIX never finishes unloading (under Mono).
+            cancellationTokenSource?.Cancel();
+            try { readEventsTask?.Wait(); } catch (AggregateException) { }
         }
 
         private void ReadEventsAction()

@@ -19,6 +19,8 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.VaultEventsPlugin
     {
         private const string ChannelName = "VaultEventsChannel";
         private const string ListenerName = "NotifVaultEventsPluginListener";
+        private CancellationTokenSource cancellationTokenSource;
+        private Task readEventsTask;
 
         public VaultEventsPlugin(IPluginParameters pluginParameters)
             : base(pluginParameters)
@@ -53,15 +55,14 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.VaultEventsPlugin
 
                 CheckVaultInfo();
 
-                // The token source is never cancelled here, so the periodic read keeps running for
-                // the life of the plugin.
-                var source = new CancellationTokenSource();
+                // Shutdown cancels the token source.
+                cancellationTokenSource = new CancellationTokenSource();
                 // ReadEventsAction catches all exceptions itself, so one failed run does not stop
                 // the periodic task.
-                var task = PeriodicTaskFactory.Start(ReadEventsAction,
+                readEventsTask = PeriodicTaskFactory.Start(ReadEventsAction,
                     SmtpConfiguration.Instance.CheckNotificationsIntervalInMs, 0, -1, -1,
                     true,
-                    source.Token, TaskCreationOptions.None);
+                    cancellationTokenSource.Token, TaskCreationOptions.None);
 
                 NLogHelper.Trace("Initialized");
             }
@@ -75,6 +76,10 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.VaultEventsPlugin
         public override void Shutdown()
         {
             Console.WriteLine("Shutdown...");
+            // Stops the periodic read and waits for a run under way: the host unloads this domain next, and a domain
+            // unloaded in the middle of a call to PELLELIX never finishes unloading (under Mono).
+            cancellationTokenSource?.Cancel();
+            try { readEventsTask?.Wait(); } catch (AggregateException) { }
         }
 
         private void ReadEventsAction()

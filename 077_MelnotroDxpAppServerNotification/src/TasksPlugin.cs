@@ -23,6 +23,8 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.TasksPlugin
     {
         private const string ChannelName = "TasksChannel";
         private const string ListenerName = "NotifTasksPluginListener";
+        private CancellationTokenSource cancellationTokenSource;
+        private Task readEventsTask;
 
         public TasksPlugin(IPluginParameters pluginParameters)
             : base(pluginParameters)
@@ -50,8 +52,8 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.TasksPlugin
                 PellelixClient.RegisterEventChannel(ChannelName);
                 PellelixClient.RegisterEventListener(ListenerName, new List<string> { ChannelName });
 
-                var cancellationTokenSource = new CancellationTokenSource();
-                PeriodicTaskFactory.Start(ReadEventsAction, SmtpConfiguration.Instance.CheckNotificationsIntervalInMs, 0,
+                cancellationTokenSource = new CancellationTokenSource();
+                readEventsTask = PeriodicTaskFactory.Start(ReadEventsAction, SmtpConfiguration.Instance.CheckNotificationsIntervalInMs, 0,
                     synchronous: true, cancelToken: cancellationTokenSource.Token, periodicTaskCreationOptions: TaskCreationOptions.None);
 
                 NLogHelper.Trace("Initialized");
@@ -66,6 +68,10 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.TasksPlugin
         public override void Shutdown()
         {
             NLogHelper.Trace("Shutdown...");
+            // Stops the periodic read and waits for a run under way: the host unloads this domain next, and a domain
+            // unloaded in the middle of a call to PELLELIX never finishes unloading (under Mono).
+            cancellationTokenSource?.Cancel();
+            try { readEventsTask?.Wait(); } catch (AggregateException) { }
         }
 
         private void ReadEventsAction()

@@ -1,7 +1,7 @@
 using System.Web.Http;
 using System.Web.Mvc;
 using CatalogManagement.Models;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace CatalogManagement
 {

@@ -16,7 +16,8 @@ namespace CatalogManagement.Classes
     {
         #region Constants and Fields
 
-        private const string TmeApiUrlMask = @"https://api.tme.eu/{0}/{1}.json";
+        // TME's address mask ({0} category, {1} method): LocalVault.ini's [Services] TMEApiUrl where it is set.
+        private static readonly string TmeApiUrlMask = TmeApiUrl(@"https://api.tme.eu/{0}/{1}.json");
         private const string DefaultApiKey = @"YOUR_TME_API_TOKEN";
         #endregion
         #region Public Methods and Operators
@@ -83,6 +84,12 @@ namespace CatalogManagement.Classes
         #endregion
 
         #region Methods
+
+        private static string TmeApiUrl(string defaultMask)
+        {
+            string mask;
+            return Melnotro.NetConfiguration.MelnotroConfigurationManager.ServiceSection.TryGetValue("TMEApiUrl", out mask) && !string.IsNullOrEmpty(mask) ? mask : defaultMask;
+        }
 
         private static string CallApi(string methodName, string apiKey, string country, string language, List<string> parameters)
         {

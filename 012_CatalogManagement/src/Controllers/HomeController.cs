@@ -10,6 +10,7 @@ using CatalogManagement.ViewModel;
 using DevExpress.Web.ASPxUploadControl;
 using DevExpress.Web.Mvc;
 using Melnotro.Sdk.DxpAppServer.PartCatalog;
+using Melnotro.Sdk.DxpAppServer.Web;
 
 namespace CatalogManagement.Controllers
 {
@@ -146,8 +147,8 @@ namespace CatalogManagement.Controllers
                 if (arr.Length == 2)
                 {
                     info.Filename = arr[0];
-                    info.TempFilePath = arr[1];
-                    info.InitByIniDataStr(System.IO.File.ReadAllText(arr[1]));
+                    info.TempFilePath = arr[1].Trim();
+                    info.InitByIniDataStr(System.IO.File.ReadAllText(info.TempFilePath));
                 }
             }
 
@@ -160,8 +161,10 @@ namespace CatalogManagement.Controllers
             var result = "Error";
             try
             {
-                using (var conn = new OleDbConnection(connectionString))
+                // The OleDb provider as the machine registers it (Web.config removes it where the runtime has none).
+                using (var conn = System.Data.Common.DbProviderFactories.GetFactory("System.Data.OleDb").CreateConnection())
                 {
+                    conn.ConnectionString = connectionString;
                     conn.Open();
                     result = "The connection is successful";
                 }

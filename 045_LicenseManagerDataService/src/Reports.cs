@@ -141,9 +141,9 @@ namespace LicenseManager.DataService
                 CreateInParams(request.GroupGuids, parameters, "GROUPGUID", entities);
                 CreateInParams(request.UserGuids, parameters, "USERGUID", entities);
             }
-            // SqlQuery runs when enumerated, so the Count below and the final ToList run the query
-            // separately.
-            IEnumerable<UsageHistory> retval = entities.Database.SqlQuery<UsageHistory>(MakeSqlForAggregatedData(request, entities.ParamsSymbol), parameters.ToArray());
+            // Read once: the Count below and the page both come from these rows (a second run of the query
+            // would add its parameters to a second command).
+            IEnumerable<UsageHistory> retval = entities.Database.SqlQuery<UsageHistory>(MakeSqlForAggregatedData(request, entities.ParamsSymbol), parameters.ToArray()).ToList();
             if (request != null)
             {
                 if(request.NeedCount != null && request.NeedCount.Value)

@@ -14,12 +14,11 @@ namespace Melnotro.DxpAppServer.LicenseManagerUI.App_Start
             // header asks for.
             config.Formatters.Remove(config.Formatters.XmlFormatter);
 
-            // The API route carries only the action name; a bare "api" request goes to the Ajax
-            // action.
+            // The API route carries only the action name; every action is one of AjaxController's.
             config.Routes.MapHttpRoute(
                 name: "DefaultApi",
                 routeTemplate: "api/{action}",
-                defaults: new { action = "Ajax" }
+                defaults: new { controller = "Ajax" }
             );
         }
     }

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress: the enumerations the settings objects take, and the namespaces the views import that
-// hold nothing they call (DevExpress.Web, DevExpress.Data.Filtering, DevExpress.XtraPrinting.Native).
+// hold nothing they call (DevExpress.Web, DevExpress.Data.Filtering), and DevExpress.XtraPrinting.Native's ForEach.
 namespace DevExpress.Utils
 {
     public enum DefaultBoolean { True, False, Default }
@@ -17,7 +17,17 @@ namespace DevExpress.Data.Filtering
 
 namespace DevExpress.XtraPrinting.Native
 {
-    internal static class NamespaceHolder { }
+    /// <summary>The enumerable helper 075's ExplorerController calls: ForEach over any sequence.</summary>
+    public static class CollectionExtensions
+    {
+        public static void ForEach<T>(this System.Collections.Generic.IEnumerable<T> source, System.Action<T> action)
+        {
+            foreach (T item in source)
+            {
+                action(item);
+            }
+        }
+    }
 }
 
 namespace DevExpress.Web.ASPxClasses

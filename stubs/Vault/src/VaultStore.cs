@@ -15,6 +15,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using Melnotro.NetConfiguration.Classes;
+using Melnotro.Sdk.DxpAppServer.VaultServiceProxy;
 
 namespace StandIns.Vault
 {
@@ -46,7 +47,8 @@ namespace StandIns.Vault
 
         private static bool IsScalar(Type type)
         {
-            return type == typeof(string) || type == typeof(int) || type == typeof(bool) || type == typeof(DateTime) || type.IsEnum;
+            // A list of strings (a revision's ID levels and separators) is kept as one text column of its lines.
+            return type == typeof(string) || type == typeof(int) || type == typeof(bool) || type == typeof(DateTime) || type.IsEnum || type == typeof(_StringList);
         }
 
         /// <summary>The child lists of a record type whose items are stored records.</summary>
@@ -151,6 +153,12 @@ namespace StandIns.Vault
                         else if (column.PropertyType == typeof(bool))
                         {
                             value = Convert.ToBoolean(value);
+                        }
+                        else if (column.PropertyType == typeof(_StringList))
+                        {
+                            var lines = new _StringList();
+                            lines.AddRange(((string)value).Split('\n').Where(l => l.Length > 0));
+                            value = lines;
                         }
                         column.SetValue(record, value);
                     }
@@ -273,6 +281,10 @@ namespace StandIns.Vault
 
         private static object ToDb(object value)
         {
+            if (value is _StringList)
+            {
+                return string.Join("\n", (_StringList)value);
+            }
             return value != null && value.GetType().IsEnum ? (object)Convert.ToInt32(value) : value;
         }
 

@@ -33,6 +33,29 @@ namespace LicenseManagerUI.Tests
             return "{\"LicenseGuids\":\"" + LicenseId + "\",\"SortOrder\":\"asc\",\"PageIndex\":1,\"PageSize\":10,\"NeedCount\":true" + more + "}";
         }
 
+        private static string Days => ",\"DateFrom\":\"" + LicenseManagerUiFixture.Yesterday.ToString("yyyy-MM-dd") + "\",\"DateTo\":\"" + DateTime.UtcNow.ToString("yyyy-MM-dd") + "\"";
+
+        /// <summary>The usage history's rows once the aggregation (started by the fixture) has turned yesterday's
+        /// returned lease into daily statistics.</summary>
+        private static JToken History(Browser browser, string action, string filter)
+        {
+            JToken history = null;
+            for (var i = 0; i < 100 && (history == null || !history.Any()); i++, Thread.Sleep(300))
+            {
+                var answer = JObject.Parse(browser.Send("POST", action, filter));
+                Assert.True((bool)answer["success"], (string)answer["errorMessage"]);
+                history = answer["viewModel"]["UsageHistory"];
+            }
+            return history;
+        }
+
+        private static JToken ViewModel(Browser browser, string action, string json)
+        {
+            var answer = JObject.Parse(browser.Send("POST", action, json));
+            Assert.True((bool)answer["success"], (string)answer["errorMessage"]);
+            return answer["viewModel"];
+        }
+
         [Fact]
         public void TheLicencesAreListedWithTheirSeatsInUseAndTheirActiveLeases()
         {
@@ -163,7 +186,7 @@ namespace LicenseManagerUI.Tests
         public void TheUsageHistoryUsageLogAndLeasesLogReadTheDatabase()
         {
             var browser = fixture.Browser();
-            var days = ",\"DateFrom\":\"" + LicenseManagerUiFixture.Yesterday.ToString("yyyy-MM-dd") + "\",\"DateTo\":\"" + DateTime.UtcNow.ToString("yyyy-MM-dd") + "\"";
+            var days = Days;
             foreach (var view in new[] { "GetUsageHistoryView", "GetUsageLogView", "GetLeasesLogView" })
                 Assert.True((bool)JObject.Parse(browser.Send("POST", "LicensesUsageDashboard/" + view))["success"], view);
 
@@ -177,17 +200,29 @@ namespace LicenseManagerUI.Tests
             Assert.True((bool)leases["success"], (string)leases["errorMessage"]);
             Assert.Equal(3, (int)leases["viewModel"]["LeaseEventsCount"]);
 
-            // The aggregation (started by the fixture) turns yesterday's returned lease into daily statistics.
-            JToken history = null;
-            for (var i = 0; i < 100 && (history == null || !history.Any()); i++, Thread.Sleep(300))
-            {
-                var answer = JObject.Parse(browser.Send("POST", "LicensesUsageDashboard/GetUsageInPeriod", Filter(days + ",\"GroupByDate\":\"Day\"")));
-                Assert.True((bool)answer["success"], (string)answer["errorMessage"]);
-                history = answer["viewModel"]["UsageHistory"];
-            }
-            var day = Assert.Single(history);
+            var day = Assert.Single(History(browser, "LicensesUsageDashboard/GetUsageInPeriod", Filter(days + ",\"GroupByDate\":\"Day\"")));
             Assert.Equal("2 hours", (string)day["UsedTime"]);
             Assert.Equal("Melnotro Vault UI", (string)day["LicenseInfo"]["PermissionSet"]["Name"]);
+        }
+
+        [Fact]
+        public void TheSingleLicenceViewsShowItsInformationAndUsage()
+        {
+            var browser = fixture.Browser();
+            var licence = "{\"licenseGuid\":\"" + LicenseId + "\"}";
+
+            var info = ViewModel(browser, "LicenseUsage/GetGeneralInfo", licence)["LicenseInfo"];
+            Assert.Equal(5, (int)info["UserCount"]);
+            Assert.Equal("Infinite", (string)info["ExpirationDate"]);
+            var realTime = ViewModel(browser, "LicenseUsage/GetRealTimeUsage", licence)["RealTimeUsage"];
+            Assert.Equal(1, (int)realTime["ActiveSessions"]);
+            Assert.Equal(fixture.Admin.User.UserId, (string)Assert.Single(realTime["UserGroupUsage"])["IdsUser"]["GUID"]);
+
+            var month = Assert.Single(History(browser, "LicenseUsage/GetUsageHistory", Filter(Days)));
+            Assert.Equal(LicenseManagerUiFixture.Yesterday.Month, (int)month["Month"]);
+            Assert.Equal("2 hours", (string)month["UsedTime"]);
+            Assert.Single(ViewModel(browser, "LicenseUsage/GetUsageLog", Filter(Days + ",\"SortFields\":\"StartTime\""))["UsageLog"]);
+            Assert.Equal(3, (int)ViewModel(browser, "LicenseUsage/GetLeasesLog", Filter(Days))["LeaseEventsCount"]);
         }
     }
 }

@@ -55,6 +55,7 @@ var lm = (function ($) {
                 body.append(row([s.ContactName || s.ContactId, s.StartDate, s.ExpirityDate, s.UsedHours], action));
             });
         });
+        licenseUsage(l);
         json('GET', api('GetLicenseGroupAssignments') + '?licenseId=' + encodeURIComponent(l.Id)).done(function (r) {
             var body = $('#assignments tbody').empty(), select = $('#assignment [name=GroupId]').empty();
             $.each(r.Assignments.Groups, function (i, g) { select.append($('<option/>').val(g.Id).text(g.Name)); });
@@ -68,6 +69,36 @@ var lm = (function ($) {
                     }),
                     button('Remove', function () { removeAssignment(a.Id, function () { open(l); }); })]));
             });
+        });
+    }
+    /* one licence's usage (LicenseUsageController): general information and real-time usage, then the reports of the dates */
+    function usage(action, data, then) {
+        $.ajax({ type: 'POST', url: base + 'LicenseUsage/' + action, data: JSON.stringify(data), contentType: 'application/json', dataType: 'json' })
+            .done(function (r) { r.success ? then(r.viewModel) : failed(r.errorMessage); }).fail(function (xhr) { failed(xhr.statusText); });
+    }
+    function fill(selector, rows, render) {
+        var body = $(selector + ' tbody').empty();
+        $.each(rows, function (i, item) { body.append(row(render(item))); });
+    }
+    function licenseUsage(l) {
+        usage('GetGeneralInfo', { licenseGuid: l.Id }, function (vm) {
+            var i = vm.LicenseInfo;
+            $('#license-info').text(i.LicenseType.NAME + ', ' + i.UserCount + ' users, ' + i.GeographicScope.NAME + ', started ' + i.StartDate +
+                ', expiry: ' + i.ExpirationDate + ', subscription: ' + i.SubscriptionStatus);
+        });
+        usage('GetRealTimeUsage', { licenseGuid: l.Id }, function (vm) {
+            fill('#license-realtime', vm.RealTimeUsage.UserGroupUsage, function (u) { return [u.IdsUser.Name, u.IdsGroup.Name, u.ActiveSessionsCount, u.LicenseUsageInPercents]; });
+        });
+        var filter = fields('#license-usage');
+        $.extend(filter, { LicenseGuids: l.Id, SortOrder: 'asc', PageIndex: 1, PageSize: 50, NeedCount: true });
+        usage('GetUsageHistory', filter, function (vm) {
+            fill('#license-history', vm.UsageHistory, function (u) { return [u.Year, u.Month, u.UserInfo.Name, u.GroupInfo.Name, u.CountDays, u.UsedTime, u.AverageWorkingTime, u.PeriodLicenseUsageInPercents]; });
+        });
+        usage('GetUsageLog', $.extend({}, filter, { SortFields: 'StartTime' }), function (vm) {
+            fill('#license-log', vm.UsageLog, function (u) { return [u.UserInfo.Name, u.GroupInfo.Name, u.ADVersion, u.StartTime, u.ReturnedTime]; });
+        });
+        usage('GetLeasesLog', filter, function (vm) {
+            fill('#license-leases-log', vm.LeasesLog, function (u) { return [u.ActionName, u.ActionTime, u.UserName, u.GroupName]; });
         });
     }
     function removeAssignment(id, then) {
@@ -141,6 +172,10 @@ var lm = (function ($) {
         });
         $('#tabs button').first().click();
 
+        var today = new Date();
+        $('#license-usage [name=DateTo]').val(today.toISOString().substring(0, 10));
+        $('#license-usage [name=DateFrom]').val(new Date(today.getTime() - 30 * 86400000).toISOString().substring(0, 10));
+        $('#license-usage').submit(function (e) { e.preventDefault(); licenseUsage(license); });
         $('#assignment').submit(function (e) {
             e.preventDefault();
             var a = fields(this);

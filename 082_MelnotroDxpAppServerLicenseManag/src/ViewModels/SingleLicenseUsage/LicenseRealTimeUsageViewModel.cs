@@ -11,7 +11,7 @@ namespace Melnotro.DxpAppServer.LicenseManagerUI.ViewModels.SingleLicenseUsage
 {
     public class LicenseRealTimeUsageViewModel
     {
-        private RealTimeUsageModel RealTimeUsage { get; set; }
+        public RealTimeUsageModel RealTimeUsage { get; set; }
 
         /// <summary>
         /// Builds the live usage view for one license from the real-time report, for the current

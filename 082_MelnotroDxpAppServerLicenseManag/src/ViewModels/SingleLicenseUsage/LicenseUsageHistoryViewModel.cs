@@ -37,6 +37,7 @@ namespace Melnotro.DxpAppServer.LicenseManagerUI.ViewModels.SingleLicenseUsage
                     UserGuids = parameters.UserGuids,
                     DateFrom = parameters.DateFrom,
                     DateTo = parameters.DateTo,
+                    GroupByDate = "Month",
                     SortFields = parameters.SortFields,
                     SortOrder = parameters.SortOrder,
                     PageIndex = parameters.PageIndex,

@@ -32,7 +32,7 @@ namespace Melnotro.DxpAppServer.ProjectsManagement.SecurityService {
         [return: System.ServiceModel.MessageParameterAttribute(Name="CheckSessionRights_Result")]
         Melnotro.DxpAppServer.ProjectsManagement.SecurityService.CheckSessionRightsResponse CheckSessionRights(Melnotro.DxpAppServer.ProjectsManagement.SecurityService.CheckSessionRightsRequest request);
         
-        [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [System.ServiceModel.OperationContractAttribute(Action="GetAccessList", ReplyAction="*")]
         [System.ServiceModel.FaultContractAttribute(typeof(SOAPFault), Action="", Name="SOAPFault")]
         [System.ServiceModel.FaultContractAttribute(typeof(SOAPServerFault), Action="", Name="SOAPServerFault")]
         [System.ServiceModel.XmlSerializerFormatAttribute()]

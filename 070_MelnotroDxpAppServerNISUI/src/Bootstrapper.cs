@@ -1,8 +1,8 @@
 using System.Web.Mvc;
 using Melnotro.DxpAppServer.NIS.UI.Classes;
 using Melnotro.DxpAppServer.NIS.UI.Models;
-using Melnotro.DxpAppServer.NIS.UI.NISWebService;
-using Microsoft.Practices.Unity;
+using Melnotro.Sdk.DxpAppServer.NisServiceProxy;
+using Unity;
 using Unity.Mvc4;
 
 namespace Melnotro.DxpAppServer.NIS.UI

@@ -5,10 +5,10 @@ using System.ServiceModel.Description;
 using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Configuration;
-using Melnotro.DxpAppServer.NIS.UI.AppRegistryWebService;
-using Melnotro.DxpAppServer.NIS.UI.NISWebService;
+using Melnotro.Sdk.DxpAppServer.AppRegistryServiceProxy;
+using Melnotro.Sdk.DxpAppServer.NisServiceProxy;
 using Melnotro.Sdk.DxpAppServer;
-using TaskStatus = Melnotro.DxpAppServer.NIS.UI.NISWebService.TaskStatus;
+using TaskStatus = Melnotro.Sdk.DxpAppServer.NisServiceProxy.TaskStatus;
 
 namespace Melnotro.DxpAppServer.NIS.UI.Classes
 {

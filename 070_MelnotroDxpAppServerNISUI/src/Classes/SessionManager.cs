@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
-using Melnotro.DxpAppServer.NIS.UI.AppRegistryWebService;
+using Melnotro.Sdk.DxpAppServer.AppRegistryServiceProxy;
 using Melnotro.DxpAppServer.NIS.UI.Models;
-using Melnotro.DxpAppServer.NIS.UI.NISWebService;
+using Melnotro.Sdk.DxpAppServer.NisServiceProxy;
 using Melnotro.Sdk.DxpAppServer.Web;
 
 namespace Melnotro.DxpAppServer.NIS.UI.Classes

@@ -8,11 +8,11 @@ using System.Web.Mvc;
 using System.Web.Security;
 using Melnotro.DxpAppServer.NIS.UI.Classes;
 using Melnotro.DxpAppServer.NIS.UI.Models;
-using Melnotro.DxpAppServer.NIS.UI.NISWebService;
+using Melnotro.Sdk.DxpAppServer.NisServiceProxy;
 using Melnotro.DxpAppServer.NIS.UI.ViewModels;
 using Melnotro.DxpAppServer.Shell.Filters;
 using Melnotro.Sdk.DxpAppServer.Web;
-using Microsoft.Practices.Unity;
+using Unity;
 using NLog;
 using DevExpress.Web.Mvc;
 using Melnotro.NetConfiguration.Classes;
@@ -228,7 +228,7 @@ namespace Melnotro.DxpAppServer.NIS.UI.Controllers
                     throw new Exception("ProductVersionGuids is empty");
 
 
-                AppRegistryWebService.AppRegistryWebServiceSoapClient client = NISUtils.CreateAppRegClient();
+                Melnotro.Sdk.DxpAppServer.AppRegistryServiceProxy.AppRegistryWebServiceSoapClient client = NISUtils.CreateAppRegClient();
                 // Unlike StartAction, this does not filter out empty entries, so "a,,b" sends an
                 // empty GUID to the service.
                 var arrayVersionGuids = productVersionGuids.Split(',');

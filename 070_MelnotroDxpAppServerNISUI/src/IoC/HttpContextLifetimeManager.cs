@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Web;
-using Microsoft.Practices.Unity;
+using Unity.Lifetime;
 
 namespace Melnotro.DxpAppServer.NIS.UI.IoC
 {
@@ -9,24 +9,29 @@ namespace Melnotro.DxpAppServer.NIS.UI.IoC
     /// Keeps one instance per HTTP request in HttpContext.Items, keyed by the type's
     /// assembly-qualified name. HttpContext.Current is null outside a request.
     /// </summary>
-    public class HttpContextLifetimeManager<T> : LifetimeManager, IDisposable
+    public class HttpContextLifetimeManager<T> : LifetimeManager, ITypeLifetimeManager, IDisposable
     {
+        protected override LifetimeManager OnCreateLifetimeManager()
+        {
+            return new HttpContextLifetimeManager<T>();
+        }
+
         public void Dispose()
         {
             RemoveValue();
         }
 
-        public override object GetValue()
+        public override object GetValue(ILifetimeContainer container = null)
         {
-            return HttpContext.Current.Items[typeof(T).AssemblyQualifiedName];
+            return HttpContext.Current.Items[typeof(T).AssemblyQualifiedName] ?? NoValue;
         }
 
-        public override void RemoveValue()
+        public override void RemoveValue(ILifetimeContainer container = null)
         {
             HttpContext.Current.Items.Remove(typeof(T).AssemblyQualifiedName);
         }
 
-        public override void SetValue(object newValue)
+        public override void SetValue(object newValue, ILifetimeContainer container = null)
         {
             HttpContext.Current.Items[typeof(T).AssemblyQualifiedName] = newValue;
         }

@@ -1,8 +1,7 @@
 using System.Web;
 using System.Web.Mvc;
-using Melnotro.DxpAppServer.NIS.UI.AppRegistryWebService;
+using Melnotro.Sdk.DxpAppServer.AppRegistryServiceProxy;
 using Melnotro.DxpAppServer.NIS.UI.ViewModels;
-using DxpServerSDK;
 
 namespace Melnotro.DxpAppServer.NIS.UI.Models
 {

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Web;
 using Melnotro.Sdk.DxpAppServer.Web;
 using Melnotro.DxpAppServer.NIS.UI.Models;
-using Melnotro.DxpAppServer.NIS.UI.NISWebService;
+using Melnotro.Sdk.DxpAppServer.NisServiceProxy;
 using Melnotro.DxpAppServer.NIS.UI.Classes;
 
 

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Web;
-using Melnotro.DxpAppServer.NIS.UI.NISWebService;
+using Melnotro.Sdk.DxpAppServer.NisServiceProxy;
 using Melnotro.Sdk.DxpAppServer.Web;
 using Melnotro.DxpAppServer.NIS.UI.Models;
 

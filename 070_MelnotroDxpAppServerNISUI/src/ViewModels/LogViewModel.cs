@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using Melnotro.Sdk.DxpAppServer.Web;
-using Melnotro.DxpAppServer.NIS.UI.NISWebService;
+using Melnotro.Sdk.DxpAppServer.NisServiceProxy;
 using Melnotro.DxpAppServer.NIS.UI.Models;
 
 namespace Melnotro.DxpAppServer.NIS.UI.ViewModels

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using Melnotro.Sdk.DxpAppServer.Web;
-using Melnotro.DxpAppServer.NIS.UI.AppRegistryWebService;
+using Melnotro.Sdk.DxpAppServer.AppRegistryServiceProxy;
 using Melnotro.DxpAppServer.NIS.UI.Classes;
 using Melnotro.DxpAppServer.NIS.UI.Models;
 

@@ -121,11 +121,12 @@ namespace VaultExplorer.Tests
         public void TheExplorerOpensForASignedInUserOnly()
         {
             var page = fixture.Browser().Send("GET", "");
-            var anonymous = new Browser("http://localhost:9717/vaultexplorer/", "no-session").Send("GET", "Explorer/Index");
+            var stranger = new Browser("http://localhost:9717/vaultexplorer/", "no-session");
+            var anonymous = stranger.Send("GET", "Explorer/Index");
 
             Assert.Contains("Vault Explorer", page);
             Assert.Contains("Parts", page);
-            Assert.NotEqual(HttpStatusCode.OK, new Browser("http://localhost:9717/vaultexplorer/", "no-session").Status);
+            Assert.Equal(HttpStatusCode.Unauthorized, stranger.Status);
             Assert.DoesNotContain("Parts", anonymous);
         }
 

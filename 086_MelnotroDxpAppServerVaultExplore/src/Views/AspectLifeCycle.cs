@@ -21,7 +21,7 @@ namespace ASP
             {
                 WriteLiteral("<td class=\"lifecycle-header\"><div class=\"row1\">");
                 Write(header.Row1);
-                WriteLiteral("</div><div class=\"row2\" style=\"color: ");
+                WriteLiteral("</div><div class=\"row2\" style=\"color: #");
                 Write(header.Row2Color);
                 WriteLiteral("\">");
                 Write(header.Row2);
@@ -33,7 +33,7 @@ namespace ASP
                     {
                         WriteLiteral("<div class=\"row1\">");
                         Write(subHeader.Row1);
-                        WriteLiteral("</div><div class=\"row2\" style=\"color: ");
+                        WriteLiteral("</div><div class=\"row2\" style=\"color: #");
                         Write(subHeader.Row2Color);
                         WriteLiteral("\">");
                         Write(subHeader.Row2);
@@ -46,9 +46,9 @@ namespace ASP
                         WriteLiteral("</b>");
                         foreach (var state in revision.States)
                         {
-                            WriteLiteral("<div class=\"lifecycle-state\" style=\"background-color: ");
+                            WriteLiteral("<div class=\"lifecycle-state\" style=\"background-color: #");
                             Write(state.Color);
-                            WriteLiteral("; color: ");
+                            WriteLiteral("; color: #");
                             Write(state.TextColor);
                             WriteLiteral("\">");
                             Write(state.Row1);

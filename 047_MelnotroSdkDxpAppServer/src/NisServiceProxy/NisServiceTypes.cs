@@ -32,6 +32,7 @@ namespace Melnotro.Sdk.DxpAppServer.NisServiceProxy {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public partial class NIS_PackagingTask : NIS_Task {
         
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string PackageGuid { get; set; }
     }
     

@@ -190,7 +190,7 @@ namespace Melnotro.DxpAppServer.PlmSync.Classes
                                 // DxpObjectSave.Value.Action without typed classes.
                                 dynamic contentJson = Newtonsoft.Json.Linq.JObject.Parse(rem.Content).ToObject<object>();
 
-                                var parserStrategy = ParserCreator.Create(contentJson.DxpObjectSave.Value.Action.ToString());
+                                IParsingStrategy parserStrategy = ParserCreator.Create(contentJson.DxpObjectSave.Value.Action.ToString());
 
                                 if (parserStrategy == null)
                                 {

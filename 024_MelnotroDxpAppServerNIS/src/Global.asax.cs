@@ -13,6 +13,18 @@ namespace Melnotro.DxpAppServer.NIS
             NLogHelper.Info("Service started");
         }
 
+        /// <summary>The package endpoints, api/downloadPackage and api/ExecutePackage (no file stands at their paths).</summary>
+        protected void Application_BeginRequest(object sender, EventArgs e)
+        {
+            System.Web.IHttpHandler handler = null;
+            if (string.Equals(Request.AppRelativeCurrentExecutionFilePath, "~/api/downloadPackage", StringComparison.OrdinalIgnoreCase))
+                handler = new PackageDownloadHandler();
+            else if (string.Equals(Request.AppRelativeCurrentExecutionFilePath, "~/api/ExecutePackage", StringComparison.OrdinalIgnoreCase))
+                handler = new PackageExecuteHandler();
+            if (handler != null)
+                Context.RemapHandler(handler);
+        }
+
         protected void Application_Error(object sender, EventArgs e)
         {
             NLogHelper.Error(Server.GetLastError());

@@ -25,7 +25,7 @@ namespace Melnotro.DxpAppServer.NIS
             }
             context.Response.ContentType = "application/zip";
             context.Response.AddHeader("Content-Disposition", "attachment; filename=" + packageGuid + ".zip");
-            context.Response.TransmitFile(file);
+            context.Response.WriteFile(file);
         }
     }
 

@@ -24,6 +24,7 @@ namespace NIS.Tests
         [Fact]
         public void CanceledPackagingTaskEndsCanceled()
         {
+            fixture.UseAppConfig();
             // A registry that takes the connection and never answers keeps the packaging running until it is canceled.
             var silentRegistry = new TcpListener(IPAddress.Loopback, 0);
             silentRegistry.Start();

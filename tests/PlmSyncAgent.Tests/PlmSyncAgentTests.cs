@@ -18,11 +18,11 @@ namespace PlmSyncAgent.Tests
     /// <summary>
     /// 068's service started as its console mode starts it (OnStart), running 006's PLM sync over IDS, Settings (013),
     /// PELLELIX (037) and PlmSync (023) in this process and the Vault and Windchill stand-ins as web applications
-    /// (stubs/Cassini, 9791 and 9792). 006 takes an event once it is 30 s old.
+    /// (stubs/Cassini, 9726 and 9727). 006 takes an event once it is 30 s old.
     /// </summary>
     public sealed class PlmSyncAgentTests : IClassFixture<AppServer>, IDisposable
     {
-        private const string Windchill = "http://localhost:9792", PartType = "wt.part.WTPart";
+        private const string Windchill = "http://localhost:9727", PartType = "wt.part.WTPart";
         private readonly Cassini.Server vault, windchill;
         private readonly Service service = new Service();
         private readonly string session;
@@ -35,8 +35,8 @@ namespace PlmSyncAgent.Tests
             server.Host(typeof(SettingsService.SettingsService), typeof(SettingsService.Contracts.ISettingsService), config.SettingsServiceUrl);
             server.Host(typeof(PELLELIX.PELLELIXService), typeof(PELLELIX.Contract.IEDSService), config.PellelixServiceUrl);
             server.Host(typeof(PlmSyncService.PlmSyncService), typeof(PlmSyncService.IPlmSyncService), config.PlmSyncServiceUrl);
-            vault = Site("stubs/Vault", "vault", 9791);
-            windchill = Site("stubs/Windchill", "Windchill", 9792);
+            vault = Site("stubs/Vault", "vault", 9726);
+            windchill = Site("stubs/Windchill", "Windchill", 9727);
             session = server.Login();
         }
 

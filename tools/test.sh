@@ -1,11 +1,11 @@
 #!/usr/bin/env bash
-# Runs every built test assembly under Mono with xunit.runner.console 2.9.3 and prints "N passed, N failed".
+# Runs every built test assembly under Mono with xunit.runner.console 2.9.3 and prints the failed assemblies and "N passed, N failed".
 set -uo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 out=$(mktemp -d)
-passed=0; failed=0; status=0
+passed=0; failed=0; status=0; failures=""
 for dll in tests/*/bin/*/*.Tests.dll; do
   name=$(basename "$dll" .dll)
   mono "$runner" "$dll" -xml "$out/$name.xml" -noshadow -nologo || status=1
@@ -17,9 +17,11 @@ print(sum(int(x.get('passed', 0)) for x in a), sum(int(x.get('failed', 0)) + int
 PY
 )
     passed=$((passed + p)); failed=$((failed + f))
+    [ "$f" -eq 0 ] || failures="$failures $name"
   else
-    failed=$((failed + 1)); status=1
+    failed=$((failed + 1)); status=1; failures="$failures $name(no result)"
   fi
 done
+[ -z "$failures" ] || echo "failed:$failures"
 echo "$passed passed, $failed failed"
 [ "$failed" -eq 0 ] && exit $status || exit 1

@@ -53,6 +53,11 @@ service_ini() {
 
 alive() { [ -f "$1" ] && kill -0 "$(cat "$1")" 2>/dev/null; }
 
+# A GET of the given path through nginx, its answer awaited.
+get() {
+  (exec 3<>"/dev/tcp/127.0.0.1/$port" && printf 'GET %s HTTP/1.0\r\nHost: localhost\r\n\r\n' "$1" >&3 && timeout 300 cat <&3 >/dev/null) 2>/dev/null
+}
+
 wait_port() {
   for _ in $(seq 1 "$2"); do
     (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null && return 0
@@ -128,6 +133,9 @@ http {
 CONF
   nginx -e "$logs/nginx-error.log" -c "$run/nginx.conf" -p "$run"
   wait_port "$port" 30 || { echo "nginx did not start (see $logs/nginx-error.log)" >&2; stop; exit 1; }
+  # IDS's WCF host opens on its first request, alone: a request that came with the console services' first calls
+  # waited on Mono's WCF for good.
+  case " $names " in *" /ids "*) get /ids/IDSService.svc || true ;; esac
 
   # The synchronization agents (015): the master over the App Server's database on $sync_port (net.tcp: SyncAgentPort,
   # 9790), a slave over a database of its own on $sync_slave_port (net.tcp: the next port) pulling from the master over

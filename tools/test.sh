@@ -8,7 +8,15 @@ out=$(mktemp -d)
 passed=0; failed=0; status=0; failures=""
 for dll in tests/*/bin/*/*.Tests.dll; do
   name=$(basename "$dll" .dll)
-  mono "$runner" "$dll" -xml "$out/$name.xml" -noshadow -nologo || status=1
+  if ! mono "$runner" "$dll" -xml "$out/$name.xml" -noshadow -nologo; then
+    if [ -f "$out/$name.xml" ]; then
+      status=1
+    else
+      # A runner that ended without writing its results (Mono itself crashed) runs once more.
+      echo "$name: the runner ended without results; running it once more"
+      mono "$runner" "$dll" -xml "$out/$name.xml" -noshadow -nologo || status=1
+    fi
+  fi
   if [ -f "$out/$name.xml" ]; then
     read -r p f < <(python3 - "$out/$name.xml" <<'PY'
 import sys, xml.etree.ElementTree as ET

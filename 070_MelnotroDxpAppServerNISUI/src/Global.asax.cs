@@ -50,8 +50,11 @@ namespace Melnotro.DxpAppServer.NIS.UI
         protected void Application_PostAuthenticateRequest(object sender, EventArgs e)
         {
             var principal = HttpContext.Current.User;
-            var identity = principal == null ? null : principal.Identity as FormsIdentity;
-            if (identity == null || !identity.IsAuthenticated)
+            if (principal == null || !principal.Identity.IsAuthenticated)
+                return;
+
+            var identity = principal.Identity as FormsIdentity;
+            if (identity == null)
                 return;
             HttpContext.Current.User = new IDSPrincipal(principal, identity.Ticket.UserData);
         }

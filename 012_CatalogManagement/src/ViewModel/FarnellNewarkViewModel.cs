@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using CatalogManagement.Classes;
 using IniParser.Model;
-using IniParser.Parser;
 using Melnotro.Sdk.DxpAppServer.PartCatalog;
 
 namespace CatalogManagement.ViewModel
@@ -34,9 +33,7 @@ namespace CatalogManagement.ViewModel
                 return;
             }
 
-            IniDataParser parser = new IniDataParser();
-            parser.Configuration.CommentChar = '#';
-            IniData data = parser.Parse(supplierOptions.Data);
+            IniData data = ParseIni(supplierOptions.Data);
             if (data.Sections[BrandName] != null)
             {
                 this.ApiKey = data[BrandName]["ApiKey"];
@@ -47,9 +44,7 @@ namespace CatalogManagement.ViewModel
         public override void FillCATSupplierOptions(CATSupplierOptions supplierOptions)
         {
             base.FillCATSupplierOptions(supplierOptions);
-            IniDataParser parser = new IniDataParser();
-            parser.Configuration.CommentChar = '#';
-            IniData data = string.IsNullOrEmpty(supplierOptions.Data) ? new IniData() : parser.Parse(supplierOptions.Data);
+            IniData data = ParseIni(supplierOptions.Data);
             AddValueToIni(data, BrandName, "ApiKey", this.ApiKey);
             AddValueToIni(data, BrandName, "Locale", this.Region);
             supplierOptions.Data = data.ToString();
@@ -101,9 +96,7 @@ namespace CatalogManagement.ViewModel
                 return;
             }
 
-            IniDataParser parser = new IniDataParser();
-            parser.Configuration.CommentChar = '#';
-            IniData data = parser.Parse(supplierOptions.Data);
+            IniData data = ParseIni(supplierOptions.Data);
             if (data.Sections[BrandName] != null)
             {
                 this.Region = data[BrandName]["Locale"];
@@ -114,9 +107,7 @@ namespace CatalogManagement.ViewModel
         public override void FillCATSupplierOptions(CATSupplierOptions supplierOptions)
         {
             base.FillCATSupplierOptions(supplierOptions);
-            IniDataParser parser = new IniDataParser();
-            parser.Configuration.CommentChar = '#';
-            IniData data = string.IsNullOrEmpty(supplierOptions.Data) ? new IniData() : parser.Parse(supplierOptions.Data);
+            IniData data = ParseIni(supplierOptions.Data);
             AddValueToIni(data, BrandName, "Locale", this.Region);
             AddValueToIni(data, BrandName, "Language", this.Language);
             supplierOptions.Data = data.ToString();
@@ -141,9 +132,7 @@ namespace CatalogManagement.ViewModel
                 return;
             }
 
-            IniDataParser parser = new IniDataParser();
-            parser.Configuration.CommentChar = '#';
-            IniData data = parser.Parse(supplierOptions.Data);
+            IniData data = ParseIni(supplierOptions.Data);
             if (data.Sections[BrandName] != null)
             {
                 this.ApiKey = data[BrandName]["ApiKey"];
@@ -153,9 +142,7 @@ namespace CatalogManagement.ViewModel
         public override void FillCATSupplierOptions(CATSupplierOptions supplierOptions)
         {
             base.FillCATSupplierOptions(supplierOptions);
-            IniDataParser parser = new IniDataParser();
-            parser.Configuration.CommentChar = '#';
-            IniData data = string.IsNullOrEmpty(supplierOptions.Data) ? new IniData() : parser.Parse(supplierOptions.Data);
+            IniData data = ParseIni(supplierOptions.Data);
             AddValueToIni(data, BrandName, "ApiKey", this.ApiKey);
             supplierOptions.Data = data.ToString();
         }
@@ -179,9 +166,7 @@ namespace CatalogManagement.ViewModel
                 return;
             }
 
-            IniDataParser parser = new IniDataParser();
-            parser.Configuration.CommentChar = '#';
-            IniData data = parser.Parse(supplierOptions.Data);
+            IniData data = ParseIni(supplierOptions.Data);
             if (data.Sections[BrandName] != null)
             {
                 this.UserName = data[BrandName]["UserName"];
@@ -192,9 +177,7 @@ namespace CatalogManagement.ViewModel
         public override void FillCATSupplierOptions(CATSupplierOptions supplierOptions)
         {
             base.FillCATSupplierOptions(supplierOptions);
-            IniDataParser parser = new IniDataParser();
-            parser.Configuration.CommentChar = '#';
-            IniData data = string.IsNullOrEmpty(supplierOptions.Data) ? new IniData() : parser.Parse(supplierOptions.Data);
+            IniData data = ParseIni(supplierOptions.Data);
             AddValueToIni(data, BrandName, "UserName", this.UserName);
             AddValueToIni(data, BrandName, "ApiKey", this.ApiKey);
             supplierOptions.Data = data.ToString();

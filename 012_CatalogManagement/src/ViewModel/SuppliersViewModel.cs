@@ -5,6 +5,7 @@ using System.Web.Hosting;
 using CatalogManagement.Classes;
 using CatalogManagement.Models;
 using IniParser.Model;
+using IniParser.Parser;
 using Melnotro.Sdk.DxpAppServer.PartCatalog;
 
 namespace CatalogManagement.ViewModel
@@ -87,6 +88,14 @@ namespace CatalogManagement.ViewModel
         public virtual void FillCATSupplierOptions(CATSupplierOptions supplierOptions)
         {
             supplierOptions.SupplierGUID = GUID;
+        }
+
+        /// <summary>The INI text of supplier options ('#' starts a comment); no text gives an empty INI.</summary>
+        protected static IniData ParseIni(string text)
+        {
+            IniDataParser parser = new IniDataParser();
+            parser.Configuration.CommentChar = '#';
+            return string.IsNullOrEmpty(text) ? new IniData() : parser.Parse(text);
         }
 
         /// <summary>Sets a key of a section (made when absent); a null value is written as empty.</summary>

@@ -21,7 +21,6 @@ for dll in tests/*/bin/*/*.Tests.dll; do
   if [ -z "$result" ]; then
     # A runner that ended without writing its results (Mono itself crashed, even after the last test) runs once more.
     echo "$name: the runner ended without results; running it once more"
-    rm -f "$out/$name.xml"
     mono "$runner" "$dll" -xml "$out/$name.xml" -noshadow -nologo
     result=$(counts "$out/$name.xml")
   fi

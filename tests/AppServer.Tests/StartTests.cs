@@ -37,7 +37,7 @@ namespace AppServer.Tests
             // fastcgi-mono-server4's own; a request that ended the process left nginx answering 502.
             WithAppServer(new[] { "ids", "licensemanagerui" }, layout =>
             {
-                Environment.SetEnvironmentVariable("LOCALVAULT_INI", Path.Combine(Root, "LocalVault.ini"));
+                Environment.SetEnvironmentVariable(IniFileHelpers.IniFilePathVariable, Path.Combine(Root, "LocalVault.ini"));
                 var config = AppsServerConfigWrapper.Instance;
                 var session = new IDSClient(config.IndetityServiceUrl).Login(config.SystemUserName, config.SystemUserPassword, true).SessionId;
                 foreach (var action in new[] { "GetUsers", "GetGroups", "GetUsers" })

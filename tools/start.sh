@@ -96,8 +96,9 @@ start() {
     echo "no web part is built yet: nginx answers 502 until one is" >&2
   fi
 
-  listen="listen 127.0.0.1:$port;"
-  grep -q ' lo$' /proc/net/if_inet6 2>/dev/null && listen="$listen listen [::1]:$port;"
+  # Every address of the machine, as IIS answers (075 hands out its download addresses at the host name).
+  listen="listen $port;"
+  grep -q ' lo$' /proc/net/if_inet6 2>/dev/null && listen="$listen listen [::]:$port;"
   user=""
   [ "$(id -u)" = 0 ] && user="user root root;"
   cat > "$run/nginx.conf" <<CONF
@@ -113,6 +114,8 @@ http {
   fastcgi_temp_path $run/tmp/fastcgi;
   proxy_temp_path $run/tmp/proxy;
   client_max_body_size 0;
+  # The synchronization agents' SyncAgent_* headers (nginx drops names with "_" by default).
+  underscores_in_headers on;
   server {
     $listen
     root $out/web;

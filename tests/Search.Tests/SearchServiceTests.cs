@@ -2,9 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.ServiceModel;
+using System.Threading;
+using AppServerHost;
 using Lucene.Net.QueryParsers;
 using Melnotro.DxpAppServer.Search;
 using Melnotro.NetConfiguration.Classes;
+using Melnotro.Sdk.DxpAppServer;
 using SearchEngine;
 using Xunit;
 
@@ -12,19 +16,25 @@ namespace Search.Tests
 {
     /// <summary>
     /// The search service (028 SoapService) over the engine (074 Manager, Lucene.Net 3 API on Lucene.Net 4.8) and the
-    /// analyzers and filters of 043, with the settings of this folder's LocalVault.ini.
+    /// analyzers and filters of 043, with the settings of this folder's LocalVault.ini and the search index queue of
+    /// App.config (028's Web.config), IDS and PELLELIX (037) in this process.
     /// </summary>
-    public class SearchServiceTests : IDisposable
+    public class SearchServiceTests : IClassFixture<AppServer>, IDisposable
     {
         private const string Id = "IdC623975962814A5FAAD7FA1CD85DA0DB";
         private const string Text = "TextC623975962814A5FAAD7FA1CD85DA0DB";
         private const string Color = "ColorDD420E8DDD8B445E911A0601BB2B6D53";
 
+        private static ServiceHost pellelix;
+        private readonly AppServer server;
         private readonly SoapService service = new SoapService();
         private readonly string indexName = "test" + Guid.NewGuid().ToString("N");
 
-        public SearchServiceTests()
+        public SearchServiceTests(AppServer server)
         {
+            // PELLELIX runs before the engine starts, which starts the queue.
+            pellelix = pellelix ?? server.Host(typeof(PELLELIX.PELLELIXService), typeof(PELLELIX.Contract.IEDSService), AppsServerConfigWrapper.Instance.PellelixServiceUrl);
+            this.server = server;
             var schema = new Schema
             {
                 Fields = new[]
@@ -180,6 +190,31 @@ namespace Search.Tests
                     Assert.False(reader.Read());
                 }
             }
+        }
+
+        [Fact]
+        public void IndexJobsFromPELLELIX()
+        {
+            var client = new PELLELIXClient(AppsServerConfigWrapper.Instance.PellelixServiceUrl) { SessionID = server.Login() };
+            Func<string, string> job = method => "{\"SearchIndexName\":\"" + indexName + "\",\"ObjectType\":\"IndexDocument\",\"MethodName\":\"" + method
+                + "\",\"SearchFields\":\"" + Id + "," + Text + "\",\"" + Id + "\":\"doc4\",\"" + Text + "\":\"queued lamp\",\"KeyField\":\"doc4\"}";
+            client.PostEvents("SearchIndex", new List<string> { job("AddDocument") }, 0);
+            Assert.Equal(new[] { "doc4" }, Poll(() => Query("queued"), 1));
+
+            client.PostEvents("SearchIndex", new List<string> { job("DeleteDocument") }, 0);
+            Assert.Empty(Poll(() => Query("queued"), 0));
+        }
+
+        /// <summary>The keys found once there are <paramref name="count"/>: the queue reads PELLELIX every PluginSleepInterval (30 s).</summary>
+        private static string[] Poll(Func<string[]> keys, int count)
+        {
+            var found = keys();
+            for (var i = 0; i < 90 && found.Length != count; i++)
+            {
+                Thread.Sleep(1000);
+                found = keys();
+            }
+            return found;
         }
 
         [Fact]

@@ -1,12 +1,7 @@
--- 024 NIS: the products kept up to date automatically, the NIS settings (auto-update credentials and interval) and the
--- deployment configurations with their packages' Vault revisions (DataContext's map).
+-- 024 NIS: the products kept up to date automatically and the deployment configurations with their packages' Vault
+-- revisions (DataContext's map); the NIS settings (auto-update credentials and interval) are 013's SYS_SETTINGS.
 CREATE TABLE NIS_AUTOUPDATEPRODUCTS (
     PRODUCTHRID VARCHAR(255) NOT NULL PRIMARY KEY
-);
-
-CREATE TABLE NIS_SETTINGS (
-    NAME VARCHAR(255) NOT NULL PRIMARY KEY,
-    "VALUE" BLOB SUB_TYPE TEXT
 );
 
 CREATE TABLE NIS_DEPLOYMENTCONFIGURATIONS (

@@ -29,7 +29,7 @@ namespace LicenseManagerUI.Tests
     /// <summary>
     /// The License Manager UI (082) at /licensemanagerui as the App Server lays it out (markup, Web.config, Views, Scripts,
     /// bin/) in a web application of its own (stubs/Cassini), over IDS, Settings and the License Manager's management
-    /// service (058, from its Bootstrapper's registrations) in this process. Licence files can't be verified here, so a
+    /// service (058, from its Bootstrapper's registrations) in this process, NIS (024) and the cloud stand-in. Licence files can't be verified here, so a
     /// licence is written just behind that check, as ImportLicense writes one it has read: a Vault licence for 5 users,
     /// assigned to "All Users" for 2 seats, with a lease returned yesterday (10:00 to 12:30 UTC) and one in use now.
     /// </summary>
@@ -39,7 +39,7 @@ namespace LicenseManagerUI.Tests
         public const string LicenseId = "6D1E8B2A-3F4C-4D5E-9A6B-7C8D9E0F1A2B";
         public static readonly DateTime Yesterday = DateTime.UtcNow.Date.AddDays(-1);
 
-        private readonly Cassini.Server site;
+        private readonly Cassini.Server site, nis, cloud;
         private readonly string url;
 
         public LicenseManagerUiFixture()
@@ -81,8 +81,13 @@ namespace LicenseManagerUI.Tests
             var port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             url = "http://localhost:" + port + "/licensemanagerui/";
-            site = new Cassini.Server(port, "/licensemanagerui", Site());
+            site = new Cassini.Server(port, "/licensemanagerui", Site("082_MelnotroDxpAppServerLicenseManag"));
             site.Start();
+            // NIS (024) and the cloud stand-in at their addresses of LocalVault.ini.
+            nis = new Cassini.Server(9784, "/nis", Site("024_MelnotroDxpAppServerNIS"));
+            nis.Start();
+            cloud = new Cassini.Server(9784, "/cloud", Site("stubs/Cloud"));
+            cloud.Start();
         }
 
         public IDSLoginResult Admin { get; }
@@ -106,11 +111,11 @@ namespace LicenseManagerUI.Tests
             };
         }
 
-        /// <summary>082's files beside src/ and the assemblies of the tests (not their own) in bin/.</summary>
-        private static string Site()
+        /// <summary>The part's files beside src/ and the assemblies of the tests (not their own) in bin/.</summary>
+        private static string Site(string part)
         {
             var site = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "licensemanagerui-tests-" + Guid.NewGuid().ToString("N"))).FullName;
-            var source = Path.Combine(UiFixture.RepositoryRoot(), "082_MelnotroDxpAppServerLicenseManag");
+            var source = Path.Combine(UiFixture.RepositoryRoot(), part);
             foreach (var file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
             {
                 var relative = file.Substring(source.Length + 1);
@@ -142,6 +147,8 @@ namespace LicenseManagerUI.Tests
         public void Dispose()
         {
             site.Stop();
+            nis.Stop();
+            cloud.Stop();
         }
     }
 

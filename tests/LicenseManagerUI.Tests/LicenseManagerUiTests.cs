@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Threading;
@@ -158,11 +157,13 @@ namespace LicenseManagerUI.Tests
             Assert.Contains("Melnotro cloud account not configured.", browser.Send("POST", "api/GetCloudLicenses"));
             Assert.Equal(HttpStatusCode.InternalServerError, browser.Status);
 
+            browser.Send("POST", "api/CloudLogin", "{\"RemoteUser\":\"system\",\"RemotePassword\":\"system\"}");
+            Assert.Equal(HttpStatusCode.NoContent, browser.Status);
             var settings = new SettingsClient(AppsServerConfigWrapper.Instance.SettingsServiceUrl, fixture.Admin.SessionId);
-            settings.SetSettings(new Dictionary<string, string> { { AutoUpdate.RemoteUser, "cloud" }, { AutoUpdate.RemotePassword, "secret" } });
+            Assert.Equal("system", settings.GetSettings(AutoUpdate.RemoteUser)[AutoUpdate.RemoteUser]); // stored through NIS
             browser.Send("POST", "api/SyncCloudLicenses", "[\"" + Guid.NewGuid() + "\"]");
             Assert.Equal(HttpStatusCode.InternalServerError, browser.Status);
-            browser.Send("POST", "api/GetCloudLicenses");
+            Assert.Contains("The maker's cloud service is not available here", browser.Send("POST", "api/GetCloudLicenses"));
             Assert.Equal(HttpStatusCode.InternalServerError, browser.Status);
             Assert.Single(JObject.Parse(browser.Send("POST", "api/GetLicenses?expandedLicenseId="))["Licenses"]);
         }

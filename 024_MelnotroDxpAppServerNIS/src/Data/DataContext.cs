@@ -40,7 +40,7 @@ namespace Melnotro.DxpAppServer.NIS.Data
             return connection;
         }
 
-        /// <summary>The tables of Schema/NIS.sql.</summary>
+        /// <summary>The tables of Schema/NIS.sql; NIS's settings are the App Server's, the Settings service's SYS_SETTINGS (013).</summary>
         protected override void OnModelCreating(DbModelBuilder modelBuilder)
         {
             modelBuilder.Conventions.Remove<PluralizingTableNameConvention>();
@@ -49,10 +49,10 @@ namespace Melnotro.DxpAppServer.NIS.Data
             autoUpdateProduct.HasKey(p => p.ProductHRID);
             autoUpdateProduct.Property(p => p.ProductHRID).HasColumnName("PRODUCTHRID").HasMaxLength(255);
 
-            var settingsPair = modelBuilder.Entity<SettingsPair>().ToTable("NIS_SETTINGS");
+            var settingsPair = modelBuilder.Entity<SettingsPair>().ToTable("SYS_SETTINGS");
             settingsPair.HasKey(p => p.Name);
-            settingsPair.Property(p => p.Name).HasColumnName("NAME").HasMaxLength(255);
-            settingsPair.Property(p => p.Value).HasColumnName("VALUE");
+            settingsPair.Property(p => p.Name).HasColumnName("PARAMNAME").HasMaxLength(80);
+            settingsPair.Property(p => p.Value).HasColumnName("PARAMVALUE").HasMaxLength(1000);
 
             var configuration = modelBuilder.Entity<DeploymentConfiguration>().ToTable("NIS_DEPLOYMENTCONFIGURATIONS");
             configuration.HasKey(c => c.GUID);

@@ -1,7 +1,11 @@
-// Vault Explorer's page script: the location hash (#Folder/<guid>, #Search/<text>, #Item|Revision/<guid>/Full) loads
-// the explorer's partial views; a revision's row opens the plug-in pane, whose summaries and aspects load from the
-// plug-ins; the folder dialogs and sharing open in the page's popups (sections from the DevExpress stand-in).
+// Vault Explorer's page script: the location hash (#Folder/<guid>, #Search/<text>, #Item|Revision/<guid>[/Full])
+// loads the explorer's partial views; a revision's row opens the plug-in pane, whose summaries and aspects load from
+// the plug-ins; the folder dialogs and sharing open in the page's popups. The views' controls call the members below
+// through the DevExpress stand-in's client part (Scripts/dx.js): their client events and objects by Name.
 var vaultExplorer = (function ($) {
+    var popupArgs = {}, shared = {}, pluginName = 'Main';
+    var levels = ['Private', 'Anyone in my organization can view', 'Anyone in my organization can change'];
+
     function base() { return $('body').data('base') || '/'; }
 
     function status(text) { $('.status').text(text || ''); }
@@ -11,49 +15,74 @@ var vaultExplorer = (function ($) {
     function navigate() {
         var hash = window.location.hash;
         var parts = hash.substring(1).split('/');
-        if (parts[0] === 'Folder' && parts[1]) {
+        if (parts[0] === 'Folder' && parts[1] && $('#itemsRevisions').length) {
             $('.folder-tree a').removeClass('selected').filter('[data-guid="' + parts[1] + '"]').addClass('selected');
             $('#pluginsPane').empty();
             $('#itemsRevisions').load(base() + 'Explorer/ItemsRevisionsHead', { folderGuid: parts[1], hash: hash });
-        } else if (parts[0] === 'Search' || parts.length === 3) {
-            $('#cpContentLoader').load(base() + 'Explorer/ContentLoader', { hash: hash });
+        } else if (parts[1]) {
+            $('#cpContentLoader').load(base() + 'Explorer/ContentLoader', { hash: hash }, function () {
+                if (parts.length === 2 && (parts[0] === 'Item' || parts[0] === 'Revision')) openInFolder(parts, hash);
+            });
         }
     }
 
+    // An item or revision in its folder (ContentLoader keeps that folder in the VaultExplorer_LastFolderGuid
+    // cookie), its row focused.
+    function openInFolder(parts, hash) {
+        var folder = /VaultExplorer_LastFolderGuid=([^;]*)/.exec(document.cookie);
+        $('#itemsRevisions').load(base() + 'Explorer/ItemsRevisionsHead', { folderGuid: folder && folder[1], hash: hash }, function () {
+            $('#tlItemsRevisions li[data-key^="Type=' + parts[0] + '|"][data-key*="' + parts[0] + 'Guid=' + parts[1] + '"] > span').first().click();
+        });
+    }
+
+    function revisionOf(key) {
+        var revision = /RevisionGuid=([^|]+)/.exec(key);
+        return revision && revision[1];
+    }
+
     function openPluginPane(revisionGuid) {
-        $('#pluginsPane').load(base() + 'Explorer/PluginsPane', { RevisionGUID: revisionGuid }, function () {
-            $('#pluginsPane .plugin-summary-link').each(function () {
-                var link = $(this);
-                $.get(link.data('summary-url'), function (html) { link.html(link.text().split(' : ')[0] + ' : ' + html); });
+        pluginName = 'Main';
+        $('#pluginsPane').load(base() + 'Explorer/PluginsPane', { RevisionGUID: revisionGuid });
+    }
+
+    // A popup whose content loads from its callback address with these arguments (its BeginCallback adds them).
+    function openPopup(name, params) {
+        popupArgs = params;
+        window[name].PerformCallback();
+        window[name].Show();
+    }
+
+    // Users (isGroup 0) or roles of the account by the name in the dialog's input, added to the trustees.
+    function addTrustees(input, action, isGroup) {
+        var name = $(input).val();
+        if (name) $.getJSON(base() + 'Explorer/' + action, { q: name }, function (found) {
+            $.each(found, function (i, trustee) {
+                if (trustee.label.toUpperCase() !== name.toUpperCase() || $('#Trustee input[Guid="' + trustee.id + '"]').length) return;
+                $('#Trustee tbody').append($('<tr>').attr('id', trustee.id).append($('<td>').text(trustee.label),
+                    $('<td>').append($('<input type="checkbox" />').attr({ IsGroup: isGroup, Guid: trustee.id })),
+                    $('<td>').text(isGroup ? 'Role' : 'User'),
+                    $('<td>').append($('<a href="#" class="LinkToRemove">Remove</a>').attr('data-guid', trustee.id))));
             });
         });
     }
 
-    function openPopup(name, params) {
-        var popup = $('#' + name);
-        popup.removeAttr('hidden').find('.dx-popup-content').load(popup.data('callback-url'), params);
+    // The names of the account's users or roles that hold what is typed, offered as the input's list.
+    function suggest(input, action) {
+        var list = $('<datalist>').attr('id', input.substring(1) + 'List').insertAfter(input);
+        $(input).attr('list', list.attr('id')).on('input', function () {
+            if (this.value) $.getJSON(base() + 'Explorer/' + action, { q: this.value }, function (found) {
+                list.html($.map(found, function (trustee) { return $('<option>').val(trustee.label); }));
+            });
+        });
     }
 
     function folderGuid(element) {
         return $(element).closest('[data-guid]').data('guid') || '';
     }
 
-    $(document).on('click', '.dx-popup-close', function () { $(this).closest('section').attr('hidden', 'hidden'); });
-
-    $(document).on('click', '.dx-treelist li > span', function (e) {
-        e.stopPropagation();
-        var key = String($(this).parent().data('key'));
-        var revision = /RevisionGuid=([^|]+)/.exec(key);
-        $('.dx-treelist li').removeClass('selected');
-        $(this).parent().addClass('selected');
-        if (revision) openPluginPane(revision[1]);
-    });
-
     $(document).on('click', '#pluginsPane .plugin-summary-link', function () {
-        var pane = $('#cpPluginsPane');
-        $('#pluginsPane .AspectPane').parent().load(base() + 'Explorer/Plugin', {
-            revisionGuid: pane.data('revision'), pluginName: $(this).data('plugin-name'), contentTypeGuid: pane.data('content-type')
-        });
+        pluginName = $(this).data('plugin-name');
+        cpPlugin.PerformCallback();
     });
 
     $(document).on('click', '.create-folder', function () {
@@ -61,7 +90,11 @@ var vaultExplorer = (function ($) {
         openPopup('pcCreateFolder', { FolderGUID: parent === undefined ? folderGuid(this) : parent });
     });
     $(document).on('click', '.edit-folder', function () { openPopup('pcEditFolder', { FolderGUID: folderGuid(this) }); });
-    $(document).on('click', '.share', function () { openPopup('pcShare', { sharingObjectGuid: folderGuid(this) }); });
+    $(document).on('click', '.share', function () {
+        shared = { guid: folderGuid(this), type: $(this).data('type') };
+        openPopup('pcShare', { sharingObjectGuid: shared.guid });
+    });
+    $(document).on('click', '#Trustee .LinkToRemove', function (e) { e.preventDefault(); $(this).closest('tr').remove(); });
 
     $(document).on('click', '.delete-folder', function () {
         if (!window.confirm('Delete this folder?')) return;
@@ -83,8 +116,69 @@ var vaultExplorer = (function ($) {
     $(window).on('hashchange', navigate);
     $(function () { if (window.location.hash) navigate(); });
 
+    // The popups' callbacks (_Explorer: pcCreateFolder, pcEditFolder, pcShare).
+    window.OnCreateFolderBeginCallback = window.OnpcShareBeginCallback = function (s, e) { $.extend(e.customArgs, popupArgs); };
+    window.OnpcShareEndCallback = function () { sharingWrapper.setSharingLevelStatus($('#SharingLevel').attr('SharingLevel')); };
+
+    // The children aspect (001) calls this with a child revision's GUID when its row is focused: the revision opens.
+    window.aspectChildren = { gvAspectChildrenFocusedRowChanged: function (revisionGuid) { window.location.hash = '#Revision/' + revisionGuid; } };
+
+    // The share dialog (_Share in pcShare): the sharing level, users and roles added by name, saved for the object shared.
+    window.sharingWrapper = {
+        onAddUsers: function () { pcShareAddUsers.Show(); },
+        onAddGroups: function () { pcShareAddGroups.Show(); },
+        pcShareAddUsersOnInit: function () { suggest('#UsersTokenInput', 'GetUsersInJsonFormat'); },
+        pcShareAddGroupsOnInit: function () { suggest('#GroupsTokenInput', 'GetGroupsInJsonFormat'); },
+        pcShareAddUsersOnShown: function () { $('#UsersTokenInput').val('').focus(); },
+        pcShareAddGroupsOnShown: function () { $('#GroupsTokenInput').val('').focus(); },
+        onAddUsersOk: function () { addTrustees('#UsersTokenInput', 'GetUsersInJsonFormat', 0); },
+        onAddGroupsOk: function () { addTrustees('#GroupsTokenInput', 'GetGroupsInJsonFormat', 1); },
+        initSharingLevelinPopupWindow: function () {
+            $('input[name=SharingLevel][value="' + $('#SharingLevel').attr('SharingLevel') + '"]').prop('checked', true);
+        },
+        setSharingLevelStatus: function (level) { $('#SharingLevel').attr('SharingLevel', level).text(levels[level]); },
+        shareSave: function () {
+            var trustees = $('#Trustee input[Guid]').map(function () {
+                return { Guid: $(this).attr('Guid'), CanEdit: this.checked, IsGroup: +$(this).attr('IsGroup') };
+            }).get();
+            $.ajax({
+                type: 'POST', url: base() + 'Explorer/ShareSave', contentType: 'application/json',
+                data: JSON.stringify({
+                    objectGuid: shared.guid, objectType: shared.type, sharingLevel: +$('#SharingLevel').attr('SharingLevel'),
+                    trusteesList: trustees, applyToChildren: $('#ShareApplyChildren').prop('checked')
+                }),
+                success: function (result) { status(result.Message); if (result.Status) pcShare.Hide(); }
+            });
+        }
+    };
+
     return {
         VaultSearch: function () { window.location.hash = '#Search/' + encodeURIComponent($('input[name="tbSearch"]').val()); },
+        setHash: function (hash) { window.location.hash = '#' + hash; },
+        SearchGridViewInit: function () { $('input[name="tbSearch"]').val(decodeURIComponent(window.location.hash.replace(/^#Search\//, ''))); },
+        SearchGridViewBeginCallback: function (s, e) { e.customArgs.hash = window.location.hash; },
+        bindDownloadRevisionLinks: function () {
+            $('#tlItemsRevisions .link-to-download-revision').click(function (e) {
+                e.preventDefault();
+                $.post($(this).data('url'), { revisionGuid: revisionOf($(this).data('itemrevision-key')) }, function (result) {
+                    if (result.Status) window.location.href = result.Url; else status(result.Message);
+                });
+            });
+        },
+        getAspects: function (s) {
+            var revision = revisionOf(s.GetFocusedNodeKey());
+            if (revision) openPluginPane(revision);
+        },
+        cpPluginBeginCallback: function (s, e) {
+            var pane = $('#cpPluginsPane');
+            $.extend(e.customArgs, { revisionGuid: pane.data('revision'), pluginName: pluginName, contentTypeGuid: pane.data('content-type') });
+        },
+        cpPluginEndCallback: function () {
+            $('#pluginsPane .plugin-summary-link').each(function () {
+                var link = $(this);
+                $.get(link.data('summary-url'), function (html) { link.html(link.text().split(' : ')[0] + ' : ' + html); });
+            });
+        },
         openPluginPane: openPluginPane
     };
 })(jQuery);

@@ -1,8 +1,8 @@
 // Stand-in for DevExpress: Html.DevExpress() and what every extension shares. An extension runs the view's
 // settings delegate, then GetHtml() renders plain HTML: the root element carries the control's Name as its id, the
 // callback address (CallbackRouteValues) as data-callback-url and the client-side event handlers as data-dx-events
-// (JSON), for the page's own scripts. Content the settings write (SetContent, cell templates) goes to
-// ViewContext.Writer, so it is captured there while the control renders.
+// (JSON), for the page's own scripts and the client part GetScripts() writes (Scripts/dx.js). Content the settings
+// write (SetContent, cell templates) goes to ViewContext.Writer, so it is captured there while the control renders.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -51,6 +51,15 @@ namespace DevExpress.Web.Mvc.UI
         public ButtonExtension Button(Action<ButtonSettings> method) { return new ButtonExtension(Make(method), html.ViewContext); }
         public LoadingPanelExtension LoadingPanel(Action<LoadingPanelSettings> method) { return new LoadingPanelExtension(Make(method), html.ViewContext); }
         public UploadControlExtension UploadControl(Action<UploadControlSettings> method) { return new UploadControlExtension(Make(method), html.ViewContext); }
+
+        /// <summary>The stand-in's client script (Scripts/dx.js, embedded) in a script tag, for a page's head after jQuery.</summary>
+        public MvcHtmlString GetScripts()
+        {
+            using (var reader = new StreamReader(typeof(ExtensionsFactory).Assembly.GetManifestResourceStream("DevExpress.Web.Mvc.Scripts.dx.js")))
+            {
+                return MvcHtmlString.Create("<script>" + reader.ReadToEnd() + "</script>");
+            }
+        }
     }
 }
 

@@ -3,7 +3,8 @@
 // cell shows the value's text, HTML-encoded, or what the column's DataItemTemplate writes, and
 // HtmlDataCellPrepared may set the cell's attributes (ToolTip ...). With SettingsPager.Mode ShowPager the rows
 // are shown a page at a time: the page and its size come from the request's "<Name>_page" and
-// "<Name>_pageSize" values, and the pager links go to the callback address with them.
+// "<Name>_pageSize" values, and the pager links go to the callback address with them. With AllowFocusedRow the root
+// names the event a row's focus raises (data-focus-event, for Scripts/dx.js).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -158,7 +159,8 @@ namespace DevExpress.Web.Mvc
                 rows = rows.Skip(pageIndex * pageSize).Take(pageSize).ToList();
             }
 
-            WriteBeginTag(w, "div", "dx-gridview", "data-key-field", settings.KeyFieldName);
+            WriteBeginTag(w, "div", "dx-gridview", "data-key-field", settings.KeyFieldName,
+                "data-focus-event", settings.SettingsBehavior.AllowFocusedRow ? "FocusedRowChanged" : null);
             bool showPager = pager.Mode == GridViewPagerMode.ShowPager && pager.Visible;
             if (showPager && pager.Position != PagerPosition.Bottom) WritePager(w, pageIndex, pageCount, pageSize);
 
@@ -191,7 +193,9 @@ namespace DevExpress.Web.Mvc
 
             if (showPager && pager.Position != PagerPosition.Top) WritePager(w, pageIndex, pageCount, pageSize);
             var focused = settings.Styles.FocusedRow.ToCss();
-            if (focused.Length > 0) w.Write("<style>#{0} tr.dx-focused {{{1}}}</style>", settings.Name, focused);
+            // The focused row's style overrides the Row style written on each row.
+            if (focused.Length > 0)
+                w.Write("<style>#{0} tr.dx-focused {{{1}}}</style>", settings.Name, focused.Replace(";", " !important;"));
             w.Write("</div>");
         }
 

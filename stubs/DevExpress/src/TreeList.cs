@@ -3,7 +3,8 @@
 // row, is a root. Each node is an <li data-key> with a span per visible column (its text, HTML-encoded, or what the
 // column's, else the settings', DataCellTemplate writes), the hidden columns' values as data-field-* attributes,
 // a selection check box when SettingsSelection is on, and its children in a nested <ul>. CustomJSProperties'
-// values go to the root element as data-dx-properties (JSON). PreRender runs before the nodes are written.
+// values go to the root element as data-dx-properties (JSON), and with AllowFocusedNode the event a node's focus raises
+// as data-focus-event (for Scripts/dx.js). PreRender runs before the nodes are written.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -174,7 +175,8 @@ namespace DevExpress.Web.Mvc
                 }
             }
 
-            WriteBeginTag(w, "div", "dx-treelist", "data-key-field", settings.KeyFieldName, "data-dx-properties", properties);
+            WriteBeginTag(w, "div", "dx-treelist", "data-key-field", settings.KeyFieldName, "data-dx-properties", properties,
+                "data-focus-event", settings.SettingsBehavior.AllowFocusedNode ? "FocusedNodeChanged" : null);
             w.Write("<div class=\"dx-treelist-header\">");
             foreach (var column in columns.Where(c => c.Visible))
             {

@@ -17,7 +17,7 @@ namespace Melnotro.DxpAppServer.Shell.ViewModels.Home
                 Projects = projects.Select(p => new MyProject
                 {
                     Guid = p.GUID,
-                    Name = p.NAME,
+                    Name = p.HRID,
                     Description = p.Description,
                     CreatedAt = p.CreatedAt
                 }).ToList()

@@ -1,9 +1,10 @@
 // Vault Explorer's page script: the location hash (#Folder/<guid>, #Search/<text>, #Item|Revision/<guid>[/Full])
 // loads the explorer's partial views; a revision's row opens the plug-in pane, whose summaries and aspects load from
-// the plug-ins; the folder dialogs and sharing open in the page's popups. The views' controls call the members below
-// through the DevExpress stand-in's client part (Scripts/dx.js): their client events and objects by Name.
+// the plug-ins; the folder dialogs and sharing open in the page's popups, also from the folders' and the rows' popup
+// menus (right click). The views' controls call the members below through the DevExpress stand-in's client part
+// (Scripts/dx.js): their client events and objects by Name.
 var vaultExplorer = (function ($) {
-    var popupArgs = {}, shared = {}, pluginName = 'Main';
+    var popupArgs = {}, shared = {}, pluginName = 'Main', menuFolder = '', menuKey = '';
     var levels = ['Private', 'Anyone in my organization can view', 'Anyone in my organization can change'];
 
     function base() { return $('body').data('base') || '/'; }
@@ -16,8 +17,9 @@ var vaultExplorer = (function ($) {
         var hash = window.location.hash;
         var parts = hash.substring(1).split('/');
         if (parts[0] === 'Folder' && parts[1] && $('#itemsRevisions').length) {
-            $('.folder-tree a').removeClass('selected').filter('[data-guid="' + parts[1] + '"]').addClass('selected');
+            $('.folder-tree a').removeClass('selected').filter('[data-guid="' + parts[1] + '"]').addClass('selected').next('ul').show();
             $('#pluginsPane').empty();
+            showItems({}, []);
             $('#itemsRevisions').load(base() + 'Explorer/ItemsRevisionsHead', { folderGuid: parts[1], hash: hash });
         } else if (parts[1]) {
             $('#cpContentLoader').load(base() + 'Explorer/ContentLoader', { hash: hash }, function () {
@@ -38,6 +40,15 @@ var vaultExplorer = (function ($) {
     function revisionOf(key) {
         var revision = /RevisionGuid=([^|]+)/.exec(key);
         return revision && revision[1];
+    }
+
+    function itemOf(key) { return /ItemGuid=([^|]+)/.exec(key)[1]; }
+
+    // The header's breadcrumbs name the items of these rows (a revision's row by its item: hrids, cpItemsHridList).
+    function showItems(hrids, keys) {
+        var names = [];
+        $.each(keys, function (i, key) { if ($.inArray(hrids[key], names) < 0) names.push(hrids[key]); });
+        $('#breadcrumbs li:last').text('> ' + (names.join(', ') || 'No items selected'));
     }
 
     function openPluginPane(revisionGuid) {
@@ -80,6 +91,27 @@ var vaultExplorer = (function ($) {
         return $(element).closest('[data-guid]').data('guid') || '';
     }
 
+    function share(guid, type) {
+        shared = { guid: guid, type: type };
+        openPopup('pcShare', { sharingObjectGuid: guid });
+    }
+
+    function deleteFolder(guid) {
+        if (!window.confirm('Delete this folder?')) return;
+        $.post(base() + 'Explorer/DeleteFolder', { guid: guid }, function (result) {
+            status(result.Message);
+            if (result.Status === 'Ok') { loadTree(); window.location.hash = result.ParentFolderGUID ? '#Folder/' + result.ParentFolderGUID : ''; }
+        });
+    }
+
+    // An item or revision deleted through the Explorer's action (DeleteItem, DeleteRevision); the folder's rows reload.
+    function deleteRow(action, guid) {
+        if (window.confirm('Delete this ' + action.substring(6).toLowerCase() + '?')) $.post(base() + 'Explorer/' + action, { guid: guid }, function (result) {
+            status(result.Message);
+            if (result.Status) navigate();
+        });
+    }
+
     $(document).on('click', '#pluginsPane .plugin-summary-link', function () {
         pluginName = $(this).data('plugin-name');
         cpPlugin.PerformCallback();
@@ -90,18 +122,16 @@ var vaultExplorer = (function ($) {
         openPopup('pcCreateFolder', { FolderGUID: parent === undefined ? folderGuid(this) : parent });
     });
     $(document).on('click', '.edit-folder', function () { openPopup('pcEditFolder', { FolderGUID: folderGuid(this) }); });
-    $(document).on('click', '.share', function () {
-        shared = { guid: folderGuid(this), type: $(this).data('type') };
-        openPopup('pcShare', { sharingObjectGuid: shared.guid });
-    });
+    $(document).on('click', '.share', function () { share(folderGuid(this), $(this).data('type')); });
     $(document).on('click', '#Trustee .LinkToRemove', function (e) { e.preventDefault(); $(this).closest('tr').remove(); });
 
-    $(document).on('click', '.delete-folder', function () {
-        if (!window.confirm('Delete this folder?')) return;
-        $.post(base() + 'Explorer/DeleteFolder', { guid: folderGuid(this) }, function (result) {
-            status(result.Message);
-            if (result.Status === 'Ok') { loadTree(); window.location.hash = result.ParentFolderGUID ? '#Folder/' + result.ParentFolderGUID : ''; }
-        });
+    $(document).on('click', '.delete-folder', function () { deleteFolder(folderGuid(this)); });
+
+    // A right click in the folder tree opens its menu (pmFolders) for the folder under the pointer, if any.
+    $(document).on('contextmenu', '#tvVaultFolders', function (e) {
+        e.preventDefault();
+        menuFolder = $(e.target).closest('a.folder').data('guid') || '';
+        pmFolders.ShowAtPos(e.pageX, e.pageY);
     });
 
     $(document).on('submit', '#CreateOrEditFolderForm', function (e) {
@@ -122,6 +152,50 @@ var vaultExplorer = (function ($) {
 
     // The children aspect (001) calls this with a child revision's GUID when its row is focused: the revision opens.
     window.aspectChildren = { gvAspectChildrenFocusedRowChanged: function (revisionGuid) { window.location.hash = '#Revision/' + revisionGuid; } };
+
+    // The folder menu (_Explorer: pmFolders): the folder's items only for a folder; following has no action here.
+    window.pmFolders_OnPopUp = function (s) {
+        $.each(['pmiCreateFolder', 'pmiEditFolder', 'pmiShareFolder', 'pmiRemoveFolder'], function (i, name) { s.GetItemByName(name).SetVisible(menuFolder !== ''); });
+        s.GetItemByName('pmiChangeFollow').SetVisible(false);
+    };
+    window.pmFolders_OnItemClick = function (s, e) {
+        switch (e.item.name) {
+            case 'pmiCreateFolderTopLevel': openPopup('pcCreateFolder', { FolderGUID: '' }); break;
+            case 'pmiCreateFolder': openPopup('pcCreateFolder', { FolderGUID: menuFolder }); break;
+            case 'pmiEditFolder': openPopup('pcEditFolder', { FolderGUID: menuFolder }); break;
+            case 'pmiShareFolder': share(menuFolder, 'Folder'); break;
+            case 'pmiRemoveFolder': deleteFolder(menuFolder); break;
+            case 'pmiExpandAll': $('#tvVaultFolders li > ul').show(); break;
+            case 'pmiCollapseAll': $('#tvVaultFolders li > ul').hide(); break;
+        }
+    };
+
+    // The rows' menu (_VaultItemsRevisions' ContextMenu, pmItemRevision): an item's or a revision's own entries.
+    window.tlItemsRevisions_onContextMenu = function (s, e) {
+        if (e.objectType !== 'Node') return;
+        e.htmlEvent.preventDefault();
+        menuKey = e.objectKey;
+        var item = /^Type=Item\|/.test(menuKey);
+        $.each({ pmiItemSinglePage: item, pmiItemRevisionDeleteItem: item, pmiRevisionSinglePage: !item, pmiItemRevisionDeleteRevision: !item },
+            function (name, visible) { pmItemRevision.GetItemByName(name).SetVisible(visible); });
+        pmItemRevision.ShowAtPos(e.htmlEvent.pageX, e.htmlEvent.pageY);
+    };
+    window.pmItemRevision_OnItemClick = function (s, e) {
+        var item = itemOf(menuKey), revision = revisionOf(menuKey);
+        switch (e.item.name) {
+            case 'pmiItemRevisionOpenRevision':
+                // The design tool's link (DXP://...) goes to the browser in a hidden frame (the page stays), which hands it to the tool.
+                $.post(base() + 'Explorer/OpenRevision', { guid: revision }, function (result) {
+                    if (result.Status) $('<iframe hidden>').attr('src', result.RedirectUrl).appendTo('body'); else status(result.Message);
+                });
+                break;
+            case 'pmiItemSinglePage': window.location.hash = '#Item/' + item + '/Full'; break;
+            case 'pmiRevisionSinglePage': window.location.hash = '#Revision/' + revision + '/Full'; break;
+            case 'pmiItemRevisionShare': share(item, 'Item'); break;
+            case 'pmiItemRevisionDeleteItem': deleteRow('DeleteItem', item); break;
+            case 'pmiItemRevisionDeleteRevision': deleteRow('DeleteRevision', revision); break;
+        }
+    };
 
     // The share dialog (_Share in pcShare): the sharing level, users and roles added by name, saved for the object shared.
     window.sharingWrapper = {
@@ -165,6 +239,13 @@ var vaultExplorer = (function ($) {
                 });
             });
         },
+        // The tree list's callback (VaultItemsRevisions) for the folder shown, its content replaced: the links bound again.
+        onTlItemsRevisionsBeginCallback: function (s, e) {
+            $.extend(e.customArgs, { folderGuid: $('#cpItemsRevisionsHead .folder-actions').data('guid'), contentTypeGuid: $('#ContentTypeGuid').val() });
+        },
+        onTlItemsRevisionsEndCallback: function () { vaultExplorer.bindDownloadRevisionLinks(); },
+        tlItemsRevisionsNodeClick: function (s, e) { showItems(s.cpItemsHridList, [e.nodeKey]); },
+        tlItemsRevisionsSelectionChanged: function (s) { showItems(s.cpItemsHridList, s.GetVisibleSelectedNodeKeys()); },
         getAspects: function (s) {
             var revision = revisionOf(s.GetFocusedNodeKey());
             if (revision) openPluginPane(revision);

@@ -5,6 +5,8 @@
    CloseUp; the close button hides); PerformCallback and a grid's pager post to the callback address with the
    BeginCallback's e.customArgs, put the answer in the control (a popup's content) and raise EndCallback; a click
    focuses a grid's row or a tree list's node (FocusedRowChanged, FocusedNodeChanged); a text box raises KeyPress.
+   A tree list raises NodeClick, SelectionChanged (its check boxes) and ContextMenu (right click) and carries its
+   CustomJSProperties; a popup menu shows at a point (PopUp), hides on a click elsewhere and raises ItemClick.
    Needs jQuery. */
 (function ($) {
     function raise(s, name, e) {
@@ -17,6 +19,7 @@
         raise(s, 'BeginCallback', e);
         $.post(url, $.extend(args, e.customArgs), function (html) {
             var fresh = $('<div>').html(html).find('#' + el.id);
+            $.extend(s, fresh.data('dx-properties'));
             (content.length ? content : $(el)).html(fresh.length ? fresh.html() : html);
             raise(s, 'EndCallback');
         });
@@ -30,9 +33,15 @@
             PerformCallback: function () { callback(s, $(el).data('callback-url'), {}); },
             GetFocusedRowIndex: function () { return +($(el).find('tr.dx-focused').attr('data-index') || -1); },
             GetRowKey: function (index) { return $(el).find('tr[data-index="' + index + '"]').attr('data-key'); },
-            GetFocusedNodeKey: function () { return $(el).find('li.dx-focused').attr('data-key'); }
+            GetFocusedNodeKey: function () { return $(el).find('li.dx-focused').attr('data-key'); },
+            GetVisibleSelectedNodeKeys: function () { return $(el).find('.dx-treelist-select:checked').map(function () { return this.value; }).get(); },
+            ShowAtPos: function (x, y) { $(el).css({ left: x, top: y }).removeAttr('hidden'); raise(s, 'PopUp'); },
+            GetItemByName: function (name) {
+                var item = $(el).find('li[data-name="' + name + '"]');
+                return { name: name, SetVisible: function (visible) { item.prop('hidden', !visible); } };
+            }
         };
-        return s;
+        return $.extend(s, $(el).data('dx-properties'));
     }
 
     function init() {
@@ -61,6 +70,19 @@
         var grid = $(this).closest('.dx-gridview'), args = {};
         args[this.name] = this.value;
         callback(client(grid[0]), grid.data('callback-url'), args);
+    });
+    $(document).on('click', '.dx-treelist li > span', function () {
+        raise(client($(this).closest('.dx-treelist')[0]), 'NodeClick', { nodeKey: $(this).parent().attr('data-key') });
+    });
+    $(document).on('change', '.dx-treelist-select', function () { raise(client($(this).closest('.dx-treelist')[0]), 'SelectionChanged'); });
+    $(document).on('contextmenu', '.dx-treelist', function (e) {
+        var node = $(e.target).closest('li[data-key]');
+        raise(client(this), 'ContextMenu', { objectType: node.length ? 'Node' : 'Empty', objectKey: node.attr('data-key'), htmlEvent: e.originalEvent });
+    });
+    $(document).on('mousedown', function (e) { $('.dx-popupmenu').not($(e.target).closest('.dx-popupmenu')).attr('hidden', 'hidden'); });
+    $(document).on('click', '.dx-popupmenu li:not(.dx-disabled) > span', function () {
+        var menu = $(this).closest('.dx-popupmenu').attr('hidden', 'hidden');
+        raise(client(menu[0]), 'ItemClick', { item: { name: $(this).parent().attr('data-name') } });
     });
     // data-focus-event: the grid (AllowFocusedRow) or tree list (AllowFocusedNode) whose rows or nodes a click focuses.
     $(document).on('click', '[data-focus-event] tr[data-index], [data-focus-event] li > span', function () {

@@ -363,7 +363,12 @@ namespace StandIns.Vault
                 CheckSession(request.SessionID);
                 using (DbConnection connection = VaultStore.Open())
                 {
-                    var entries = VaultStore.GetAll<TACLEntry>(connection, null, "OBJECTID = @p0", request.ObjectID);
+                    // A user or role saved without its name is named as IDS keeps it (a user's user name, a role's name).
+                    var entries = VaultStore.Select<TACLEntry>(connection, null, "SELECT A.OBJECTID, A.USERSCOPEMODE, A.USERSCOPE, A.ALLOWPERMISSIONS, "
+                        + "A.USERNAME, A.ORGANIZATION, A.ALLOWED, COALESCE(A.DISPLAYNAME, U.USERNAME, G.NAME) AS DISPLAYNAME FROM ALU_ACLENTRY A "
+                        + "LEFT JOIN IDS_USER U ON A.USERSCOPEMODE = @p1 AND U.GUID = A.USERSCOPE "
+                        + "LEFT JOIN IDS_GROUP G ON A.USERSCOPEMODE = @p2 AND G.GUID = A.USERSCOPE WHERE A.OBJECTID = @p0",
+                        request.ObjectID, (int)TACLUserScopeMode.acl_Entry_User, (int)TACLUserScopeMode.acl_Entry_UserGroup);
                     return new ISGetACLEntriesResponse
                     {
                         QueryResult = new TISACLEntriesResult { Success = true, Message = "", ACLEntries = new TACLEntries { Entries = ToList<_TACLEntryList, TACLEntry>(entries) } }

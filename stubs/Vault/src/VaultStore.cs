@@ -129,7 +129,8 @@ namespace StandIns.Vault
             }
         }
 
-        private static List<T> Select<T>(DbConnection connection, DbTransaction transaction, string sql, params object[] values) where T : new()
+        /// <summary>The records a query selects (a column for each of the record's), with their child lists.</summary>
+        public static List<T> Select<T>(DbConnection connection, DbTransaction transaction, string sql, params object[] values) where T : new()
         {
             var records = new List<T>();
             using (DbCommand command = Command(connection, transaction, sql, values))

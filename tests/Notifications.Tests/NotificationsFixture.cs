@@ -19,10 +19,10 @@ namespace Notifications.Tests
 {
     /// <summary>
     /// The notifications service (085) as the App Server runs it: tools/start.sh lays it out with the five plug-ins in
-    /// its Plugins folder and serves it (nginx, fastcgi-mono-server4), with the SMTP sink (stubs/SmtpSink) keeping
-    /// the mail, all on free ports, over a fresh database of its own (tools/db.sh --fresh). IDS (002) and PELLELIX
-    /// (037) run in this process, with the SMTP settings of the Settings service (a service here that answers the
-    /// SMTP.* names it is given).
+    /// its Plugins folder and serves it (nginx, fastcgi-mono-server4) with the Vault stand-in (stubs/Vault), the SMTP
+    /// sink (stubs/SmtpSink) keeping the mail, all on free ports, over a fresh database of its own (tools/db.sh --fresh).
+    /// IDS (002) and PELLELIX (037) run in this process, with the SMTP settings of the Settings service (a service here
+    /// that answers the SMTP.* names it is given).
     /// </summary>
     public class NotificationsFixture : IDisposable
     {
@@ -54,9 +54,10 @@ namespace Notifications.Tests
             Open(new UnityServiceHost(typeof(IDS.IDSService), new[] { new Uri(config.IndetityServiceUrl) }), typeof(IDS.Contract.IIDSService));
             Open(new ServiceHost(typeof(PELLELIX.PELLELIXService), new Uri(config.PellelixServiceUrl)), typeof(PELLELIX.Contract.IEDSService));
 
-            // The App Server with only this web part (its line of tools/web/vpaths), from this test's build.
+            // The App Server with only this web part and the Vault stand-in (their lines of tools/web/vpaths), from this
+            // test's build.
             var table = Path.Combine(data, "vpaths");
-            File.WriteAllLines(table, File.ReadAllLines(Path.Combine(RepositoryRoot(), "tools", "web", "vpaths")).Where(l => l.Contains(" notifications ")));
+            File.WriteAllLines(table, File.ReadAllLines(Path.Combine(RepositoryRoot(), "tools", "web", "vpaths")).Where(l => l.Contains(" notifications ") || l.StartsWith("stubs/Vault/")));
             environment["DXP_VPATHS"] = table;
             environment["DXP_DB_PATH"] = config.DbFilePath;
             environment["DXP_OUT"] = Path.Combine(data, "out");

@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
+using Melnotro.NetConfiguration.Classes;
 using Melnotro.Sdk.DxpAppServer;
 using Melnotro.Sdk.DxpAppServer.NotificationsServiceProxy;
 using Xunit;
@@ -93,6 +95,23 @@ namespace Notifications.Tests
             var item = Notifications(project);
             Assert.Equal("Project <a href='http://localhost:9780/projectsmanagement/Projects/Details/" + project + "'>SvnLamp</a> has new commit: fix the shade" +
                 "<ul class=\"notifications-vcsplugin-filelist\"><li>shade.scad</li></ul>", item.Text);
+        }
+
+        [Fact]
+        public void RevisionAddedToAFollowedVaultComponentReachesTheFollower()
+        {
+            NotificationsFixture.WaitFor(() => client.GetPluginStatuses().Any(m => m.Name == "VaultEventsPlugin" && m.Status == "Running"), "the Vault events plug-in runs");
+            var vault = new VaultClient(AppsServerConfigWrapper.Instance.VaultServiceUrl);
+            vault.Login(fixture.SystemSession);
+            var folder = new VaultFolder("Parts", "28E8A24F-56A4-4384-93B1-BEC0FB2687AD", true) { ParentFolderGUID = string.Empty };
+            vault.AddFolder(folder);
+            var item = new VaultItem("CAP-7", ContentTypeGuid.Component, folder.GUID, "008E7217-812B-4589-BA94-4D81F634D04D", "A8011D75-58AB-4639-B84E-27828EEE9214");
+            client.SetFollowData(ContentTypeGuid.Component, item.GUID, string.Empty);
+            vault.AddItem(item);
+            var revision = new VaultItemRevision(true) { ItemGUID = item.GUID, HRID = "CAP-7-1", RevisionIdLevels = new List<string> { "1" } };
+            vault.AddItemRevision(revision);
+            Assert.Equal("New Revision <a href='http://localhost:9780/vaultexplorer/explorer#Revision/" + revision.GUID + "/Full'>CAP-7-1</a> for Component " +
+                "<a href='http://localhost:9780/vaultexplorer/explorer#Item/" + item.GUID + "/Full'>CAP-7</a>  has been created", Notifications(item.GUID).Text);
         }
 
         [Fact]

@@ -1,10 +1,13 @@
 // Stand-in for the Vault server's edits: the rules of adding, changing and removing its records (folders, items,
 // revisions, lifecycle state changes, ACL entries, released data), run inside one transaction of VaultStore. Each
-// returns null when done or the reason it was refused, and queues the events of what it did for PELLELIX.
+// returns null when done or the reason it was refused, and queues the events of what it did for PELLELIX. The user of
+// the session (IDS) is the last modifier of what an edit stores, and the creator of what it adds without one.
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Linq;
+using Melnotro.NetConfiguration.Classes;
+using Melnotro.Sdk.DxpAppServer;
 using Melnotro.Sdk.DxpAppServer.VaultServiceProxy;
 
 namespace StandIns.Vault
@@ -14,6 +17,7 @@ namespace StandIns.Vault
         private readonly DbConnection connection;
         private readonly DbTransaction transaction;
         private readonly List<string> events;
+        private string user;
 
         public VaultEdit(DbConnection connection, DbTransaction transaction, string session, List<string> events)
         {
@@ -24,6 +28,11 @@ namespace StandIns.Vault
         }
 
         public string Session { get; private set; }
+
+        private string User
+        {
+            get { return user ?? (user = new IDSClient(AppsServerConfigWrapper.Instance.IndetityServiceUrl) { SessionID = Session }.GetUserInfo(Session)?.UserId); }
+        }
 
         private T Find<T>(string guid) where T : new()
         {
@@ -36,12 +45,15 @@ namespace StandIns.Vault
             {
                 return string.Format("{0} '{1}' exists already.", record.GetType().Name, record.GUID);
             }
+            record.CreatedByGUID = string.IsNullOrEmpty(record.CreatedByGUID) ? User : record.CreatedByGUID;
+            record.LastModifiedByGUID = User;
             VaultStore.Insert(connection, transaction, record);
             return null;
         }
 
         public string Update(ALU_Object record)
         {
+            record.LastModifiedByGUID = User;
             return VaultStore.Update(connection, transaction, record) ? null : string.Format("{0} '{1}' not found.", record.GetType().Name, record.GUID);
         }
 

@@ -38,6 +38,9 @@ namespace Notifications.Tests
 
         public NotificationsFixture()
         {
+            // IDS, PELLELIX and Settings call each other on one host and port in this process (2 connections by default:
+            // a login asking Settings while PELLELIX validated a session with IDS waited for a free one).
+            ServicePointManager.DefaultConnectionLimit = 20;
             MailFolder = Path.Combine(data, "mail");
             var folder = AppDomain.CurrentDomain.BaseDirectory;
             var ini = Path.Combine(Directory.CreateDirectory(data).FullName, "LocalVault.ini");

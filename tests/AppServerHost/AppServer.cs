@@ -39,6 +39,9 @@ namespace AppServerHost
             File.WriteAllText(ini, File.ReadAllText(Path.Combine(folder, "LocalVault.ini"))
                 .Replace("http://localhost:9780/", BaseUri.ToString()).Replace("DataPath=", "DataPath=" + folder + "/"));
             Environment.SetEnvironmentVariable(IniFileHelpers.IniFilePathVariable, ini);
+            // The services call each other (and IDS) on this one host and port: 2 connections (the default) can all be
+            // held by calls that wait for a third.
+            if (ServicePointManager.DefaultConnectionLimit < 20) ServicePointManager.DefaultConnectionLimit = 20;
         }
 
         public AppServer()

@@ -507,7 +507,7 @@ namespace SearchIndexQueue
             string header1 = @"<?xml version=""1.0"" encoding=""utf-8""?>
 <SOAP-ENV:Envelope xmlns:xsd=""http://www.w3.org/2001/XMLSchema"" xmlns:xsi=""http://www.w3.org/2001/XMLSchema-instance""
 xmlns:SOAP-ENV=""http://schemas.xmlsoap.org/soap/envelope/"">
-<SOAP-ENV:Header><SessionID>" + GetSessionId() + @"</SessionID></SOAP-ENV:Header>
+<SOAP-ENV:Header><SessionID>" + Melnotro.DxpAppServer.NotificationsCommon.SessionValidator.GetSessionId() + @"</SessionID></SOAP-ENV:Header>
 <SOAP-ENV:Body xmlns=""http://tempuri.org/"">
 ";
             string header2 = "</SOAP-ENV:Body></SOAP-ENV:Envelope>";
@@ -521,35 +521,6 @@ xmlns:SOAP-ENV=""http://schemas.xmlsoap.org/soap/envelope/"">
             resDoc.LoadXml(body);
             return resDoc;
         }
-        /// <summary>
-        /// The session of the system account of LocalVault.ini, which PELLELIX asks of every call; it is reused
-        /// while IDS validates it, as the SessionValidator of the other PELLELIX readers does.
-        /// </summary>
-        private static string GetSessionId()
-        {
-            lock (Padlock)
-            {
-                var idsClient = new Melnotro.Sdk.DxpAppServer.IDSClient(AppsServerConfigWrapper.Instance.IndetityServiceUrl);
-                if (!string.IsNullOrEmpty(sessionId))
-                {
-                    try
-                    {
-                        idsClient.ValidateSession(sessionId);
-                        return sessionId;
-                    }
-                    catch (Exception)
-                    {
-                    }
-                }
-                sessionId = idsClient.Login(AppsServerConfigWrapper.Instance.SystemUserName, AppsServerConfigWrapper.Instance.SystemUserPassword, "localhost", true).SessionId;
-                return sessionId;
-            }
-        }
-
-        private static readonly object Padlock = new object();
-
-        private static string sessionId;
-
         protected override WebRequest GetWebRequest(Uri address)
         {
             HttpWebRequest request = (HttpWebRequest)base.GetWebRequest(address);

@@ -36,6 +36,10 @@ while read -r proj vpath extras; do
   (cd "$part" && find . -mindepth 1 \( -path ./src -o -path ./obj -o -path ./bin -o -path ./Schema \) -prune -o \
       -type f ! -name '*.cs' ! -name '*.csproj' ! -name '*.user' -print0 | xargs -0 -r cp --parents -t "$dest")
   cp -r "$bin"/. "$dest/bin/"
+  # IIS finds a view whatever the case of the URL (059's links write `explorer`, a typed URL may write `ui/index`); on
+  # this case-sensitive file system each view folder and view has a link of its name in lower case as well.
+  (cd "$dest" && find . -path './Views/*' \( -type d -o -name '*.cshtml' \) | while read -r f; do
+    name="$(basename "$f")"; [ -e "$(dirname "$f")/${name,,}" ] || ln -s "$name" "$(dirname "$f")/${name,,}"; done)
   for extra in $extras; do
     xbin="$(bindir "${extra%%=*}")"
     [ -f "$xbin/$(assembly "${extra%%=*}").dll" ] || continue

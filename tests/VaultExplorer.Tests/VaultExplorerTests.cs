@@ -133,14 +133,14 @@ namespace VaultExplorer.Tests
         [Fact]
         public void TheFolderTreeAndAFoldersItemsAndRevisionsAreListed()
         {
-            var browser = fixture.Browser();
-            var tree = browser.Send("GET", "Explorer/VaultFoldersCallbackPanel");
-            var items = browser.Send("GET", "Explorer/ItemsRevisionsHead?folderGuid=" + fixture.Boards);
+            // A folder opened on its hash (a breadcrumb, back from Full item info): the tree, its header and rows as child actions.
+            var page = fixture.Browser().Send("GET", "Explorer/ContentLoader?hash=%23Folder/" + fixture.Boards);
 
-            Assert.Matches("Parts.*<ul>.*Boards", tree.Replace("\n", " "));
-            Assert.Contains("PCB-001", items);
-            Assert.Contains("CAP-001-1", items);
-            Assert.Contains("Submitted", items);
+            Assert.Matches("Parts.*<ul>.*Boards", page.Replace("\n", " "));
+            Assert.Contains("class=\"folder-actions\" data-guid=\"" + fixture.Boards + "\"", page);
+            Assert.Contains("PCB-001", page);
+            Assert.Contains("CAP-001-1", page);
+            Assert.Contains("Submitted", page);
         }
 
         [Fact]
@@ -149,12 +149,15 @@ namespace VaultExplorer.Tests
             var browser = fixture.Browser();
             var revision = browser.Send("GET", "Explorer/SingleRevision?guid=" + fixture.Board);
             var pane = browser.Send("GET", "Explorer/PluginsPane?RevisionGUID=" + fixture.Board);
+            var design = browser.Send("GET", "Explorer/OpenDxpLink/" + fixture.Board);
 
             Assert.Contains("PCB-001-1", revision);
             Assert.Contains("Main board", revision);
             Assert.Contains("#Folder/" + fixture.Parts, revision);
             Assert.Contains("Children : ", pane);
             Assert.Contains("Lifecycle : ", pane);
+            Assert.Contains("<iframe hidden src=\"DXP://EDesignData:NavigateToItem_URL?Vault=", design);
+            Assert.Contains("HRID=PCB-001-1\"", design);
         }
 
         [Fact]

@@ -278,6 +278,7 @@ namespace VaultExplorer.Controllers
                     ViewBag.ItemForSelect = String.Format("Type={0}|{0}Guid={1}", hashvalues[0], hashvalues[1]);
                 }
             }
+            ViewBag.FolderGuid = folderGuid;
             ViewBag.ImageName = string.Empty;
             // These placeholders remain when the folder lookup returns null.
             ViewBag.FolderHRID = "[No Name]";
@@ -607,7 +608,7 @@ namespace VaultExplorer.Controllers
 
         public ActionResult OpenDxpLink(string id)
         {
-            return View("OpenDxpLink", model: id);
+            return View("OpenDxpLink", OpenRevision(id).Data);
         }
 
     }

@@ -12,13 +12,14 @@ using Xunit;
 namespace ProjectsManagement.Tests
 {
     /// <summary>
-    /// Projects management (044) at /projectsmanagement with IDS, the Projects service (051) and VCS management (084)
-    /// as web applications, PELLELIX and Security in the process; an SVN repository "projects".
+    /// Projects management (044) at /projectsmanagement with IDS, the Projects service (051), VCS management (084) and
+    /// Notifications (085, no plug-ins) as web applications, PELLELIX and Security in the process; an SVN repository
+    /// "projects".
     /// </summary>
     public class ProjectsManagementFixture : UiFixture
     {
         private readonly ServiceHost pellelix, security;
-        private readonly Cassini.Server projects, vcs;
+        private readonly Cassini.Server projects, vcs, notifications;
 
         public ProjectsManagementFixture() : base("044_MelnotroDxpAppServerProjectsMana", "projectsmanagement", 9732)
         {
@@ -27,6 +28,8 @@ namespace ProjectsManagement.Tests
             security = Host(typeof(SecurityService.Security), typeof(SecurityService.Contract.ISecurityService), config.SecurityServiceUrl);
             projects = Site("051_MelnotroDxpAppServerProjectsServ", "projects", 9733, "Svn/hooks");
             vcs = Site("084_MelnotroDxpAppServerVCSManagemen", "vcsmanagement", 9734, "Svn/hooks");
+            // 085 without its plug-ins (nothing copied into an extra folder) for the stream of a project's page.
+            notifications = Site("085_MelnotroDxpAppServerNotification", "notifications", 9738, "Svn/hooks");
             // The SVN user IDS's VcsSync plug-in (063) keeps for the system user.
             new SvnWorker { RepositoryRoot = config.GetDataPath("Repository") }.CreateUser(config.SystemUserName, "secret");
             RepositoryGuid = new VCSClient(config.VCSManagementServiceUrl) { SessionID = Admin.SessionId }.CreateRepository("projects");
@@ -50,6 +53,7 @@ namespace ProjectsManagement.Tests
 
         public override void Dispose()
         {
+            notifications.Stop();
             vcs.Stop();
             projects.Stop();
             security.Abort();
@@ -100,6 +104,15 @@ namespace ProjectsManagement.Tests
 
             browser.Send("DELETE", "api/projects/" + guid);
             Assert.Null(Listed(browser, "board"));
+        }
+
+        [Fact]
+        public void AProjectsPageShowsItAndAnUnknownOneIsNotFound()
+        {
+            var browser = fixture.Browser();
+            var guid = (string)Create(browser, "detailed")["Guid"];
+            Assert.Contains("<h1>detailed</h1>", browser.Send("GET", "Projects/Details/" + guid));
+            Assert.Equal("Project not found", browser.Send("GET", "Projects/Details/" + Guid.NewGuid()));
         }
 
         [Fact]

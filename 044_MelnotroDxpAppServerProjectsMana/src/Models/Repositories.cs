@@ -40,7 +40,8 @@ namespace Melnotro.DxpAppServer.ProjectsManagement.Models
         }
 
         public List<Project> GetProjects() { return Client.GetProjects(); }
-        public Project GetProjectByGuid(string guid) { return Client.GetProjectByGuid(guid); }
+        // 047's client wraps 051's answer for an unknown GUID (none) too: null, as the callers look for.
+        public Project GetProjectByGuid(string guid) { var project = Client.GetProjectByGuid(guid); return (Sdk.DxpAppServer.ProjectsProxy.PJS_PROJECT)project != null ? project : null; }
         public Project AddProject(Project project) { return Client.AddProject(project); }
         public void UpdateProject(Project project) { Client.UpdateProject(project); }
         public void DeleteProject(Project project) { Client.DeleteProject(project); }

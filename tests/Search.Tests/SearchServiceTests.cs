@@ -29,13 +29,14 @@ namespace Search.Tests
         private readonly AppServer server;
         private readonly SoapService service = new SoapService();
         private readonly string indexName = "test" + Guid.NewGuid().ToString("N");
+        private readonly Schema schema;
 
         public SearchServiceTests(AppServer server)
         {
             // PELLELIX runs before the engine starts, which starts the queue.
             pellelix = pellelix ?? server.Host(typeof(PELLELIX.PELLELIXService), typeof(PELLELIX.Contract.IEDSService), AppsServerConfigWrapper.Instance.PellelixServiceUrl);
             this.server = server;
-            var schema = new Schema
+            schema = new Schema
             {
                 Fields = new[]
                 {
@@ -122,6 +123,12 @@ namespace Search.Tests
             Assert.False(service.IndexExists(indexName));
             Assert.False(Directory.Exists(Path.Combine(AppsServerConfigWrapper.Instance.IndexBasePath, indexName)));
             Assert.DoesNotContain(indexName, File.ReadAllText(Path.Combine(AppsServerConfigWrapper.Instance.IndexBasePath, "Config.xml")));
+
+            // A new index answers before its first document (the 3.0 writer commits the empty index at once).
+            Assert.True(service.AddIndex(indexName + "new", schema));
+            service.Query(indexName + "new", new QueryRequestClass { Query = "lamp", FieldsToSearchIn = new[] { Text }, PageSize = 10 }, out documents, out total);
+            Assert.Equal(0, total);
+            Manager.Instance.DeleteIndex(indexName + "new");
         }
 
         [Fact]

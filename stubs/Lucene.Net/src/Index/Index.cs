@@ -99,7 +99,13 @@ namespace Lucene.Net.Index
             {
                 OpenMode = create ? L4I.OpenMode.CREATE : L4I.OpenMode.APPEND
             };
+            var exists = L4I.DirectoryReader.IndexExists(directory.inner);
             inner = new L4I.IndexWriter(directory.inner, config);
+            // As 3.0: a new index is committed at once, so it can be opened and searched before its first document.
+            if (create && !exists)
+            {
+                inner.Commit();
+            }
         }
 
         public void UpdateDocument(Term term, Document document)

@@ -136,9 +136,10 @@ http {
 CONF
   nginx -e "$logs/nginx-error.log" -c "$run/nginx.conf" -p "$run"
   wait_port "$port" 30 || { echo "nginx did not start (see $logs/nginx-error.log)" >&2; stop; exit 1; }
-  # IDS's WCF host opens on its first request, alone: a request that came with the console services' first calls
-  # waited on Mono's WCF for good.
+  # IDS's and PELLELIX's WCF hosts open on their first request, alone: a request that came with the console services'
+  # first calls (or with the search index queue's first call to PELLELIX) waited on Mono's WCF for good.
   case " $names " in *" /ids "*) get /ids/IDSService.svc || true ;; esac
+  case " $names " in *" /pellelix "*) get /pellelix/PELLELIXService.svc || true ;; esac
 
   # The synchronization agents (015): the master over the App Server's database on $sync_port (net.tcp: SyncAgentPort,
   # 9790), a slave over a database of its own on $sync_slave_port (net.tcp: the next port) pulling from the master over

@@ -14,14 +14,17 @@ a = ET.parse(sys.argv[1]).getroot().findall('assembly')
 print(sum(int(x.get('passed', 0)) for x in a), sum(int(x.get('failed', 0)) + int(x.get('errors', 0)) for x in a))
 PY
 }
+# A runner still going after 10 minutes is ended: Mono's WCF can hang for good while a fixture aborts its service hosts.
+run() { timeout -k 30 600 mono "$runner" "$@"; }
 for dll in tests/*/bin/*/*.Tests.dll; do
   name=$(basename "$dll" .dll)
-  mono "$runner" "$dll" -xml "$out/$name.xml" -noshadow -nologo
+  run "$dll" -xml "$out/$name.xml" -noshadow -nologo
   result=$(counts "$out/$name.xml")
   if [ -z "$result" ]; then
-    # A runner that ended without writing its results (Mono itself crashed, even after the last test) runs once more.
+    # A runner that ended without writing its results (Mono itself crashed or hung, even after the last test) runs once
+    # more.
     echo "$name: the runner ended without results; running it once more"
-    mono "$runner" "$dll" -xml "$out/$name.xml" -noshadow -nologo
+    run "$dll" -xml "$out/$name.xml" -noshadow -nologo
     result=$(counts "$out/$name.xml")
   fi
   if [ -n "$result" ]; then

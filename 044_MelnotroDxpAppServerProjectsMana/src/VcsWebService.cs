@@ -31,8 +31,7 @@ public partial class VcsWebService : SoapHttpClientProtocol
     }
 }
 
-/// <summary>A repository as 084's VcsWebService answers it.</summary>
-[Serializable]
+/// <summary>A repository as 084's VcsWebService answers it (not [Serializable]: Web API's JSON would write its backing fields).</summary>
 [GeneratedCode("wsdl", "2.0.50727.3038")]
 [DesignerCategory("code")]
 [XmlType(Namespace = "http://tempuri.org/")]

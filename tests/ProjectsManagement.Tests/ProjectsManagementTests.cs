@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Net;
 using System.ServiceModel;
 using System.ServiceModel.Description;
 using Melnotro.DxpAppServer.SvnLib;
@@ -99,8 +100,16 @@ namespace ProjectsManagement.Tests
             Assert.True((bool)listed["CanDelete"]);
             Assert.EndsWith("/projects/board", (string)listed["RepositoryPath"]);
 
-            browser.Send("PUT", "api/projects/" + guid, "{\"Guid\":\"" + guid + "\",\"Name\":\"board\",\"Description\":\"second\",\"ProjectType\":\"Design\"}");
-            Assert.Equal("second", (string)JToken.Parse(browser.Send("GET", "api/projects/" + guid))["Description"]);
+            // The form's model, for a new project (an empty id) and to edit one: the repositories and types by name.
+            Assert.Contains(JToken.Parse(browser.Send("GET", "api/projects?id="))["Repositories"], r => (string)r["HRID"] == "projects");
+            var model = JToken.Parse(browser.Send("GET", "api/projects/" + guid));
+            Assert.Contains(model["Repositories"], r => (string)r["HRID"] == "projects" && (string)r["GUID"] == fixture.RepositoryGuid);
+            Assert.Contains("Software", model["ProjectTypes"].Values<string>());
+            model["Description"] = "second";
+            model["ProjectType"] = "Software";
+            browser.Send("PUT", "api/projects/" + guid, model.ToString());
+            model = JToken.Parse(browser.Send("GET", "api/projects/" + guid));
+            Assert.Equal("second|Software", model["Description"] + "|" + model["ProjectType"]);
 
             browser.Send("DELETE", "api/projects/" + guid);
             Assert.Null(Listed(browser, "board"));
@@ -113,6 +122,11 @@ namespace ProjectsManagement.Tests
             var guid = (string)Create(browser, "detailed")["Guid"];
             Assert.Contains("<h1>detailed</h1>", browser.Send("GET", "Projects/Details/" + guid));
             Assert.Equal("Project not found", browser.Send("GET", "Projects/Details/" + Guid.NewGuid()));
+            // Not signed in: to the Shell's sign-in, back to the project's page.
+            var request = (HttpWebRequest)WebRequest.Create("http://localhost:9732/projectsmanagement/Projects/Details/" + guid);
+            request.AllowAutoRedirect = false;
+            using (var response = request.GetResponse())
+                Assert.Equal("/shell/Account/Login?ReturnUrl=%2fprojectsmanagement%2fProjects%2fDetails%2f" + guid, response.Headers["Location"]);
         }
 
         [Fact]

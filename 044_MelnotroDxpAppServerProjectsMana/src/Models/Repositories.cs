@@ -14,6 +14,7 @@ namespace Melnotro.DxpAppServer.ProjectsManagement.Models
     {
         List<Project> GetProjects();
         Project GetProjectByGuid(string guid);
+        List<string> GetProjectTypes();
         Project AddProject(Project project);
         void UpdateProject(Project project);
         void DeleteProject(Project project);
@@ -42,6 +43,7 @@ namespace Melnotro.DxpAppServer.ProjectsManagement.Models
         public List<Project> GetProjects() { return Client.GetProjects(); }
         // 047's client wraps 051's answer for an unknown GUID (none) too: null, as the callers look for.
         public Project GetProjectByGuid(string guid) { var project = Client.GetProjectByGuid(guid); return (Sdk.DxpAppServer.ProjectsProxy.PJS_PROJECT)project != null ? project : null; }
+        public List<string> GetProjectTypes() { return Client.GetProjectTypes(); }
         public Project AddProject(Project project) { return Client.AddProject(project); }
         public void UpdateProject(Project project) { Client.UpdateProject(project); }
         public void DeleteProject(Project project) { Client.DeleteProject(project); }

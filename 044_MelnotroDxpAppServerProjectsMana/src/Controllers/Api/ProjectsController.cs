@@ -31,7 +31,10 @@ namespace Melnotro.DxpAppServer.ProjectsManagement.Controllers.Api
 
         public ProjectEditModel Get(string id)
         {
-            var model = ProjectViewModel.Create(id, vcsRepository, projectRepository);
+            // An empty id (api/projects?id=) gives a new project's form; the form offers the repositories and types.
+            var model = string.IsNullOrEmpty(id) ? new ProjectEditModel() : ProjectViewModel.Create(id, vcsRepository, projectRepository);
+            model.Repositories = vcsRepository.GetRepositories(Classes.Utils.SessionId);
+            model.ProjectTypes = projectRepository.GetProjectTypes();
             return model;
         }
 

@@ -14,8 +14,9 @@ namespace VaultExplorer.Tests
 {
     /// <summary>
     /// The Vault Explorer (075) at /vaultexplorer with its aspect plug-ins in ../Bin/VaultExplorerPlugins (and bin/, where
-    /// loading by name finds them), IDS and the Vault stand-in at /vault; a folder tree with an item whose revision uses
-    /// another item's revision (link "C1") and went from Planned to Submitted.
+    /// loading by name finds them), IDS, the Vault stand-in at /vault and Notifications (085, for the Shell's Stream
+    /// actions); a folder tree with an item whose revision uses another item's revision (link "C1") and went from
+    /// Planned to Submitted.
     /// </summary>
     public class ExplorerFixture : UiFixture
     {
@@ -23,7 +24,7 @@ namespace VaultExplorer.Tests
         public const string Lifecycle = "Melnotro.DxpAppServer.VaultExplorer.Plugins.AspectLifecycle";
         private const string Scheme = "A8011D75-58AB-4639-B84E-27828EEE9214", Definition = "008E7217-812B-4589-BA94-4D81F634D04D";
 
-        private readonly Cassini.Server vault;
+        private readonly Cassini.Server vault, notifications;
 
         public ExplorerFixture() : base("075_VaultExplorer", "vaultexplorer", 9717)
         {
@@ -38,6 +39,7 @@ namespace VaultExplorer.Tests
                 File.Copy(dll, Path.Combine(bin, Path.GetFileName(dll)));
             vault = new Cassini.Server(9718, "/vault", site);
             vault.Start();
+            notifications = Site("085_MelnotroDxpAppServerNotification", "notifications", 9720, "Svn/hooks");
 
             Vault = new VaultClient(AppsServerConfigWrapper.Instance.VaultServiceUrl);
             Vault.Login(Admin.SessionId);
@@ -97,6 +99,7 @@ namespace VaultExplorer.Tests
 
         public override void Dispose()
         {
+            notifications.Stop();
             vault.Stop();
             base.Dispose();
         }
@@ -178,6 +181,21 @@ namespace VaultExplorer.Tests
             Assert.Equal("Ok", (string)deleted["Status"]);
             Assert.Equal(fixture.Parts, (string)deleted["ParentFolderGUID"]);
             Assert.Null(fixture.Vault.GetFolderByGuid(guid));
+        }
+
+        [Fact]
+        public void AFolderIsFollowedAndUnfollowedWithItsTypeAsTheTreeCarriesIt()
+        {
+            // As the folder menu's Follow item calls the Shell's Stream actions inside 075, the kind from the tree's folder.
+            var browser = fixture.Browser();
+            var type = System.Text.RegularExpressions.Regex.Match(browser.Send("GET", "Explorer/VaultFoldersCallbackPanel"), "data-guid=\"" + fixture.Boards + "\" data-type=\"([^\"]+)\"").Groups[1].Value;
+            Assert.Equal("28E8A24F-56A4-4384-93B1-BEC0FB2687AD", type);
+            var follow = "objectKind=" + type + "&objectGuid=" + fixture.Boards;
+
+            Assert.Contains("\"data\":true", browser.Send("POST", "Stream/ReverseFollowData", form: follow));
+            Assert.Contains("\"data\":true", browser.Send("POST", "Stream/CheckFollowData", form: "objectId=" + fixture.Boards));
+            Assert.Contains("\"data\":false", browser.Send("POST", "Stream/ReverseFollowData", form: follow));
+            Assert.Contains("\"data\":false", browser.Send("POST", "Stream/CheckFollowData", form: "objectId=" + fixture.Boards));
         }
 
         [Fact]

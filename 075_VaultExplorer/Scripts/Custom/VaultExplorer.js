@@ -4,7 +4,7 @@
 // menus (right click). The views' controls call the members below through the DevExpress stand-in's client part
 // (Scripts/dx.js): their client events and objects by Name.
 var vaultExplorer = (function ($) {
-    var popupArgs = {}, shared = {}, pluginName = 'Main', menuFolder = '', menuKey = '';
+    var popupArgs = {}, shared = {}, pluginName = 'Main', menuFolder = '', menuLink = $(), menuKey = '';
     var levels = ['Private', 'Anyone in my organization can view', 'Anyone in my organization can change'];
 
     function base() { return $('body').data('base') || '/'; }
@@ -130,7 +130,8 @@ var vaultExplorer = (function ($) {
     // A right click in the folder tree opens its menu (pmFolders) for the folder under the pointer, if any.
     $(document).on('contextmenu', '#tvVaultFolders', function (e) {
         e.preventDefault();
-        menuFolder = $(e.target).closest('a.folder').data('guid') || '';
+        menuLink = $(e.target).closest('a.folder');
+        menuFolder = menuLink.data('guid') || '';
         pmFolders.ShowAtPos(e.pageX, e.pageY);
     });
 
@@ -153,10 +154,16 @@ var vaultExplorer = (function ($) {
     // The children aspect (001) calls this with a child revision's GUID when its row is focused: the revision opens.
     window.aspectChildren = { gvAspectChildrenFocusedRowChanged: function (revisionGuid) { window.location.hash = '#Revision/' + revisionGuid; } };
 
-    // The folder menu (_Explorer: pmFolders): the folder's items only for a folder; following has no action here.
+    // The folder menu (_Explorer: pmFolders): the folder's items only for a folder; its Follow item reads Follow or
+    // Unfollow as the Shell's Stream actions (the ones _LayoutShell hands to each application, at this application's
+    // address) answer for the folder, followed or unfollowed with the folder's type as its kind.
     window.pmFolders_OnPopUp = function (s) {
-        $.each(['pmiCreateFolder', 'pmiEditFolder', 'pmiShareFolder', 'pmiRemoveFolder'], function (i, name) { s.GetItemByName(name).SetVisible(menuFolder !== ''); });
-        s.GetItemByName('pmiChangeFollow').SetVisible(false);
+        $.each(['pmiCreateFolder', 'pmiEditFolder', 'pmiShareFolder', 'pmiChangeFollow', 'pmiRemoveFolder'], function (i, name) { s.GetItemByName(name).SetVisible(menuFolder !== ''); });
+        var follow = s.GetItemByName('pmiChangeFollow');
+        follow.SetText('Follow: Please wait...');
+        if (menuFolder) $.post(base() + 'Stream/CheckFollowData', { objectId: menuFolder }, function (result) {
+            if (result.success) follow.SetText(result.data ? 'Unfollow' : 'Follow'); else status(result.errorMessage);
+        });
     };
     window.pmFolders_OnItemClick = function (s, e) {
         switch (e.item.name) {
@@ -165,6 +172,12 @@ var vaultExplorer = (function ($) {
             case 'pmiEditFolder': openPopup('pcEditFolder', { FolderGUID: menuFolder }); break;
             case 'pmiShareFolder': share(menuFolder, 'Folder'); break;
             case 'pmiRemoveFolder': deleteFolder(menuFolder); break;
+            case 'pmiChangeFollow':
+                var name = menuLink.text();
+                $.post(base() + 'Stream/ReverseFollowData', { objectKind: menuLink.data('type'), objectGuid: menuFolder }, function (result) {
+                    status(result.success ? (result.data ? 'You follow the folder ' : 'You no longer follow the folder ') + name : result.errorMessage);
+                });
+                break;
             case 'pmiExpandAll': $('#tvVaultFolders li > ul').show(); break;
             case 'pmiCollapseAll': $('#tvVaultFolders li > ul').hide(); break;
         }

@@ -6,8 +6,8 @@
    BeginCallback's e.customArgs, put the answer in the control (a popup's content) and raise EndCallback; a click
    focuses a grid's row or a tree list's node (FocusedRowChanged, FocusedNodeChanged); a text box raises KeyPress.
    A tree list raises NodeClick, SelectionChanged (its check boxes) and ContextMenu (right click) and carries its
-   CustomJSProperties; a popup menu shows at a point (PopUp), hides on a click elsewhere and raises ItemClick.
-   Needs jQuery. */
+   CustomJSProperties; a popup menu shows at a point (PopUp), hides on a click elsewhere and raises ItemClick; its
+   items are shown or hidden and their text set. Needs jQuery. */
 (function ($) {
     function raise(s, name, e) {
         var handler = ($(s.GetMainElement()).data('dx-events') || {})[name];
@@ -38,7 +38,11 @@
             ShowAtPos: function (x, y) { $(el).css({ left: x, top: y }).removeAttr('hidden'); raise(s, 'PopUp'); },
             GetItemByName: function (name) {
                 var item = $(el).find('li[data-name="' + name + '"]');
-                return { name: name, SetVisible: function (visible) { item.prop('hidden', !visible); } };
+                return {
+                    name: name,
+                    SetVisible: function (visible) { item.prop('hidden', !visible); },
+                    SetText: function (text) { item.children('span, a').contents().filter(function () { return this.nodeType === 3; }).each(function () { this.nodeValue = text; }); }
+                };
             }
         };
         return $.extend(s, $(el).data('dx-properties'));

@@ -67,6 +67,8 @@ namespace Sdk.Tests
         }
     }
 
+    // One at a time with VaultClientTests' host: Mono's HttpListener refuses hosts opened side by side ("Prefix already in use").
+    [Collection("ServiceHosts")]
     public class HostingTests
     {
         private static Uri FreeLocalUri()

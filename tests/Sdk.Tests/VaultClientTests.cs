@@ -42,6 +42,7 @@ namespace Sdk.Tests
         }
     }
 
+    [Collection("ServiceHosts")]
     public class VaultClientTests : IDisposable
     {
         private readonly VaultWire wire = new VaultWire();

@@ -11,7 +11,7 @@ namespace Melnotro.DxpAppServer.VaultExplorer.Plugins.AspectChildren.Controllers
         /// </summary>
         public ActionResult Index(string revisionGuid)
         {
-            return View("Index", revisionGuid);
+            return View("Index", (object)revisionGuid);
         }
     }
 }

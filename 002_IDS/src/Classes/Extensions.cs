@@ -303,7 +303,7 @@ namespace IDS.Classes
             foreach (var idsUser in users)
             {
                 var user = new IDS_User();
-                user.CopyFromDBUser(idsUser, true);
+                user.CopyFromDBUser(idsUser, false);
                 var loggedIn = sessions.Any(x => x.UserGuid.Equals(user.UserId));
                 if (loggedIn)
                 {
@@ -335,9 +335,9 @@ namespace IDS.Classes
 
             organisation.Picture = account.Parameters.GetParameterByName("AccountPicture");
             organisation.Description = account.Parameters.GetParameterByName("AccountDescription");
-            organisation.AllowDisplayUsers = Convert.ToInt16(account.Parameters.GetParameterByName("AllowDisplayUsers").ToLower() == "true" ? "1" : "0");
-            organisation.IsPublic = Convert.ToInt16(account.Parameters.GetParameterByName("IsPublic").ToLower() == "true" ? "1" : "0");
-            organisation.Active = Convert.ToInt16(account.Parameters.GetParameterByName("IsActive").ToLower() == "true" ? "1" : "0");
+            organisation.AllowDisplayUsers = Convert.ToInt16((account.Parameters.GetParameterByName("AllowDisplayUsers") ?? (organisation.AllowDisplayUsers == 1).ToString()).ToLower() == "true" ? "1" : "0");
+            organisation.IsPublic = Convert.ToInt16((account.Parameters.GetParameterByName("IsPublic") ?? (organisation.IsPublic == 1).ToString()).ToLower() == "true" ? "1" : "0");
+            organisation.Active = Convert.ToInt16((account.Parameters.GetParameterByName("IsActive") ?? (organisation.Active == 1).ToString()).ToLower() == "true" ? "1" : "0");
         }
 
         public static void CopyFromIDSSpace(this IDSSpace space, IDS_Space idsSpace)

@@ -137,7 +137,7 @@ namespace IDS.Classes
                     .Replace("GUID", "@GUID")
                     .Replace("@@GUID", "@GUID");
 
-                filter = $"{filter} && {DefaultFilter}";
+                filter = $"({filter}) && {DefaultFilter}";
             }
             else
                 filter = DefaultFilter;

@@ -312,6 +312,7 @@ namespace IDS.Classes.Managers
 
                     foreach (IDSGroupMembership gm in groupmemberships)
                     {
+                        gm.ObjectUpdated(request);
                         gm.Active = 0;
                     }
 
@@ -325,8 +326,9 @@ namespace IDS.Classes.Managers
                 }
                 catch (Exception ex)
                 {
-                    // errors are only logged, nothing is thrown to the caller
+                    // errors are logged and passed on to the caller
                     NLogHelper.Error(ex);
+                    throw;
                 }
             }
         }

@@ -133,9 +133,9 @@ namespace IDS.Classes.Managers
                         // A caller that finds a lock already present for this session skips the
                         // renewal instead of waiting, so concurrent validations of one session do
                         // not each write to it.
-                        if (!LockDictionary.ContainsKey(session.Guid))
+                        var locker = new ReaderWriterLockSlim();
+                        if (LockDictionary.TryAdd(session.Guid, locker))
                         {
-                            var locker = LockDictionary.GetOrAdd(session.Guid, s => new ReaderWriterLockSlim());
 
                             try
                             {

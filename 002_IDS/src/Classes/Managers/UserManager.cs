@@ -47,7 +47,7 @@ namespace IDS.Classes.Managers
 
             if (UserAlreadyExists(userDetails.UserName)) { throw new Exception(string.Format("Username: {0} already in use", userDetails.UserName)); }
 
-            IsValidEmail(userDetails.Email);
+            if (!IsValidEmail(userDetails.Email)) { throw new Exception("Failed to create user: Email is not valid"); }
 
             if (string.IsNullOrEmpty(userDetails.LastName)) { throw new Exception("Failed to create user: LastName can not be empty"); }
 
@@ -515,7 +515,7 @@ namespace IDS.Classes.Managers
 
                 if (!filter.Exact || string.IsNullOrEmpty(filter.EMail))
                 {
-                    if (filter.UserIds != null && filter.UserIds.Count <= 0)
+                    if (filter.UserIds == null || filter.UserIds.Count <= 0)
                     {
                         if (string.IsNullOrEmpty(request.CurrentOrganisationGuid))
                         {
@@ -581,7 +581,7 @@ namespace IDS.Classes.Managers
                         }
                         else
                         {
-                            whereClause += string.Format("FirstName.ToUpper().Equals(@{0}) || LastName.ToUpper().Equals(@{0})"
+                            whereClause += string.Format("(FirstName.ToUpper().Equals(@{0}) || LastName.ToUpper().Equals(@{0}))"
                                 , AddQueryParameter(whereValues, filter.FullName.ToUpper()));
                         }
                     }
@@ -721,7 +721,9 @@ namespace IDS.Classes.Managers
                 }
                 else
                 {
-                    result = context.Users.Where(whereClause, whereValues.ToArray());
+                    result = string.IsNullOrEmpty(whereClause)
+                        ? context.Users
+                        : context.Users.Where(whereClause, whereValues.ToArray());
                 }
 
 
@@ -751,6 +753,8 @@ namespace IDS.Classes.Managers
 
                     var extendedUser = new IDSDBUser(user);
                     userResult.CopyFromDBUser(extendedUser, filter.GetExtraData);
+
+                    organisationName = null;
 
 
                     if (string.IsNullOrEmpty(organisationName))

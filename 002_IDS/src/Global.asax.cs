@@ -53,7 +53,7 @@ namespace IDS
                 var pair = v.Split(new[] { '=' });
                 if (pair.Length == 2)
                 {
-                    retval[pair[0]] = pair[1];
+                    retval[HttpUtility.UrlDecode(pair[0])] = HttpUtility.UrlDecode(pair[1]);
                 }
             }
 

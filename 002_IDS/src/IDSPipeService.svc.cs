@@ -472,6 +472,7 @@ namespace IDS
         {
             ValidateApiVersion(request.APIVersion);
             ValidateSessionGUID(request.SessionID);
+            SecureAccountAdminIDSWebMethod();
             DoUpdateOrganisation(request.Account);
             return new UpdateAccountResponse();
         }
@@ -610,6 +611,7 @@ namespace IDS
         {
             ValidateApiVersion(request.APIVersion);
             ValidateSessionGUID(request.SessionID);
+            SecureMelnotroAdminIDSWebMethod();
             IDSPlugin.PluginRegistry.UnloadPlugins();
             IDSPlugin.PluginRegistry.LoadPlugins();
             return new ReloadPluginsResponse();

@@ -85,7 +85,7 @@ WriteLiteral("\",\r\n                сheckFollowData: \"");
 
 WriteLiteral("\",\r\n                setFollowData: \"");
 
-                           Write(Url.Action("CheckFollowData", "Stream", new { namespaces = "Melnotro.DxpAppServer.Shell.Controllers" }));
+                           Write(Url.Action("SetFollowData", "Stream", new { namespaces = "Melnotro.DxpAppServer.Shell.Controllers" }));
 
 WriteLiteral("\",\r\n                reverseFollowData: \"");
 

@@ -42,7 +42,7 @@ namespace Melnotro.DxpAppServer.Shell.Classes.CommonViewModels
 				propertyInfo,
 				value = (propertyInfo.property.GetValue(this, null) ?? string.Empty).ToString().ToLowerInvariant()
 			}).Where(a => !string.IsNullOrEmpty(a.value)).
-				Select(a => string.Format(a.propertyInfo.Attribute.QueryTemplate, a.value));
+				Select(a => string.Format(a.propertyInfo.Attribute.QueryTemplate, a.value.Replace("\\", "\\\\").Replace("\"", "\\\"")));
 			string delimiter = string.Format(" {0} ", ConditionDelimiter);
 			string condition = string.Join(delimiter, left);
 			if (!string.IsNullOrEmpty(defaultQuery))
@@ -54,7 +54,12 @@ namespace Melnotro.DxpAppServer.Shell.Classes.CommonViewModels
 
 		public string SortBy()
 		{
-			return string.Format("{0} {1}", this.SortField, this.SortDirection);
+			if (!string.IsNullOrEmpty(this.SortField) && !this.SortField.All(c => char.IsLetterOrDigit(c) || c == '_' || c == '.'))
+			{
+				throw new ArgumentException("Invalid sort field.");
+			}
+			string direction = new[] { "asc", "desc", "ascending", "descending" }.FirstOrDefault(d => string.Equals((this.SortDirection ?? string.Empty).Trim(), d, StringComparison.OrdinalIgnoreCase)) ?? "asc";
+			return string.Format("{0} {1}", this.SortField, direction);
 		}
 	}
 

@@ -46,6 +46,7 @@ namespace Melnotro.DxpAppServer.Shell.Classes.ExceptionManagement
                     return;
                 }
                 LogManager.GetCurrentClassLogger().Error(filterContext.Exception);
+                filterContext.ExceptionHandled = false;
             }
         }
 

@@ -26,7 +26,7 @@ namespace Melnotro.DxpAppServer.Shell.Classes
                     loginResult = ShellUtils.GetIdsLoginResultForCurrentUser();
                     HttpContext.Current.Session[SessionKey] = loginResult;
                 }
-                else if (loginResult.SessionId != IDSUtils.CurrentUser().SessionID)
+                else if (IDSUtils.CurrentUser() == null || loginResult.SessionId != IDSUtils.CurrentUser().SessionID)
                 {
                     loginResult = ShellUtils.GetIdsLoginResultForCurrentUser();
                     HttpContext.Current.Session[SessionKey] = loginResult;

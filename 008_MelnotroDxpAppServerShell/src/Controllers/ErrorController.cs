@@ -31,7 +31,7 @@ namespace Melnotro.DxpAppServer.Shell.Controllers
             }
             
             // Server-side ajax handler just outputs message and status code set before, and then this message is shown by popup with a client-side script
-            return Content(shortMessage);
+            return Content(shortMessage, "text/plain");
         }
     }
 }

@@ -156,11 +156,11 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.ProjectsPlugin
                                     catch (Exception)
                                     {
                                         // If the first save fails, the new entity is removed from
-                                        // the context when a row with its Guid is found. The
+                                        // the context when no row with its Guid is found. The
                                         // exception is then rethrown and handled by the
                                         // per-message catch.
                                         var message = context.Messages.FirstOrDefault(m1 => m1.Guid == newMessage.Guid);
-                                        if (message != null)
+                                        if (message == null)
                                         {
                                             context.Messages.Remove(newMessage);
                                         }

@@ -221,12 +221,15 @@ namespace CatalogManagement.Classes
         public Data Data { get; set; }
     }
 
+    [DataContract]
     public class TempToken
     {
         [JsonProperty(PropertyName = "value")]
+        [DataMember(Name = "value")]
         public string Value { get; set; }
 
         [JsonProperty(PropertyName = "message")]
+        [DataMember(Name = "message")]
         public string Message { get; set; }
     }
 

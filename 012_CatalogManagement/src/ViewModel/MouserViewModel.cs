@@ -127,9 +127,9 @@ namespace CatalogManagement.ViewModel
             // does not own are kept.
             IniData data = string.IsNullOrEmpty(supplierOptions.Data) ? new IniData() : parser.Parse(supplierOptions.Data);
 
-            // The password is only written when a user name was already saved and both new user
-            // name and password are non-empty; otherwise the stored password is left as it was.
-            if (data.Sections[BrandName] != null && !string.IsNullOrEmpty(data[BrandName]["UserName"]) && !string.IsNullOrEmpty(this.UserName)
+            // The password is only written when both new user name and password are non-empty;
+            // otherwise the stored password is left as it was.
+            if (!string.IsNullOrEmpty(this.UserName)
                     && !string.IsNullOrEmpty(this.Password))
             {
                 AddValueToIni(data, BrandName, "Password", this.Password);

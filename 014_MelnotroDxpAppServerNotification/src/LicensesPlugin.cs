@@ -143,13 +143,10 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.LicensesPlugin
                                         }
                                         catch (Exception)
                                         {
-                                            // On a failed save, the new entity is detached only if
-                                            // a row with its Guid can be found, and the exception
-                                            // is rethrown to the per-event handler.
-                                            if (context.Messages.FirstOrDefault(m => m.Guid == newMessage.Guid) != null)
-                                            {
-                                                context.Messages.Remove(newMessage);
-                                            }
+                                            // On a failed save, the new entity is detached from the
+                                            // context, and the exception is rethrown to the
+                                            // per-event handler.
+                                            context.Entry(newMessage).State = System.Data.Entity.EntityState.Detached;
                                             throw;
                                         }
                                         // A second SaveChanges runs before notifications are sent,

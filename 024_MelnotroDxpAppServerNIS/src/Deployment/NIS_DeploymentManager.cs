@@ -625,10 +625,11 @@ namespace Melnotro.DxpAppServer.NIS.Deployment
       configuration.CreatedBy = user != null ? Utils.GetFullName(user) : "(unknown)";
 
       // Reading a LastVersion configuration whose stored version is out of date rebuilds it
-      // through remove and create. The object returned still holds the old version GUID.
+      // through remove and create. The rebuilt configuration is then read back and returned.
       if (configuration.LastVersion && configuration.ProductVersionGuid != GetProductLastVersion(configuration.ProductGuid).Guid)
       {
         UpdateConfiguration(configuration);
+        configuration = GetConfiguration(configuration.ID);
       }
 
       return configuration;

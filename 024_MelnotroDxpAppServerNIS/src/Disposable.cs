@@ -46,7 +46,7 @@ namespace Melnotro.DxpAppServer.NIS
     {
       if (type == null)
         return Enumerable.Empty<FieldInfo>();
-      return type.GetFields(flags).Concat(GetAllFields(type.BaseType, flags));
+      return type.GetFields(flags | BindingFlags.DeclaredOnly).Concat(GetAllFields(type.BaseType, flags));
     }
 
     public void Dispose()

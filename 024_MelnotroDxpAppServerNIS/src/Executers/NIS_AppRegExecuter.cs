@@ -401,15 +401,15 @@ namespace Melnotro.DxpAppServer.NIS.Executers
 			logger.Debug("Uploading resource {0}", resourcePath);
 			
             var serviceUrl = AppsServerConfigWrapper.Instance.AppRegistryServiceUrl;
-			// Query values are inserted as given, without URL encoding.
+			// Query values are URL encoded.
 			var fileServiceUrl = string.Format(
 				@"{0}/FileTransfer/UploadResource/{1}/{2}?Filename={3}&Type={4}&Desc={5}",
 				serviceUrl.Remove(serviceUrl.LastIndexOf('/')),
 				this.SessionId,
 				version.Guid,
-				resource.HRID,
-				resource.MediaType,
-				resource.Description);
+				Uri.EscapeDataString(resource.HRID),
+				Uri.EscapeDataString(resource.MediaType ?? string.Empty),
+				Uri.EscapeDataString(resource.Description ?? string.Empty));
 			
 			var fileUploader = new NIS_Uploader(fileServiceUrl, resourcePath, taskItem);
 			fileUploaders.Add(fileUploader);

@@ -119,8 +119,8 @@ namespace Melnotro.DxpAppServer.NIS.Executers
                     Status = TaskStatus.tsFailed;
                     return;
                 }
-                // Stops polling once no executer is running, so WaitAll can return.
-                if (!monitorExecuters.Running)
+                // Stops polling once no executer is running and none has failed, so WaitAll can return.
+                if (!monitorExecuters.Running && !monitorExecuters.Failed)
                 {
                     break;
                 }

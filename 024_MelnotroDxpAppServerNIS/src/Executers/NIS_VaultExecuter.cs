@@ -143,7 +143,7 @@ namespace Melnotro.DxpAppServer.NIS.Executers
             {
                 // Task.Dispose throws for a task that has not completed, for example one whose
                 // script never started after an exception.
-                tasks.ForEach(t => t.Dispose());
+                tasks.Where(t => t.IsCompleted).ToList().ForEach(t => t.Dispose());
                 tasks.Clear();
                 scriptExecuters.Clear();
             }
@@ -202,9 +202,9 @@ namespace Melnotro.DxpAppServer.NIS.Executers
 
                 // Add Item and Revision command
                 var item = items.FirstOrDefault(i => i.GUID == revision.ItemGUID);
-                // An item missing from the list already exists in the vault; a new item is built
-                // from the revision so it can be added with it.
-                if (item == null)
+                // An item missing from the list usually already exists in the vault; only when it is
+                // not found there is a new item built from the revision so it can be added with it.
+                if (item == null && this.vaultClient.GetItemByGuid(revision.ItemGUID, null) == null)
                 {
                     item = new VaultItem(
                         revision.ItemHRID,
@@ -218,7 +218,7 @@ namespace Melnotro.DxpAppServer.NIS.Executers
                     item.CreatedByGUID = revision.CreatedByGUID;
                     item.CreatedByName = revision.CreatedByName;
                 }
-                // Always true after the block above, so the AddRevision branch is never taken.
+                // Still null when the item already exists in the vault, so only the revision is added.
                 if (item != null)
                 {
                     item.FolderGUID = packageFolder.GUID;

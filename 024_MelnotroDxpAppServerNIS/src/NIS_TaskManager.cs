@@ -13,7 +13,7 @@ namespace Melnotro.DxpAppServer.NIS
     {
         /// <summary>
         /// The list is static, so every manager instance shares the tasks of all users; the Start
-        /// methods add under a lock on it, but the lookups and cancels read it without one.
+        /// methods add under a lock on it, but most lookups and the cancels read it without one.
         /// </summary>
         private static List<NIS_Task> taskList = new List<NIS_Task>();
 
@@ -227,11 +227,14 @@ namespace Melnotro.DxpAppServer.NIS
         /// </summary>
         public static bool IsAcquiringInProgress(string productVersionGuid)
         {
-            foreach (NIS_Task task in taskList)
+            lock (taskList)
             {
-                if (task is NIS_AcquiringTask && task.Status == Sdk.DxpAppServer.TaskStatus.tsRunning && (task as NIS_AcquiringTask).IsAcquiringVersion(productVersionGuid))
+                foreach (NIS_Task task in taskList)
                 {
-                    return true;
+                    if (task is NIS_AcquiringTask && task.Status == Sdk.DxpAppServer.TaskStatus.tsRunning && (task as NIS_AcquiringTask).IsAcquiringVersion(productVersionGuid))
+                    {
+                        return true;
+                    }
                 }
             }
             return false;

@@ -177,10 +177,23 @@ namespace Melnotro.DxpAppServer.NIS.Packagers
                     continue;
                 products.Remove(product);
 
-                string payloadDir = version.MelnotroUpdate ? PackageDir : Path.Combine(PackageDir, "Extensions", product.HRID);
+                if (version.MelnotroUpdate)
+                {
+                    string zipFile = Path.Combine(PackageDir, "Data.zip");
+                    if (File.Exists(zipFile))
+                        File.Delete(zipFile);
+                    string metadataResDir = Path.Combine(PackageDir, "Metadata");
+                    if (Directory.Exists(metadataResDir))
+                        Utils.EmptyDirectory(metadataResDir);
+                    continue;
+                }
+
+                string extensionDir = Path.Combine("Extensions", Utils.CreateExtensionDirectoryName(product.HRID));
+                extensionsIniFile.Replace(Environment.NewLine + string.Format("{0}={1}", product.HRID, extensionDir) + Environment.NewLine, Environment.NewLine);
+                string payloadDir = Path.Combine(PackageDir, extensionDir);
                 if (Directory.Exists(payloadDir))
                     Utils.EmptyDirectory(payloadDir);
-                string resourceDir = version.MelnotroUpdate ? Path.Combine(payloadDir, "Metadata") : payloadDir;
+                string resourceDir = payloadDir;
                 if (Directory.Exists(resourceDir))
                     Utils.DeleteDirectory(resourceDir);
             }

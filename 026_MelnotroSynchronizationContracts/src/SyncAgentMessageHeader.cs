@@ -69,7 +69,7 @@ namespace Melnotro.Synchronization.Contracts
         public string VaultVersion { get; set; }
 
         /// <summary>
-        /// Writes one "Name: value" line per data member; Password is included as it stands.
+        /// Writes one "Name: value" line per data member; Password is masked.
         /// </summary>
         public override string ToString()
         {
@@ -77,7 +77,7 @@ namespace Melnotro.Synchronization.Contracts
             foreach (var member in DataMembers)
             {
                 // A null value prints as an empty string after the colon.
-                sb.AppendFormat("{0}: {1}" + Environment.NewLine, member.Name, member.GetValue(this, null));
+                sb.AppendFormat("{0}: {1}" + Environment.NewLine, member.Name, member.Name == "Password" ? "***" : member.GetValue(this, null));
             }
 
             return sb.ToString().Trim();

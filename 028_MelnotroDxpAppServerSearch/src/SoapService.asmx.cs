@@ -211,7 +211,7 @@ namespace Melnotro.DxpAppServer.Search
             };
             
             List<string> result = new List<string>();
-            foreach (var doc in response.Documents)
+            foreach (var doc in response.Documents ?? new ScoredDocument[0])
             {
                 var facets = doc.Fields
                     .Where(f => f != null && f.Name.Contains("DD420E8DDD8B445E911A0601BB2B6D53") && !ignoredFacets.Contains(f.Name) && !result.Contains(f.Name.Replace("DD420E8DDD8B445E911A0601BB2B6D53", "")) && !string.IsNullOrEmpty(f.Value)).ToList();

@@ -486,6 +486,7 @@ namespace com.valbeza.windchill.ws {
         /// <remarks/>
         public System.IAsyncResult BeginCreate(comptcwindchillwsGenericBusinessObject[] objects, System.AsyncCallback callback, object asyncState) {
             return this.BeginInvoke("Create", new object[] {
+                        null,
                         objects}, callback, asyncState);
         }
         
@@ -506,6 +507,7 @@ namespace com.valbeza.windchill.ws {
                 this.CreateOperationCompleted = new System.Threading.SendOrPostCallback(this.OnCreateOperationCompleted);
             }
             this.InvokeAsync("Create", new object[] {
+                        null,
                         objects}, this.CreateOperationCompleted, userState);
         }
         

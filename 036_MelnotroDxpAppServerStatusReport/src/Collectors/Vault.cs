@@ -50,7 +50,7 @@ namespace Melnotro.DxpAppServer.StatusReport.Classes.Collectors
             using (RegistryKey installPath = Helper.GetRegistryKey(CollectorName(), RegistryPath))
             {
                 // GetValue returns null for a missing value, and ToString on it would then throw.
-                result = installPath != null ? installPath.GetValue(key).ToString() : string.Empty;
+                result = installPath != null ? (installPath.GetValue(key) ?? string.Empty).ToString() : string.Empty;
             }
 
             return result;

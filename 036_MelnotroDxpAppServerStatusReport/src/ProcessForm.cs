@@ -149,7 +149,7 @@ namespace Melnotro.DxpAppServer.StatusReport.Classes
             save.DefaultExt = ".zip";
             save.RestoreDirectory = true;
             
-            if (save.ShowDialog() == DialogResult.OK)
+            if (save.ShowDialog() == DialogResult.OK && File.Exists(logDataPath))
             {
                 var fileName = save.FileName;
                 // Overwrites any existing file at the chosen path.

@@ -43,7 +43,8 @@ namespace PELLELIX.Classes.DBManagers
                         string sql = @"SELECT FIRST @MessageCount GUID FROM tbl_Event WHERE LockBy IS NULL AND ListenerGUID = @ListenerGUID
                                              AND Processed = 0 AND @CurrentTime >= DATEADD(SECOND, COALESCE(DELAYINTERVAL, 0), SENTTIME) ORDER BY SentTime FOR UPDATE WITH LOCK";
 
-                        using (FbCommand command = new FbCommand(sql, connection))
+                        using (FbTransaction transaction = connection.BeginTransaction())
+                        using (FbCommand command = new FbCommand(sql, connection, transaction))
                         {
                             command.Parameters.Add("@MessageCount", messageCount);
                             command.Parameters.Add("@ListenerGUID", listenerGuid);
@@ -62,14 +63,15 @@ namespace PELLELIX.Classes.DBManagers
                             // With no rows selected, no UPDATE runs.
                             if (guids.Any())
                             {
-                                sql = String.Format("UPDATE tbl_Event SET LockBy = @LockBy, LockTime = @LockTime WHERE GUID IN ('{0}')", String.Join("','", guids));
-                                using (FbCommand upCommand = new FbCommand(sql, connection))
+                                sql = String.Format("UPDATE tbl_Event SET LockBy = @LockBy, LockTime = @LockTime WHERE LockBy IS NULL AND GUID IN ('{0}')", String.Join("','", guids));
+                                using (FbCommand upCommand = new FbCommand(sql, connection, transaction))
                                 {
                                     upCommand.Parameters.Add("@LockBy", clientGuid);
                                     upCommand.Parameters.Add("@LockTime", Helper.DateTimeUtcNow);
                                     upCommand.ExecuteNonQuery();
                                 }
                             }
+                            transaction.Commit();
                         }
                     }
                     finally

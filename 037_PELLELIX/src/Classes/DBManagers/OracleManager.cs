@@ -39,7 +39,7 @@ namespace PELLELIX.Classes.DBManagers
                     return;
                 }
 
-                sql = @"UPDATE tbl_Event SET LockBy = :ClientGUID, LockTime = :UTCTime WHERE GUID IN ('{0}')";
+                sql = @"UPDATE tbl_Event SET LockBy = :ClientGUID, LockTime = :UTCTime WHERE LockBy IS NULL AND GUID IN ('{0}')";
 
                 parameters.Clear();
                 parameters.Add(new OracleParameter("ClientGUID", clientGuid));

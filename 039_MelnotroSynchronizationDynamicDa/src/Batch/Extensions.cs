@@ -22,7 +22,7 @@ namespace Melnotro.Synchronization.DynamicData.Batch
             MethodInfo method = TypeHelper.GetMethodExt(typeof(Extensions), "Insert", typeof(DbSet<>), typeof(IEnumerable<>));
             MethodInfo genericMethod = method.MakeGenericMethod(dbSet.ElementType);
 
-            return (IBatchOperationResult)genericMethod.Invoke(null, new Object[] { dbSet.CastGeneric(), entities });
+            return (IBatchOperationResult)genericMethod.Invoke(null, new Object[] { dbSet.CastGeneric(), CastEntities(dbSet, entities) });
         }
 
         public static IBatchOperationResult Update<T>(this DbSet<T> dbSet, IEnumerable<T> entities) where T : BaseDynamicType
@@ -35,7 +35,7 @@ namespace Melnotro.Synchronization.DynamicData.Batch
             MethodInfo method = TypeHelper.GetMethodExt(typeof(Extensions), "Update", typeof(DbSet<>), typeof(IEnumerable<>));
             MethodInfo genericMethod = method.MakeGenericMethod(dbSet.ElementType);
 
-            return (IBatchOperationResult)genericMethod.Invoke(null, new Object[] { dbSet.CastGeneric(), entities });
+            return (IBatchOperationResult)genericMethod.Invoke(null, new Object[] { dbSet.CastGeneric(), CastEntities(dbSet, entities) });
         }
 
         public static IBatchOperationResult Merge<T>(this DbSet<T> dbSet, IEnumerable<T> entities) where T : BaseDynamicType
@@ -48,7 +48,7 @@ namespace Melnotro.Synchronization.DynamicData.Batch
             MethodInfo method = TypeHelper.GetMethodExt(typeof(Extensions), "Merge", typeof(DbSet<>), typeof(IEnumerable<>));
             MethodInfo genericMethod = method.MakeGenericMethod(dbSet.ElementType);
 
-            return (IBatchOperationResult)genericMethod.Invoke(null, new Object[] { dbSet.CastGeneric(), entities });
+            return (IBatchOperationResult)genericMethod.Invoke(null, new Object[] { dbSet.CastGeneric(), CastEntities(dbSet, entities) });
         }
 
         public static IBatchOperationResult Delete<T>(this DbSet<T> dbSet, IEnumerable<T> entities) where T : BaseDynamicType
@@ -61,7 +61,7 @@ namespace Melnotro.Synchronization.DynamicData.Batch
             MethodInfo method = TypeHelper.GetMethodExt(typeof(Extensions), "Delete", typeof(DbSet<>), typeof(IEnumerable<>));
             MethodInfo genericMethod = method.MakeGenericMethod(dbSet.ElementType);
 
-            return (IBatchOperationResult)genericMethod.Invoke(null, new Object[] { dbSet.CastGeneric(), entities });
+            return (IBatchOperationResult)genericMethod.Invoke(null, new Object[] { dbSet.CastGeneric(), CastEntities(dbSet, entities) });
         }
 
         public static IBatchOperationResult DeleteById<T>(this DbSet<T> dbSet, IEnumerable<Object[]> entityIds) where T : BaseDynamicType
@@ -136,6 +136,12 @@ namespace Melnotro.Synchronization.DynamicData.Batch
             }
 
             throw new SyncException("Connection type '{0}' is not supported.", connection.GetType().Name);
+        }
+
+        private static Object CastEntities(DbSet dbSet, IEnumerable<Object> entities)
+        {
+            MethodInfo castMethod = typeof(Enumerable).GetMethod("Cast").MakeGenericMethod(dbSet.ElementType);
+            return castMethod.Invoke(null, new Object[] { entities });
         }
 
         #endregion

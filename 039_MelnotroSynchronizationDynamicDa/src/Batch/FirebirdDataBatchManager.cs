@@ -71,14 +71,13 @@ namespace Melnotro.Synchronization.DynamicData.Batch
 
             var command = Connection.CreateCommand();
             command.CommandText = String.Format(
-                "DELETE FROM {0} WHERE {1} IN ({2});",
+                "DELETE FROM {0} WHERE {1};",
                 typeof(T).Name,
-                String.Join("||", keyProperties.Select(property => GetColumnName(property))),
-                String.Join(", ", entityIds.Select((entityId) =>
+                String.Join(" OR ", entityIds.Select((entityId) =>
                 {
                     entityCount++;
 
-                    return String.Join("||", entityId.Select((id) => ObjectToSqlValue(id)));
+                    return "(" + String.Join(" AND ", keyProperties.Select((property, index) => String.Format("{0} = {1}", GetColumnName(property), ObjectToSqlValue(entityId[index])))) + ")";
                 }))
             );
 
@@ -124,7 +123,7 @@ namespace Melnotro.Synchronization.DynamicData.Batch
             }
             else if (type == typeof(Byte[]))
             {
-                return "0x" + BitConverter.ToString((Byte[])obj).Replace("-", "");
+                return "X'" + BitConverter.ToString((Byte[])obj).Replace("-", "") + "'";
             }
             else
             {

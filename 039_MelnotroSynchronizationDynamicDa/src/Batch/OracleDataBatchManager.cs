@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.Globalization;
 using System.Linq;
 using Oracle.DataAccess.Client;
 
@@ -169,11 +170,11 @@ namespace Melnotro.Synchronization.DynamicData.Batch
         return string.Format("TO_DATE('{0}', 'MM/DD/YYYY HH24:MI:SS')", ((DateTime)obj).ToString("MM/dd/yyyy HH:mm:ss"));
 
       if (type == typeof(byte[]))
-        return "0x" + BitConverter.ToString((byte[])obj).Replace("-", "");
+        return "HEXTORAW('" + BitConverter.ToString((byte[])obj).Replace("-", "") + "')";
 
-      // Other values use the current culture's ToString, so a decimal separator may differ from
-      // what SQL expects.
-      return obj.ToString();
+      // Other values are formatted with the invariant culture, so the decimal separator is a
+      // period as SQL expects.
+      return Convert.ToString(obj, CultureInfo.InvariantCulture);
     }
   }
 }

@@ -88,8 +88,7 @@ namespace Melnotro.Synchronization.Transactions
 
                 // Executed at once and pushed onto the rollback stack, so a later abort undoes it.
                 case EnlistOperationOptions.ExecuteImmediately:
-                    // An operation that throws is not pushed, so it is neither rolled back nor
-                    // disposed here.
+                    // An operation that throws is still pushed, so a later abort rolls it back.
                     this.ExecuteOperation(operation);
                     break;
             }
@@ -97,9 +96,9 @@ namespace Melnotro.Synchronization.Transactions
 
         private void ExecuteOperation(ITransactionOperation operation)
         {
-            operation.Execute();
-            // Pushed only after Execute succeeds.
+            // Pushed before Execute, so a partly done operation is still rolled back.
             this.executedOperations.Push(operation);
+            operation.Execute();
         }
 
         private void ExecuteOperations(Queue<ITransactionOperation> operations)
@@ -120,8 +119,8 @@ namespace Melnotro.Synchronization.Transactions
         }
 
         /// <summary>
-        /// Undoes operations in reverse order of execution. The first exception is logged and stops
-        /// the loop, leaving the remaining operations not rolled back.
+        /// Undoes operations in reverse order of execution. A failed rollback is logged and the loop
+        /// continues with the remaining operations.
         /// </summary>
         private void RollbackOperations()
         {
@@ -130,7 +129,15 @@ namespace Melnotro.Synchronization.Transactions
                 while (this.executedOperations.Any())
                 {
                     var operation = this.executedOperations.Pop();
-                    operation.Rollback();
+                    try
+                    {
+                        operation.Rollback();
+                    }
+                    catch (Exception ex)
+                    {
+                        logger.LogException(ex);
+                    }
+
                     this.DisposeOperation(operation);
                 }
             }

@@ -109,7 +109,7 @@ namespace Melnotro.Synchronization
                 return true;
 
             // Handle any generic arguments
-            if (thisType.IsGenericType && type.IsGenericType)
+            if (thisType.IsGenericType && type.IsGenericType && thisType.GetGenericTypeDefinition() == type.GetGenericTypeDefinition())
             {
                 Type[] thisArguments = thisType.GetGenericArguments();
                 Type[] arguments = type.GetGenericArguments();

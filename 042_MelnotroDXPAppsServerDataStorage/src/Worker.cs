@@ -24,7 +24,7 @@ namespace Melnotro.DXPAppsServer.DataStorageService {
         /// <param name="data"></param>
         /// <returns></returns>
         public bool SaveData(string dataGuid, string data) {
-            DataContext dbc = CreateDbConnection();
+            using (DataContext dbc = CreateDbConnection()) {
             var dssData = dbc.DssDataSet.FirstOrDefault(i => i.GUID == dataGuid);
             if (dssData != null) {
                 // Update Data
@@ -48,6 +48,7 @@ namespace Melnotro.DXPAppsServer.DataStorageService {
                 dbc.DssDataSet.Add(dssData);
             }
             dbc.SaveChanges();
+            }
 
             return true;
         }
@@ -58,10 +59,11 @@ namespace Melnotro.DXPAppsServer.DataStorageService {
         /// <param name="dataGuid"></param>
         /// <returns></returns>
         public string LoadData(string dataGuid) {
-            DataContext dbc = CreateDbConnection();
-            var dssData = dbc.DssDataSet.FirstOrDefault(i => i.GUID == dataGuid);
-            if (dssData != null) {
-                return dssData.Data;
+            using (DataContext dbc = CreateDbConnection()) {
+                var dssData = dbc.DssDataSet.FirstOrDefault(i => i.GUID == dataGuid);
+                if (dssData != null) {
+                    return dssData.Data;
+                }
             }
             return null;
         }

@@ -32,23 +32,27 @@ namespace LicenseManager.DataService.Repositories
 		#region Public methods
 
 		/// <summary>
-		/// Reads only the first page of at most groupsBatchSize (100) groups, keeps the active ones
+		/// Reads all groups in pages of at most groupsBatchSize (100) groups, keeps the active ones
 		/// and appends the fixed "All Users" entry. With 100 active groups it returns 101 items.
 		/// </summary>
 		public IList<IDSGroup> FindAllGroups()
 		{
 			string nextGroupId = string.Empty;
-			var result = idsClient.QueryGroups(null, accountId, this.groupsBatchSize, ref nextGroupId);
-			// Each group is a list of name/value attributes. A group without an "IsActive"
-			// attribute throws NullReferenceException, and a value other than "True" or "False"
-			// makes bool.Parse throw.
-			var list = result.Groups
-				.Where(v => bool.Parse(v.SingleOrDefault(x => x.Name == "IsActive").Value))
-				.Select(v => new IDSGroup()
-					{
-						Id = v.SingleOrDefault(x => x.Name == "GroupId").Value,
-						Name = v.SingleOrDefault(x => x.Name == "Name").Value
-					}).ToList();
+			var list = new List<IDSGroup>();
+			do
+			{
+				var result = idsClient.QueryGroups(null, accountId, this.groupsBatchSize, ref nextGroupId);
+				// Each group is a list of name/value attributes. A group without an "IsActive"
+				// attribute throws NullReferenceException, and a value other than "True" or "False"
+				// makes bool.Parse throw.
+				list.AddRange(result.Groups
+					.Where(v => bool.Parse(v.SingleOrDefault(x => x.Name == "IsActive").Value))
+					.Select(v => new IDSGroup()
+						{
+							Id = v.SingleOrDefault(x => x.Name == "GroupId").Value,
+							Name = v.SingleOrDefault(x => x.Name == "Name").Value
+						}));
+			} while (!string.IsNullOrEmpty(nextGroupId));
 
 			// This entry is always added, even when the service returns no groups.
 			list.Add(new IDSGroup()

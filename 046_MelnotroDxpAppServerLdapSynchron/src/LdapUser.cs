@@ -101,7 +101,8 @@ namespace Melnotro.DxpAppServer.LdapSynchronization
         }
 
         /// <summary>
-        /// Returns this user unchanged when group sets match, otherwise an LdapUserChanges.
+        /// Returns this user unchanged when group sets and name, email, domain and auth type match,
+        /// otherwise an LdapUserChanges carrying the compared user's differing values.
         /// Example: this in A,B and comparing in B,C gives remove A, add C.
         /// </summary>
         public LdapUser DifferTo(LdapUser comparing)
@@ -137,7 +138,20 @@ namespace Melnotro.DxpAppServer.LdapSynchronization
             // Memberships come from the compared user, not from this one.
             changes.Memberships.AddRange(comparing.Memberships);
 
-            if (!changes.GroupsToAddTo.Any() && !changes.GroupsToRemoveFrom.Any())
+            if ((FirstName ?? "") != (comparing.FirstName ?? "") || (LastName ?? "") != (comparing.LastName ?? ""))
+            {
+                changes.FirstName = comparing.FirstName;
+                changes.LastName = comparing.LastName;
+            }
+            if (Email != comparing.Email)
+                changes.Email = comparing.Email;
+            if ((Domain ?? "") != (comparing.Domain ?? ""))
+                changes.Domain = comparing.Domain;
+            if (AuthType != comparing.AuthType)
+                changes.AuthType = comparing.AuthType;
+
+            if (!changes.GroupsToAddTo.Any() && !changes.GroupsToRemoveFrom.Any() && changes.FirstName == null && changes.LastName == null
+                && changes.Email == "" && changes.Domain == null && changes.AuthType == null)
                 return this;
 
             return changes;
@@ -204,8 +218,8 @@ namespace Melnotro.DxpAppServer.LdapSynchronization
     #region LdapUserChanges
 
     /// <summary>
-    /// Carries a group delta; it keeps identity, password and directory object but not names, email
-    /// or groups.
+    /// Carries a group delta and the changed names, email, domain and auth type (null or empty when
+    /// unchanged); it keeps identity, password and directory object but not groups.
     /// </summary>
     public class LdapUserChanges : LdapUser
     {

@@ -126,6 +126,7 @@ namespace Melnotro.DxpAppServer.LdapSynchronization.LDAPSynchronization
 			}
 			foreach (var changedUser in changedUserCount)
 			{
+				UpdateUserMainParameters(changedUser);
 				UpdateUser(changedUser);
 				ldapSyncCommunicator.Check();
 			}
@@ -253,7 +254,15 @@ namespace Melnotro.DxpAppServer.LdapSynchronization.LDAPSynchronization
 
 			if (someParameterChanged)
 			{
-				idsClientWrapper.IDSClient.UpdateUser(idsUser);
+				// A refused update is logged like OverwriteUser's, so the group updates of the users after it still run.
+				try
+				{
+					idsClientWrapper.IDSClient.UpdateUser(idsUser);
+				}
+				catch (Exception e)
+				{
+					LdapSynchronizerLogHelper.Error(String.Format("Can't update unit to Vault. Reason: {0}. StackTrace: {1}.", e.Message, e.StackTrace));
+				}
 			}
 		}
 

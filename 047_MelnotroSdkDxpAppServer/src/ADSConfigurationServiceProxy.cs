@@ -158,11 +158,11 @@ namespace Melnotro.Sdk.DxpAppServer
 
         public void SetIsRequred(bool required)
         {
-            // CONFIGITEMGUID is filled from ConfigurationGUID, not from this item's GUID.
+            // CONFIGITEMGUID is filled from this item's GUID.
             var att = new CMS_CONFIGITEMATTRIBUTE
             {
                 GUID = Guid.NewGuid().ToString().ToUpper(),
-                CONFIGITEMGUID = ConfigurationGUID,
+                CONFIGITEMGUID = GUID,
                 NAME = "IsRequired",
                 ATTRVALUE = required ? "1" : "0"
             };

@@ -91,7 +91,8 @@ namespace Melnotro.Sdk.DxpAppServer {
                 Name = Name,
                 Description = Description,
                 IsEnabled = IsEnabled,
-                IsSystem = IsSystem
+                IsSystem = IsSystem,
+                Params = Params == null ? null : new List<AcquisitionFilterParameter>(Params)
             };
         }
         /// <summary>

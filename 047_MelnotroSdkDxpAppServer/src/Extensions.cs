@@ -13,18 +13,35 @@ namespace Melnotro.Sdk.DxpAppServer
         }
 
         /// <summary>
-        /// Close runs only if the action returns normally; if the action throws, the client is left
-        /// open.
+        /// Close runs only if the action returns normally; if the action throws, the client is
+        /// aborted.
         /// </summary>
         internal static void Using<T>(this T client, Action<T> action) where T : ICommunicationObject
         {
-            action(client);
+            try
+            {
+                action(client);
+            }
+            catch
+            {
+                client.Abort();
+                throw;
+            }
             CloseWcfClient(client);
         }
 
         internal static TResult Using<T, TResult>(this T client, Func<T, TResult> func) where T : ICommunicationObject
         {
-            TResult result = func(client);
+            TResult result;
+            try
+            {
+                result = func(client);
+            }
+            catch
+            {
+                client.Abort();
+                throw;
+            }
             CloseWcfClient(client);
             return result;
         }

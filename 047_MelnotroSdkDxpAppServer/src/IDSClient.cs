@@ -427,9 +427,9 @@ namespace Melnotro.Sdk.DxpAppServer
 
         public IDSServiceProxy.IDS_User GetUserById(string userId)
         {
-            // The ID is put into the filter string without escaping; a quote in it changes the
-            // filter. Items must be non-null, or this throws.
-            return CreateProxyClient().Using(client => client.GetUsers(idsApiVersion, SessionID, string.Format("@GUID=\"{0}\"", userId), "NAME desc", 10, 0))
+            // The ID is put into the filter string as an escaped literal. Items must be non-null,
+            // or this throws.
+            return CreateProxyClient().Using(client => client.GetUsers(idsApiVersion, SessionID, string.Format("@GUID=\"{0}\"", FilterLiteral(userId)), "NAME desc", 10, 0))
                 .Items.FirstOrDefault();
         }
 
@@ -437,8 +437,17 @@ namespace Melnotro.Sdk.DxpAppServer
         {
             // Compares the lowercased stored user name with the value as given, so the caller must
             // pass a lowercase name to match case-insensitively.
-            return CreateProxyClient().Using(client => client.GetUsers(idsApiVersion, SessionID, string.Format("USERNAME.ToLower().Equals(\"{0}\")", userName), "NAME desc", 10, 0))
+            return CreateProxyClient().Using(client => client.GetUsers(idsApiVersion, SessionID, string.Format("USERNAME.ToLower().Equals(\"{0}\")", FilterLiteral(userName)), "NAME desc", 10, 0))
                 .Items.FirstOrDefault();
+        }
+
+        /// <summary>
+        /// Escapes a value for a double-quoted string literal of the server's Dynamic LINQ filter,
+        /// which reads backslash escapes: a backslash or a double quote stays part of the value.
+        /// </summary>
+        private static string FilterLiteral(string value)
+        {
+            return value?.Replace("\\", "\\\\").Replace("\"", "\\\"");
         }
 
         public void AddUserToGroup(string userId, string groupId, string taskId)

@@ -392,8 +392,8 @@ namespace Melnotro.Sdk.DxpAppServer
         {
             get
             {
-                // The wrapper is built once and cached; after a set, the getter still returns the
-                // old cached wrapper, not the newly assigned records.
+                // The wrapper is built once and cached; a set replaces the cached wrapper with the
+                // newly assigned one.
                 if (this.parameters == null)
                 {
                     // Throws when the underlying user carries no parameter container, as a user
@@ -406,9 +406,9 @@ namespace Melnotro.Sdk.DxpAppServer
 
             set
             {
-                // Only the underlying records are replaced; the cached wrapper from an earlier get
-                // is left as it was.
+                // The underlying records are replaced and the cached wrapper now points at them.
                 this.User.Parameters.Records = value.PrameterList;
+                this.parameters = value;
             }
         }
 
@@ -1398,9 +1398,8 @@ namespace Melnotro.Sdk.DxpAppServer
 
             set
             {
-                // Unlike the other filters, the value is cast rather than copied, so a plain List
-                // that is not a StringList throws here.
-                this.GroupMemberhipFilter.GroupMembershipIds = (StringList)value;
+                // As in the other filters, the value is copied into a new list.
+                this.GroupMemberhipFilter.GroupMembershipIds = new StringList(value);
             }
         }
 

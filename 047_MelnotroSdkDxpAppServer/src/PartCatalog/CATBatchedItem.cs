@@ -7,7 +7,7 @@ namespace Melnotro.Sdk.DxpAppServer.PartCatalog
     {
         #region Private Fields
         /// <summary>
-        /// Lazy wrapper caches that the setters do not refresh.
+        /// Lazy wrapper caches that the setters refresh.
         /// </summary>
         private CATBatchedMItem batchedMItem;
         private CATBatchedSItemList batchedSItems;
@@ -63,8 +63,7 @@ namespace Melnotro.Sdk.DxpAppServer.PartCatalog
         }
 
         /// <summary>
-        /// The getter caches the wrapper. After a set, the getter still returns the earlier wrapper
-        /// if one was already created.
+        /// The getter caches the wrapper. After a set, the getter returns the assigned wrapper.
         /// </summary>
         public CATBatchedMItem BatchedMItem
         {
@@ -80,6 +79,7 @@ namespace Melnotro.Sdk.DxpAppServer.PartCatalog
             set
             {
                 CatBatchedItem.BatchedMItem = value.Cat_batchedMItem;
+                batchedMItem = value;
             }
         }
 
@@ -100,6 +100,7 @@ namespace Melnotro.Sdk.DxpAppServer.PartCatalog
             set
             {
                 CatBatchedItem.BatchedSItems = value.CatBatchedSItemLis;
+                batchedSItems = value;
             }
         }
 

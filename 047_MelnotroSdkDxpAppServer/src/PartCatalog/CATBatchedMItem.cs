@@ -8,8 +8,8 @@ namespace Melnotro.Sdk.DxpAppServer.PartCatalog
         #region Private Fields
 
         /// <summary>
-        /// Lazy wrapper caches. They are filled on first get and are never refreshed by the
-        /// setters.
+        /// Lazy wrapper caches. They are filled on first get; only the MOrganization setter
+        /// refreshes its cache.
         /// </summary>
         private CATMOrganization organizationM;
         private CATMItemCategory itemCategoryM;
@@ -58,8 +58,8 @@ namespace Melnotro.Sdk.DxpAppServer.PartCatalog
         #region Public Properties
 
         /// <summary>
-        /// The getter caches its wrapper. The setter changes only the proxy, so a cached wrapper
-        /// keeps the old organization.
+        /// The getter caches its wrapper. The setter changes the proxy and replaces the cached
+        /// wrapper.
         /// </summary>
         public CATMOrganization MOrganization
         {
@@ -76,6 +76,7 @@ namespace Melnotro.Sdk.DxpAppServer.PartCatalog
             set
             {
                 Cat_batchedMItem.MOrganization = value.CatManufacturerOrganization;
+                organizationM = value;
             }
         }
 

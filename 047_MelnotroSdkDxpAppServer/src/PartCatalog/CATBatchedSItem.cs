@@ -8,7 +8,7 @@ namespace Melnotro.Sdk.DxpAppServer.PartCatalog
         #region Private Fields
 
         /// <summary>
-        /// Lazy wrapper caches, filled on first get and left unchanged by the setters.
+        /// Lazy wrapper caches, filled on first get; only the SOrganization setter clears its cache.
         /// </summary>
         private CATSOrganization organizationS;
         private CATSItemCategory itemCategoryS;
@@ -66,8 +66,8 @@ namespace Melnotro.Sdk.DxpAppServer.PartCatalog
         }
 
         /// <summary>
-        /// The getter caches the wrapper around the current proxy. The setter swaps the proxy but
-        /// not the cache, so a later get can return the old wrapper.
+        /// The getter caches the wrapper around the current proxy. The setter swaps the proxy and
+        /// clears the cache, so a later get wraps the new proxy.
         /// </summary>
         public CATSOrganization SOrganization
         {
@@ -84,11 +84,12 @@ namespace Melnotro.Sdk.DxpAppServer.PartCatalog
             set
             {
                 CatBatchedSItem.SOrganization = value.SupplierOrganization;
+                organizationS = null;
             }
         }
 
         /// <summary>
-        /// Same caching rule as SOrganization.
+        /// Cached on first get; the setter swaps the proxy but not the cache.
         /// </summary>
         public CATSItemCategory SItemCategory
         {
@@ -108,7 +109,7 @@ namespace Melnotro.Sdk.DxpAppServer.PartCatalog
         }
 
         /// <summary>
-        /// Same caching rule as SOrganization.
+        /// Cached on first get; the setter swaps the proxy but not the cache.
         /// </summary>
         public CATSItem SItem
         {
@@ -128,7 +129,7 @@ namespace Melnotro.Sdk.DxpAppServer.PartCatalog
         }
 
         /// <summary>
-        /// Same caching rule as SOrganization.
+        /// Cached on first get; the setter swaps the proxy but not the cache.
         /// </summary>
         public CATSItemHistory SItemHistory
         {
@@ -148,7 +149,7 @@ namespace Melnotro.Sdk.DxpAppServer.PartCatalog
         }
 
         /// <summary>
-        /// Same caching rule: replacing the list here does not refresh a list wrapper already
+        /// Cached on first get: replacing the list here does not refresh a list wrapper already
         /// handed out.
         /// </summary>
         public CATSItemPricingList SItemPricings

@@ -93,8 +93,8 @@ namespace Melnotro.Sdk.DxpAppServer.PartCatalog
         }
 
         /// <summary>
-        /// The getter caches the wrapper. The setter replaces only the proxy list, so a cached
-        /// wrapper keeps the old list.
+        /// The getter caches the wrapper. The setter replaces the proxy list and the cached
+        /// wrapper.
         /// </summary>
         public CATSItemList SItems
         {
@@ -110,6 +110,7 @@ namespace Melnotro.Sdk.DxpAppServer.PartCatalog
             set
             {
                 CatMItem.SItems = value.SupplierItemList;
+                supplierItems = value;
             }
         }
 

@@ -78,8 +78,8 @@ namespace Melnotro.Sdk.DxpAppServer.PartCatalog
         }
 
         /// <summary>
-        /// The getter caches the wrapper. The setter swaps only the proxy list, so a cached wrapper
-        /// keeps the old list.
+        /// The getter caches the wrapper. The setter swaps the proxy list and the cached wrapper
+        /// together.
         /// </summary>
         public CATMItemCategoryList MItemCategories
         {
@@ -95,6 +95,7 @@ namespace Melnotro.Sdk.DxpAppServer.PartCatalog
             {
                 // Throws on null value.
                 CatManufacturerOrganization.MItemCategories = value.CatManufacturerItemCategoryList;
+                manufacturerItemCategories = value;
             }
         }
 

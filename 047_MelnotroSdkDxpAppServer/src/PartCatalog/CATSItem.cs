@@ -127,9 +127,10 @@ public class CATSItem : CATRecord
         }
         set
         {
-            // Replaces the record's list but leaves the cached wrapper, so the getter still
-            // returns the wrapper from before the set. A null value throws here.
+            // Replaces the record's list and caches the given wrapper, so the getter
+            // returns it. A null value throws here.
             SupplierItem.SItemHistory = value.SupplierItemHistoryList;
+            supplierItemHistory = value;
         }
     }
 

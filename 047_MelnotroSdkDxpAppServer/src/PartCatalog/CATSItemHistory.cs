@@ -67,9 +67,10 @@ public class CATSItemHistory : CATRecord
         }
         set
         {
-            // Replaces the record's list but the cached wrapper stays, so the getter keeps
-            // returning the earlier list. A null value throws here.
+            // Replaces the record's list and the cached wrapper, so the getter returns
+            // the new list. A null value throws here.
             SupplierItemHistory.SItemPricing = value.SupplierItemPricingList;
+            supplierItemPricing = value;
         }
     }
 }

@@ -107,9 +107,10 @@ public class CATSOrganization : CATRecord
         }
         set
         {
-            // Replaces the record's list but not the cached wrapper, so a read after a set can
-            // still show the old categories. A null value throws here.
+            // Replaces the record's list and drops the cached wrapper, so the next read wraps
+            // the new list. A null value throws here.
             SupplierOrganization.SItemCategories = value.SupplierItemCategoryList;
+            supplierItemCategories = null;
         }
     }
 }

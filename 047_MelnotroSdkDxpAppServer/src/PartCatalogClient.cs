@@ -360,8 +360,8 @@ namespace Melnotro.Sdk.DxpAppServer
             return new CATSItemCategoryList(result);
         }
         /// <summary>
-        /// The entity is sent by ref to the service. The service's returned value is written only
-        /// to the local variable.
+        /// The entity is sent by ref to the service. After a successful result the caller's
+        /// variable gets a new wrapper over the service's returned value.
         /// </summary>
         public void UpsertSItemCategory(ref CATSItemCategory itemCategory)
         {
@@ -369,6 +369,7 @@ namespace Melnotro.Sdk.DxpAppServer
             ALU_EditResultList editResultList;
             editResultList = proxyClient.UpsertCAT_SItemCategory(APIVersion, SessionID, null, ref oreturn);
             CheckEditResultList(editResultList);
+            itemCategory = new CATSItemCategory(oreturn);
         }
         #endregion //CATSItemCategory
 
@@ -412,6 +413,7 @@ namespace Melnotro.Sdk.DxpAppServer
             ALU_EditResultList editResultList;
             editResultList = proxyClient.UpsertCAT_SItemHistory(APIVersion, SessionID, null, ref oreturn);
             CheckEditResultList(editResultList);
+            itemHistory = new CATSItemHistory(oreturn);
         }
         #endregion // CATSItemHistory
 
@@ -455,6 +457,7 @@ namespace Melnotro.Sdk.DxpAppServer
             ALU_EditResultList editResultList;
             editResultList = proxyClient.UpsertCAT_SItemPricing(APIVersion, SessionID, null, ref oreturn);
             CheckEditResultList(editResultList);
+            itemPricing = new CATSItemPricing(oreturn);
         }
         #endregion // CATSItemPricing
 
@@ -515,6 +518,7 @@ namespace Melnotro.Sdk.DxpAppServer
             ALU_EditResultList editResultList;
             editResultList = proxyClient.UpsertCAT_SItem(APIVersion, SessionID, null, ref oreturn);
             CheckEditResultList(editResultList);
+            item = new CATSItem(oreturn);
         }
         #endregion //CATSItem
 
@@ -558,6 +562,7 @@ namespace Melnotro.Sdk.DxpAppServer
             ALU_EditResultList editResultList;
             editResultList = proxyClient.UpsertCAT_SOrganization(APIVersion, SessionID, null, ref oreturn);
             CheckEditResultList(editResultList);
+            organization = new CATSOrganization(oreturn);
         }
         #endregion // CATSOrganization
 

@@ -49,7 +49,12 @@ namespace Melnotro.Sdk.DxpAppServer
             {
                 // A previously set path is accepted either as absolute or as relative to the root,
                 // since AddFolder and AddFile leave it relative after running.
-                if (Directory.Exists(_baseDataPath) || Directory.Exists(Path.Combine(absoluteRootPath, _baseDataPath)))
+                if (!Path.IsPathRooted(_baseDataPath))
+                {
+                    _baseDataPath = Path.Combine(absoluteRootPath, Uri.UnescapeDataString(_baseDataPath));
+                }
+
+                if (Directory.Exists(_baseDataPath))
                 {
                     // already have data folder.
                     return true;
@@ -69,9 +74,9 @@ namespace Melnotro.Sdk.DxpAppServer
                 return true;
             }
 
-            // Plain concatenation, not Path.Combine: the root must already end in a separator,
-            // otherwise the prefix is glued onto the root folder's name.
-            path += "RelItemRev_";
+            // Path.Combine adds a separator when the root does not end in one, so the prefix
+            // always names a folder inside the root.
+            path = Path.Combine(path, "RelItemRev_");
 
             // Retry with a new GUID until the name is unused, so an existing folder is never
             // reused for unrelated data.

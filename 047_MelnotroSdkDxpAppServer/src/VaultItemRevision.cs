@@ -311,7 +311,7 @@ namespace Melnotro.Sdk.DxpAppServer
             get
             {
                 // The wrapper is built once, on first read, over the proxy list that exists at
-                // that moment. Later reads return the same wrapper.
+                // that moment. Later reads return the same wrapper until the setter replaces it.
                 if (revisionParameters == null)
                 {
                     revisionParameters = new VaultItemRevisionParameterList(ItemRevision.RevisionParameters);
@@ -321,8 +321,9 @@ namespace Melnotro.Sdk.DxpAppServer
             }
             set
             {
-                // Only the proxy's list is replaced here; the cached wrapper field is not touched.
+                // The proxy's list is replaced and the given wrapper becomes the cached one.
                 ItemRevision.RevisionParameters = value.ItemRevisionParameterList;
+                revisionParameters = value;
             }
         }
 
@@ -622,10 +623,11 @@ namespace Melnotro.Sdk.DxpAppServer
                 return;
             }
 
-            // The lists are rebuilt from scratch, so they end up with exactly one entry per scheme
-            // level.
+            // The lists and the ID are rebuilt from scratch, so the lists end up with exactly one
+            // entry per scheme level.
             RevisionIdLevels.Clear();
             RevisionIdSeparators.Clear();
+            RevisionId = null;
 
             for (int i = 0; i < levels.Count; ++i)
             {

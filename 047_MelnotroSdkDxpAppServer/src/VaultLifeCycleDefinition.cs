@@ -114,8 +114,8 @@ namespace Melnotro.Sdk.DxpAppServer
             {
                 if (stages == null)
                 {
-                    // Built once, on first read, over the proxy list present at that time. The
-                    // setter swaps only the proxy's list, not this cached wrapper.
+                    // Built on first read over the proxy list present at that time. The
+                    // setter swaps the proxy's list and clears this cached wrapper.
                     stages = new VaultLifeCycleStageList(LifeCycleDefinition.Stages);
                 }
 
@@ -124,6 +124,7 @@ namespace Melnotro.Sdk.DxpAppServer
             set
             {
                 LifeCycleDefinition.Stages = value.LifeCycleStageList;
+                stages = null;
             }
         }
 
@@ -145,6 +146,7 @@ namespace Melnotro.Sdk.DxpAppServer
             set
             {
                 LifeCycleDefinition.StateTransitions = value.LifeCycleStateTransitionList;
+                stateTransitions = null;
             }
         }
 
@@ -181,6 +183,7 @@ namespace Melnotro.Sdk.DxpAppServer
             set
             {
                 LifeCycleDefinition.ContentTypeLinks = value.ContentTypeLinkList;
+                contentTypeLinks = null;
             }
         }
     }

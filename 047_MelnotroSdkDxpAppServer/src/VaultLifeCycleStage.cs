@@ -106,7 +106,7 @@ namespace Melnotro.Sdk.DxpAppServer
                 if (states == null)
                 {
                     // Built once, on first read, over the proxy list present at that time. The
-                    // setter below replaces only the proxy's list.
+                    // setter below replaces it together with the proxy's list.
                     states = new VaultLifeCycleStateList(LifeCycleStage.States);
                 }
 
@@ -115,6 +115,7 @@ namespace Melnotro.Sdk.DxpAppServer
             set
             {
                 LifeCycleStage.States = value.LifeCycleStateList;
+                states = value;
             }
         }
     }

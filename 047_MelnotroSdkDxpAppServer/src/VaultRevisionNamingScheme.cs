@@ -72,11 +72,12 @@ namespace Melnotro.Sdk.DxpAppServer
                 }
                 return contentTypeLinks;
             }
-            // The setter replaces only the proxy list and leaves the cached wrapper alone, so a
-            // getter already called keeps returning the old list.
+            // The setter replaces the proxy list and the cached wrapper together, so later reads
+            // return the new list.
             set
             {
                 RevisionNamingScheme.ContentTypeLinks = value.ContentTypeLinkList;
+                contentTypeLinks = value;
             }
         }
 
@@ -90,11 +91,12 @@ namespace Melnotro.Sdk.DxpAppServer
                 }
                 return levels;
             }
-            // Same caching rule as ContentTypeLinks: after a get, setting Levels does not refresh
-            // the cached wrapper.
+            // Same caching rule as ContentTypeLinks: setting Levels also replaces the cached
+            // wrapper.
             set
             {
                 RevisionNamingScheme.Levels = value.RevisionNameLevelList;
+                levels = value;
             }
         }
 

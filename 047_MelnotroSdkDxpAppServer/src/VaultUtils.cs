@@ -227,7 +227,10 @@ namespace Melnotro.Sdk.DxpAppServer {
                 }
                 return subOperations;
             }
-            set { Operation.SubOperations = value.OperationList; }
+            set {
+                Operation.SubOperations = value.OperationList;
+                subOperations = new VaultOperationList(Operation.SubOperations);
+            }
         }
     }    
     /// <summary>

@@ -24,8 +24,8 @@ namespace Melnotro.DxpAppServer.ProjectsService.Classes.Helpers.Acl
             {
                 var res = QueryMaxAccessRights(db, objectGuid, GetTrusteeList(user));
 
-                // Every bit of minLevel must be set in the maximum rights. For example, a maximum
-                // of 6 meets a minLevel of 4 but not 5. With no rows the result is false.
+                // Every bit of minLevel must be set in the combined rights. For example, combined
+                // rights of 6 meet a minLevel of 4 but not 5. With no rows the result is false.
                 return res.HasValue && (res.Value & minLevel) == minLevel;
             }
         }

@@ -62,7 +62,7 @@ namespace Melnotro.DxpAppServer.ProjectsService.Classes.Helpers.Acl
         }
 
         /// <summary>
-        /// Returns the highest AccessRights value over the object and all trustees, or null when no
+        /// Returns the AccessRights values of the object and all trustees combined with a bitwise OR, or null when no
         /// row matches. The placeholder prefix follows the database: ":" on Oracle, "@" elsewhere.
         /// </summary>
         protected int? QueryMaxAccessRights(DataContext db, string objectGuid, List<string> trustees)
@@ -84,9 +84,10 @@ namespace Melnotro.DxpAppServer.ProjectsService.Classes.Helpers.Acl
                 names.Add(prefix + "p" + i);
             }
 
-            return db.Database.SqlQuery<int?>(
-                string.Format("SELECT MAX(AccessRights) FROM ACLDATA WHERE OBJECTGUID = {0} AND TRUSTEEGUID IN ({1})",
-                    names[0], string.Join(",", names.Skip(1))), parameters.ToArray()).First();
+            var rights = db.Database.SqlQuery<int?>(
+                string.Format("SELECT AccessRights FROM ACLDATA WHERE OBJECTGUID = {0} AND TRUSTEEGUID IN ({1})",
+                    names[0], string.Join(",", names.Skip(1))), parameters.ToArray()).Where(r => r.HasValue).ToList();
+            return rights.Count == 0 ? (int?)null : rights.Aggregate(0, (acc, r) => acc | r.Value);
         }
 
         private _SS_ACLObjectList ObjectListFromACL(ACLDATA acl)

@@ -17,10 +17,18 @@ namespace Melnotro.DxpAppServer.ProjectsService.Classes.Helpers.Vault
         public override bool SetAclEntries(string objectId, string objectType, bool applyToChildren, VaultServiceProxy._TACLEntryList entries, bool setPayloadShared,
             bool isPayloadShared, out string errMsg)
         {
-            // Replaces the shared client's session, so later reads through this helper also run as
-            // the administrator.
+            // Runs this call under the administrator session, then puts back the caller's session
+            // on the shared client.
+            string callerSessionId = Client.SessionID;
             Client.SessionID = GetSysUserSessionId();
-            return Client.SetACLEntries(objectId, objectType, applyToChildren, entries, setPayloadShared, isPayloadShared, out errMsg);
+            try
+            {
+                return Client.SetACLEntries(objectId, objectType, applyToChildren, entries, setPayloadShared, isPayloadShared, out errMsg);
+            }
+            finally
+            {
+                Client.SessionID = callerSessionId;
+            }
         }
 
         /// <summary>

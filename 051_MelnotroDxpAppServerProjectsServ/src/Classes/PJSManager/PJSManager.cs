@@ -144,16 +144,16 @@ namespace Melnotro.DxpAppServer.ProjectsService.Classes.PJSManager
 
         protected virtual PJS_PROJECT UpdateProjectValidation(PJS_PROJECT project, DataContext context)
         {
-            // Check if project acl
-            if (!HasPermissionOnProject(2, project))
-            {
-                throw new ApplicationException(PrevilegeError());
-            }
-
             PJS_PROJECT prj = context.Projects.FirstOrDefault(a => a.ISACTIVE == 1 && a.GUID == project.GUID);
             if (prj == null)
             {
                 throw new ApplicationException("Project was not found");
+            }
+
+            // Check if project acl
+            if (!HasPermissionOnProject(2, prj))
+            {
+                throw new ApplicationException(PrevilegeError());
             }
             
             if (ProjectNameExists(project, context, true))

@@ -174,15 +174,16 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.VaultEventsPlugin
                                         }
                                         catch (Exception)
                                         {
-                                            // On a failed save the message is looked up by its new
-                                            // Guid and removed before rethrowing, so the context
-                                            // does not keep the failed entity for the next event
-                                            // in this loop.
+                                            // On a failed save the new message is detached, and any
+                                            // stored row with its Guid is removed before rethrowing,
+                                            // so the context does not keep the failed entity for the
+                                            // next event in this loop.
+                                            context.Entry(newMessage).State = System.Data.Entity.EntityState.Detached;
                                             var messageToRemove =
                                                 context.Messages.FirstOrDefault(m => m.Guid == newMessage.Guid);
                                             if (messageToRemove != null)
                                             {
-                                                context.Messages.Remove(newMessage);
+                                                context.Messages.Remove(messageToRemove);
                                                 context.SaveChanges();
                                             }
 

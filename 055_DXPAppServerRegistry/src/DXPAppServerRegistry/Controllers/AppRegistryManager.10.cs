@@ -80,11 +80,10 @@ namespace DXPAppServerRegistry.Controllers
 			ASR_ProductVersion breakVersion = null;
 			using (var breakEntities = dbConfiguration.CreateNewEntities())
 			{
-				// This finds the lowest break version at or above the start version. Its query has
-				// no product condition.
+				// This finds the lowest break version of this product at or above the start version.
 				breakVersion = breakEntities.TBL_ProductVersions
 					.OrderBy(v => v.Version)
-					.FirstOrDefault(v => v.IsBreak == 1 && v.Version >= firstVersion);
+					.FirstOrDefault(v => v.IsBreak == 1 && v.Version >= firstVersion && v.ProductGuid == product.Guid);
 			}
 			#endregion
 

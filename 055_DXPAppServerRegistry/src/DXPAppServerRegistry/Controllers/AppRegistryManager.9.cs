@@ -38,11 +38,6 @@ namespace DXPAppServerRegistry.Controllers
                 return; // All right - we will update versions for Melnotro categories
             }
 
-            if (toDelete)
-            {
-                return;
-            }
-
             var versionsProcess = new List<ASR_ProductVersion>();
             var db = this.dbConfiguration.CreateNewEntities();
             if (version == null)

@@ -532,8 +532,8 @@ namespace DXPAppServerRegistry.Controllers
         /// <summary>
         /// Current state is read from the local TBL_ProductsACL table, not from the vault, and
         /// entries with zero rights are left out. An existing entry counts as covering a new one
-        /// when all its bits lie within the new rights. For example, existing 1 with new 3 gives 1
-        /// &amp; 3 = 1, so nothing is added.
+        /// when all the new rights lie within its bits. For example, existing 3 with new 1 gives 3
+        /// &amp; 1 = 1, so nothing is added.
         /// </summary>
         public void AddObjectsACL(List<String> ObjectGUIDs, String objectType, _TACLEntryList NewEntries, DXPAppServerRegistry.Models.Entities DataEntities, Melnotro.Sdk.DxpAppServer.VaultClient adminVaultClient)
         {
@@ -549,7 +549,7 @@ namespace DXPAppServerRegistry.Controllers
                 foreach (string objectGUID in ObjectGUIDs)
                 {
                     TACLEntry curEntry = currentEntries.FirstOrDefault(e => e.ObjectID == objectGUID && e.UserScopeMode == entry.UserScopeMode &&
-                        e.UserScope == entry.UserScope && (e.AllowPermissions & entry.AllowPermissions) == e.AllowPermissions);
+                        e.UserScope == entry.UserScope && (e.AllowPermissions & entry.AllowPermissions) == entry.AllowPermissions);
                     if (curEntry == null)
                     {
                         currentEntries.Add(new TACLEntry

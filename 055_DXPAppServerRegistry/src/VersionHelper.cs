@@ -23,7 +23,7 @@ internal static class VersionHelper
     {
         Version version = new Version(value);
 
-        Int64 converted = ((Int64)version.Major * (Int64)281474976710655) + ((Int64)version.Minor * (Int64)4294967295) + ((Int64)version.Build * (Int64)65535) + (Int64)version.Revision;
+        Int64 converted = ((Int64)version.Major * (Int64)281474976710655) + ((Int64)version.Minor * (Int64)4294967295) + ((Int64)Math.Max(0, version.Build) * (Int64)65535) + (Int64)Math.Max(0, version.Revision);
         return converted;
     }
 }

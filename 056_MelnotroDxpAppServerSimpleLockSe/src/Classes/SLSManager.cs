@@ -22,6 +22,13 @@ namespace Melnotro.DxpAppServer.SimpleLockService.Classes
             try
             {
                 errorMsg = string.Empty;
+                var isUserAdmin = IsUserAdmin(ref user);
+                if (!isUserAdmin && LockedByOther(entityIdsList, groupName, user.UserId))
+                {
+                    errorMsg = "Entity is locked by another user.";
+                    return false;
+                }
+
                 if (entityIdsList.Any(entityId => InLock(entityId, groupName, string.Empty)))
                 {
                     if (!UnLock(sessionId, groupName, entityIdsList, out errorMsg))
@@ -30,7 +37,6 @@ namespace Melnotro.DxpAppServer.SimpleLockService.Classes
                     }
                 }
 
-                var isUserAdmin = IsUserAdmin(ref user);
                 var forceLock = isUserAdmin ? (short)1 : (short)0;
                 var result = true;
                 using (var context = new DataContext(ConfigWrapper.Helper().GetConnection()))
@@ -80,16 +86,19 @@ namespace Melnotro.DxpAppServer.SimpleLockService.Classes
                     using (var context = new DataContext(ConfigWrapper.Helper().GetConnection()))
                     {
                         IQueryable<SLSLocks> dataSet;
+                        var isUserAdmin = IsUserAdmin(ref user);
                         if (string.IsNullOrEmpty(groupName))
                         {
                             dataSet =
-                                context.SLSLocks.Where(slsLocks=>entityIdsList.Contains(slsLocks.EntityId));
+                                context.SLSLocks.Where(slsLocks=>entityIdsList.Contains(slsLocks.EntityId) &&
+                                                                 (isUserAdmin || slsLocks.UserId == user.UserId));
                         }
                         else
                         {
                             dataSet =
                                 context.SLSLocks.Where(
-                                    slsLocks => slsLocks.GroupId == groupName && entityIdsList.Contains(slsLocks.EntityId));
+                                    slsLocks => slsLocks.GroupId == groupName && entityIdsList.Contains(slsLocks.EntityId) &&
+                                                (isUserAdmin || slsLocks.UserId == user.UserId));
                         }
 
                         foreach (var slsLocks in dataSet)
@@ -210,6 +219,16 @@ namespace Melnotro.DxpAppServer.SimpleLockService.Classes
                                 slsLocks.UserId == userId);
                 }
                 return dataSet.Any();
+            }
+        }
+
+        private bool LockedByOther(List<string> entityIdsList, string groupName, string userId)
+        {
+            using (var context = new DataContext(ConfigWrapper.Helper().GetConnection()))
+            {
+                return context.SLSLocks.Any(
+                    slsLocks => slsLocks.GroupId == groupName && entityIdsList.Contains(slsLocks.EntityId) &&
+                                slsLocks.UserId != userId);
             }
         }
 

@@ -203,8 +203,7 @@ namespace LicenseManager.Services.Core
 			userAccount.LastName = value.LastName;
 			userAccount.FullName = value.FullName;
 			userAccount.UserName = value.UserName;
-			// Records the copy time as the last login instead of copying the source value.
-			userAccount.LastLoginDate = DateTime.UtcNow;
+			userAccount.LastLoginDate = value.LastLoginDate;
 			userAccount.LastModifiedDate = value.LastModifiedDate;
 			userAccount.Organisation = value.Organisation;
 			userAccount.Domain = value.Domain;

@@ -35,7 +35,7 @@ namespace Melnotro.DxpAppServer.NotificationsCommon
                         {
                             // The value is read from the entry's current values, which is what EF
                             // validated.
-                            sb.AppendLine($"-- Property: \"{ve.PropertyName}\", Value: \"{eve.Entry.CurrentValues.GetValue<object>(ve.PropertyName)}\", Error: \"{ve.ErrorMessage}\"");
+                            sb.AppendLine($"-- Property: \"{ve.PropertyName}\", Value: \"{GetCurrentValue(eve, ve.PropertyName)}\", Error: \"{ve.ErrorMessage}\"");
                         }
                     }
                     sb.AppendLine();
@@ -45,6 +45,23 @@ namespace Melnotro.DxpAppServer.NotificationsCommon
 
                 // Reached only when null was passed as the inner exception.
                 return base.Message;
+            }
+        }
+
+        private static object GetCurrentValue(DbEntityValidationResult eve, string propertyName)
+        {
+            if (string.IsNullOrEmpty(propertyName))
+            {
+                return null;
+            }
+
+            try
+            {
+                return eve.Entry.CurrentValues.GetValue<object>(propertyName);
+            }
+            catch (ArgumentException)
+            {
+                return null;
             }
         }
     }

@@ -30,9 +30,8 @@ namespace Melnotro.DxpAppServer.SearchTemplatesService.Classes.Helpers
         }
 
         /// <summary>
-        /// True only when the highest access value among the user's matching entries contains every
-        /// bit of minLevel. Only the maximum is tested, so bits held by a lower entry are not
-        /// combined with it.
+        /// True only when the access values of the user's matching entries, taken together, contain
+        /// every bit of minLevel. Bits held by different entries are combined.
         /// </summary>
         public virtual bool HasPermission(int minLevel, String objectGuid, IDSUser user)
         {
@@ -41,7 +40,9 @@ namespace Melnotro.DxpAppServer.SearchTemplatesService.Classes.Helpers
                 List<string> trustees = GetTrusteeList(user);
                 var accessRights = dataContext.ACL
                     .Where(acl => acl.OBJECTGUID == objectGuid && trustees.Contains(acl.TRUSTEEGUID))
-                    .Max(acl => (int?)acl.ACCESSRIGHTS);
+                    .Select(acl => (int?)acl.ACCESSRIGHTS)
+                    .ToList()
+                    .Aggregate((int?)null, (acc, r) => r == null ? acc : (acc ?? 0) | r.Value);
                 // Bit test: with minLevel 3 an entry value of 7 passes and 5 fails. With minLevel
                 // 0 any matching entry passes.
                 if (accessRights != null && (((int)accessRights & minLevel) == minLevel))

@@ -355,7 +355,7 @@ namespace Melnotro.DxpAppServer.SvnLib
         public List<SvnLogInfo> GetLog(string repositoryName, int startRevision = -1, int endRevision = -1, string username = "", string password = "")
         {
             // Normalize range in ascending direction.
-            if (startRevision > endRevision)
+            if (endRevision >= 0 && startRevision > endRevision)
             {
                 int temp = startRevision;
                 startRevision = endRevision;

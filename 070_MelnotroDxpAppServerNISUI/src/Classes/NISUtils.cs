@@ -42,12 +42,12 @@ namespace Melnotro.DxpAppServer.NIS.UI.Classes
                 {
                     downloadUrl = NetConfiguration.Classes.AppsServerConfigWrapper.Instance.NISServiceUrl.Replace("NISWebService.asmx", "api/downloadPackage?packageGuid=");
                     // A localhost address is swapped for the host of the current request so that
-                    // remote browsers can reach it; this needs an HttpContext on first use.
-                    if(new Uri(downloadUrl).Host.Equals("localhost", StringComparison.InvariantCultureIgnoreCase))
-                    {
-                        // The host seen on the first request is cached for every later caller.
-                        downloadUrl = Regex.Replace(downloadUrl, "localhost", HttpContext.Current.Request.Url.Host, RegexOptions.IgnoreCase);
-                    }
+                    // remote browsers can reach it; this needs an HttpContext on each use.
+                }
+                if(new Uri(downloadUrl).Host.Equals("localhost", StringComparison.InvariantCultureIgnoreCase))
+                {
+                    // The host of the current request is applied per call and not cached.
+                    return Regex.Replace(downloadUrl, "localhost", HttpContext.Current.Request.Url.Host, RegexOptions.IgnoreCase);
                 }
                 return downloadUrl;
             }
@@ -179,7 +179,16 @@ namespace Melnotro.DxpAppServer.NIS.UI.Classes
             {
                 return false;
             }
-            return int.Parse(secondSplitted[2]) >= int.Parse(firstSplitted[2]) && int.Parse(secondSplitted[3]) >= int.Parse(firstSplitted[3]);
+            for (var i = 0; i < 4; i++)
+            {
+                var secondPart = int.Parse(secondSplitted[i]);
+                var firstPart = int.Parse(firstSplitted[i]);
+                if (secondPart != firstPart)
+                {
+                    return secondPart > firstPart;
+                }
+            }
+            return true;
         }
         
         public static IDSClient GetCloudIdsClient()

@@ -136,7 +136,7 @@ namespace Melnotro.DxpAppServer.NIS.UI.ViewModels
             //when login cloud:
             //disable the older versoin of products if it is also avaiable in cloud machine catalog
             //disable the extesion if it is also avaiable in cloud machine catalog
-            if (acquiredProductViewModel.IsCloud && acquiredProductViewModel.AcquiredProductState == DataState.dsNormal && acquiredProductViewModel.AcquiredProductAndExtension != null)
+            if (acquiredProductViewModel.IsCloud && acquiredProductViewModel.AcquiredProductState == DataState.dsOk && acquiredProductViewModel.AcquiredProductAndExtension != null)
             {
                 ASR_Product[] allCloudProducts = appRegistryRepository.GetAvailableProducts(IDSUtils.CurrentUser().SessionID, -1, false);
                 for (int i = 0; i < allCloudProducts.Length; i++)

@@ -25,7 +25,7 @@ namespace Melnotro.DxpAppServer.ServiceDiscovery
             //avoid counting inner folders if DataPath inside install folder
             if (AppsServerConfigWrapper.Instance.DataPath.ToUpper().Contains(AppsServerConfigWrapper.Instance.RootFolder.ToUpper()))
             {
-                var dirInfo = new DirectoryInfo(AppsServerConfigWrapper.Instance.DataPath);
+                var dirInfo = new DirectoryInfo(AppsServerConfigWrapper.Instance.RootFolder);
 
                 return dirInfo.EnumerateFiles("*", SearchOption.AllDirectories).Sum(fi => fi.Length);
             }

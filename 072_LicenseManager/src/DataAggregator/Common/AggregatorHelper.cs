@@ -91,10 +91,10 @@ namespace LicenseManager.DataAggregator.Common
                     break;
                 }
     
-                // A span strictly inside the focus span was counted before and is now covered, so
+                // A span inside the focus span was counted before and is now covered, so
                 // its whole length comes off.
-                if (existingLeaseSpan.DayStartTime > focusTimeSpan.DayStartTime &&
-                    existingLeaseSpan.DayEndTime < focusTimeSpan.DayEndTime)
+                if (existingLeaseSpan.DayStartTime >= focusTimeSpan.DayStartTime &&
+                    existingLeaseSpan.DayEndTime <= focusTimeSpan.DayEndTime)
                 {
                     result = result.Subtract(
                         existingLeaseSpan.DayEndTime - existingLeaseSpan.DayStartTime);

@@ -50,7 +50,7 @@ namespace LicenseManager.ReportsEngine.Aggregator.RealTime
                                       Handle = sessionId,
                                       LeaseCertificatesRealTimeRequest = new LeaseCertificatesRealTimeRequest
                                                                              {
-                                                                                 Desc = filter.SortOrder.ToUpper() == "DESC",
+                                                                                 Desc = filter.SortOrder != null && filter.SortOrder.ToUpper() == "DESC",
                                                                                  GroupGuids = filter.GroupGuids != null ? filter.GroupGuids.Split(new[] { ",", }, StringSplitOptions.RemoveEmptyEntries) : new String[]{},
                                                                                  LicenseGuids = filter.LicenseGuids != null ? filter.LicenseGuids.Split(new[] { ",", }, StringSplitOptions.RemoveEmptyEntries) : new String[]{},
                                                                                  IsExcludeLicenseGuids = filter.IsExcludeLicenseGuids,

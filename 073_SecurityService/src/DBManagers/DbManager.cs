@@ -498,8 +498,8 @@ namespace SecurityService.DBManagers
 				// unchanged; e.g. start 500 with 120 rows returned gives "620".
 				queryACLs.RecordLocator = (rowStart + list.Count).ToString();
                 // A short page means no more rows. When the caller sent BatchSize 0 the page size
-                // fell back to the default, and the query is reported done after that single page.
-                queryACLs.Done = list.Count < batchSize || queryAccessListRequestBody.BatchSize == 0;
+                // fell back to the default, and paging continues the same way.
+                queryACLs.Done = list.Count < batchSize;
                 qAccessListResBody.QueryResult = queryACLs;
 
 				return qAccessListResBody;

@@ -163,7 +163,7 @@ namespace SearchIndexQueue
             if (!string.IsNullOrEmpty(doc.SearchIndexName))
             {
                 // A missing ObjectType or MethodName throws NullReferenceException; ProcessPELLELIXItem
-                // swallows it.
+                // catches and logs it.
                 switch (doc.ObjectType.ToLower())
                 {
                     case "indexdocument":
@@ -228,8 +228,10 @@ namespace SearchIndexQueue
                 {
                     DeliverDocument(content);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    manager.LogMessage("SearchIndexQueue delivery of message " + id + " failed: " + ex.Message);
+                    manager.LogMessage("StackTrace: " + ex.StackTrace);
                 }
                 // The message is acknowledged even if delivery threw, so a bad message is not
                 // redelivered again and again.

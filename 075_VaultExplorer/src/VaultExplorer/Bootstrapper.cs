@@ -112,7 +112,7 @@ namespace VaultExplorer
             var appAssemblies = AppDomain.CurrentDomain.GetAssemblies();
 
             return appAssemblies.FirstOrDefault(assembly => assembly.FullName == resolveArgs.Name ||
-                                                            assembly.GetName().Name == resolveArgs.Name);
+                                                            assembly.GetName().Name == new AssemblyName(resolveArgs.Name).Name);
         }
 
         public static IAspectPlugin GetPluginInterface(Assembly assembly)

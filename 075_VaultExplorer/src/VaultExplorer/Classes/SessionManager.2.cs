@@ -56,7 +56,7 @@ namespace VaultExplorer.Classes
             }
             foreach (var f in folder)
             {
-                result.Add(f.Key, f.Value);
+                result[f.Key] = f.Value;
             }
             return result;
         }

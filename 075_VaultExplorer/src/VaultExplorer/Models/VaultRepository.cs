@@ -93,7 +93,11 @@ namespace VaultExplorer.Models
                 description = description.Replace("\r\n", string.Empty);
             }
             folder.Description = description;
-            // The scheme parameter is always added, holding the value exactly as passed in.
+            if (itemNamingScheme == itemNamingSchemeList.First())
+            {
+                itemNamingScheme = string.Empty;
+            }
+            // The scheme parameter is always added. The "no scheme" entry is stored as an empty string.
             folder.FolderParameters.Add(new VaultFolderParameter(NamingSchemeParam, folder.GUID, itemNamingScheme, false));
             context.AddFolder(folder);
             return folder.GUID;

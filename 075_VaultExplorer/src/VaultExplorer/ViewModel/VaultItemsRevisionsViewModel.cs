@@ -148,9 +148,9 @@ namespace VaultExplorer.ViewModel
                     childNode["HRID"] = rev.HRID;
                     childNode["ParentGUID"] = i.GUID;
                     childNode["RevisionId"] = rev.RevisionId;
-                    // The lookup result is dereferenced directly, so an unknown state GUID throws
-                    // here.
-                    childNode["State"] = vaultRepository.GetLifeCycleStateByGuid(rev.LifeCycleStateGUID).HRID;
+                    // An unknown state GUID is shown as "Error", as in Create.
+                    var revState = vaultRepository.GetLifeCycleStateByGuid(rev.LifeCycleStateGUID);
+                    childNode["State"] = revState == null ? "Error" : revState.HRID;
                     childNode["Description"] = rev.Description;
                     childNode["Comment"] = rev.Comment;
                     childNode["ContentTypeGUID"] = rev.ContentTypeGUID;

@@ -42,7 +42,7 @@ namespace Melnotro.DxpAppServer.WebSocketService
                 }
                 else
                 {
-                    oldSubscription.AddRange(newSubscription);
+                    oldSubscription = oldSubscription.Concat(newSubscription).ToList();
                 }
 
                 return oldSubscription;
@@ -60,7 +60,7 @@ namespace Melnotro.DxpAppServer.WebSocketService
             {
                 if (oldSubscription != null)
                 {
-                    oldSubscription.RemoveAll(a => handler.ClientId == a.ClientId);
+                    oldSubscription = oldSubscription.Where(a => handler.ClientId != a.ClientId).ToList();
                 }
 
                 if (handler.Channels.Contains(channelName))

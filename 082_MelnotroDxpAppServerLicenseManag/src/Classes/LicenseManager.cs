@@ -154,11 +154,11 @@ namespace Melnotro.DxpAppServer.LicenseManagerUI.Classes
                 LicenseGroupAssignmentViewModel viewModel = item;
 
                 // That one fixed id stands for every user and gets the name "All Users" without a
-                // group lookup. Any other id must match a group from FindAllGroups, because the
-                // lookup result is dereferenced directly.
+                // group lookup. Any other id is looked up in FindAllGroups, and the name is left
+                // null when no group matches.
                 viewModel.GroupName = item.GroupId == "044927FF-D489-11E1-A429-385E32E0CE67"
                     ? "All Users"
-                    : allGroups.FirstOrDefault(x => x.Id == item.GroupId).Name;
+                    : allGroups.Where(x => x.Id == item.GroupId).Select(x => x.Name).FirstOrDefault();
             }
 
             return result;

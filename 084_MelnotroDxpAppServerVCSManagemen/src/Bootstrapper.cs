@@ -31,9 +31,9 @@ namespace Melnotro.DxpAppServer.VCSManagement
         {
             var container = new UnityContainer();
 
-            // The connection is created once, at registration, and passed to every DataContext;
+            // A new connection is created for each DataContext;
             // each DataContext lives for one HTTP request.
-            container.RegisterType<DataContext>(new HttpContextLifetimeManager<DataContext>(), new InjectionConstructor(GetConnection()));
+            container.RegisterType<DataContext>(new HttpContextLifetimeManager<DataContext>(), new InjectionFactory(c => new DataContext(GetConnection())));
             // The repository types have no lifetime manager, so a new instance is built on every
             // resolve.
             container.RegisterType<IVcsRepository, VcsRepository>();

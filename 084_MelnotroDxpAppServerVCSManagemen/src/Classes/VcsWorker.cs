@@ -26,8 +26,8 @@ namespace Melnotro.DxpAppServer.VCSManagement.Classes
         private bool currentUserIsAdmin = false;
 
         /// <summary>
-        /// Set by ParsePathToRepository and read by the caller right after; folderName is not reset
-        /// when a later path has no folder part.
+        /// Set by ParsePathToRepository and read by the caller right after; folderName is reset to
+        /// empty when a path has no folder part.
         /// </summary>
         private string repositoryName = string.Empty;
         private string folderName = string.Empty;
@@ -184,7 +184,7 @@ namespace Melnotro.DxpAppServer.VCSManagement.Classes
                     // writing a dump first.
                     vcsRepository.Delete(repository.Guid);
 
-                    if (svnWorker.RepositoryExists(repository.Hrid))
+                    if (repository.IsExternal == 0 && svnWorker.RepositoryExists(repository.Hrid))
                     {
                         svnWorker.DeleteRepository(repository.Hrid);
                         svnWorker.DeleteRepositoryPermissions(repository.Hrid, string.Empty);
@@ -272,6 +272,7 @@ namespace Melnotro.DxpAppServer.VCSManagement.Classes
             // Example: "repo/a/b" gives repositoryName "repo" and folderName "a/b".
             string[] pathTokens = repositoryPath.Split('/');
             repositoryName = pathTokens[0];
+            folderName = string.Empty;
             if (pathTokens.Length > 1)
             {
                 folderName = string.Join("/", pathTokens, 1, pathTokens.Length - 1);

@@ -234,6 +234,12 @@ namespace Melnotro.DxpAppServer.VCSManagement.Controllers
 
         private void DeleteRoleShare(string repositoryId, string id)
         {
+            var ids = Web.IDSUtils.CurrentProvider().IDSClient.GetUserInfo(Web.IDSUtils.CurrentUser().SessionID);
+            if (!ids.IsInGroup("36a485a4-5620-4a58-889a-89a8b94b7793"))
+            {
+                throw new Exception("You have no permission remove Group");
+            }
+
             var repository = vcsRepository.GetRepositoryByGuid(repositoryId);
 
             if (repository == null)

@@ -88,6 +88,11 @@ namespace Melnotro.DxpAppServer.VCSManagement.Controllers
             {
                 var ids = Web.IDSUtils.CurrentProvider().IDSClient.GetUserInfo(Web.IDSUtils.CurrentUser().SessionID);
 
+                if (!ids.IsInGroup("36a485a4-5620-4a58-889a-89a8b94b7793"))
+                {
+                    throw new Exception("You have no permission to this operation");
+                }
+
                 var repository = new TblVcsRepository();
                 repository.IsExternal = 0;
                 repository.CreatedByGuid = ids.UserId;
@@ -111,6 +116,13 @@ namespace Melnotro.DxpAppServer.VCSManagement.Controllers
         {
             try
             {
+                var ids = Web.IDSUtils.CurrentProvider().IDSClient.GetUserInfo(Web.IDSUtils.CurrentUser().SessionID);
+
+                if (!ids.IsInGroup("36a485a4-5620-4a58-889a-89a8b94b7793"))
+                {
+                    throw new Exception("You have no permission to this operation");
+                }
+
                 svnRepository.Delete(repositoryGuid);
                 svnRepository.Save();
 

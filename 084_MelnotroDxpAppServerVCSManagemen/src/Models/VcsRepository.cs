@@ -65,6 +65,7 @@ namespace Melnotro.DxpAppServer.VCSManagement.Models
         {
             var repository = context
                 .Repositories
+                .Include(m => m.Users)
                 .FirstOrDefault(r => r.Guid == guid);
             if (repository != null)
             {

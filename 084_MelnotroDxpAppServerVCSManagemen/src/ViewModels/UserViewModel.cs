@@ -71,7 +71,7 @@ namespace Melnotro.DxpAppServer.VCSManagement.ViewModels
 
 
     /// <summary>
-    /// Assumes every stored user has an IdsUser; a null one throws while enumerating. AccessType
+    /// A stored user with no IdsUser leaves the IDS fields empty. AccessType
     /// stays at its default.
     /// </summary>
     private static IEnumerable<UserViewModel> FillExternalRepository(IEnumerable<TblVcsRepositoryUser> users)
@@ -81,8 +81,8 @@ namespace Melnotro.DxpAppServer.VCSManagement.ViewModels
              {
                GUID = item.Guid,
                VCS_USERNAME = item.Username,
-               IDS_USER_GUID = item.IdsUser.Guid,
-               IDS_USER_USERNAME = item.IdsUser.UserName,
+               IDS_USER_GUID = item.IdsUser != null ? item.IdsUser.Guid : null,
+               IDS_USER_USERNAME = item.IdsUser != null ? item.IdsUser.UserName : null,
                ISEXTERNAL = (int)RepositoryType.rtExternal
              };
     }

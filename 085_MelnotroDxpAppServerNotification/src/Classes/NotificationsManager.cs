@@ -540,7 +540,7 @@ namespace Melnotro.DxpAppServer.NotificationsService.Classes
             }
             else
             {
-                stringBuilder.Replace($"{{{"CreatorNote"}}}", ": " + dictionary["CreatorNote"]);
+                stringBuilder.Replace($"{{{"CreatorNote"}}}", ": " + System.Net.WebUtility.HtmlEncode(dictionary["CreatorNote"]));
             }
         }
 

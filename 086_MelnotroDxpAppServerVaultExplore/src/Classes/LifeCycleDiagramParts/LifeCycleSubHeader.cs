@@ -23,7 +23,7 @@ namespace Melnotro.DxpAppServer.VaultExplorer.Plugins.AspectLifecycle.Classes.Li
                 string lastModifiedAt = "not specified";
                 if (Revisions.Count > 0 && Revisions.Last().States.Count > 0)
                 {
-                    lastModifiedAt = Revisions.First().States.Last().Row1;
+                    lastModifiedAt = Revisions.Last().States.Last().Row1;
                 }
                 return lastModifiedAt;
             }
@@ -36,7 +36,7 @@ namespace Melnotro.DxpAppServer.VaultExplorer.Plugins.AspectLifecycle.Classes.Li
                 string row2Color = string.Empty;
                 if (Revisions.Count > 0 && Revisions.Last().States.Count > 0)
                 {
-                    row2Color = Revisions.First().States.Last().TextColor;
+                    row2Color = Revisions.Last().States.Last().TextColor;
                 }
                 return row2Color;
             }

@@ -28,20 +28,23 @@ namespace Melnotro.DxpAppServer.LicenseManagerUI.Classes.Repositories
 			string ownerAccountId = ShellUtils.GetIdsLoginResultForCurrentUser().User.AccountId;
 
 			string continuationToken = string.Empty;
-			// Only the first page of up to groupsBatchSize groups is read; the continuation token
-			// is never used for a second query.
-			var res = this.idsClient.QueryGroups(null, ownerAccountId, groupsBatchSize, ref continuationToken);
-			// Inactive groups are dropped. An entry with no IsActive, GroupId or Name attribute
-			// throws a NullReferenceException, and a non-boolean IsActive value throws a
-			// FormatException.
-			var groups =
-				res.Groups.Where(
-					v => bool.Parse(v.SingleOrDefault(x => x.Name == "IsActive").Value))
-				.Select(v => new GroupViewModel
-				{
-					Id = v.SingleOrDefault(x => x.Name == "GroupId").Value,
-					Name = v.SingleOrDefault(x => x.Name == "Name").Value,
-				}).ToList();
+			var groups = new List<GroupViewModel>();
+			// Pages of up to groupsBatchSize groups are read until the continuation token runs out.
+			do
+			{
+				var res = this.idsClient.QueryGroups(null, ownerAccountId, groupsBatchSize, ref continuationToken);
+				// Inactive groups are dropped. An entry with no IsActive, GroupId or Name attribute
+				// throws a NullReferenceException, and a non-boolean IsActive value throws a
+				// FormatException.
+				groups.AddRange(
+					res.Groups.Where(
+						v => bool.Parse(v.SingleOrDefault(x => x.Name == "IsActive").Value))
+					.Select(v => new GroupViewModel
+					{
+						Id = v.SingleOrDefault(x => x.Name == "GroupId").Value,
+						Name = v.SingleOrDefault(x => x.Name == "Name").Value,
+					}));
+			} while (!string.IsNullOrEmpty(continuationToken));
 			// The same fixed id is matched in IDSUserRepository.GetUsersInGroup, where it returns
 			// every user. Both places must keep the same value.
 			groups.Add(new GroupViewModel(){Id = "044927FF-D489-11E1-A429-385E32E0CE67", Name = "All Users"});

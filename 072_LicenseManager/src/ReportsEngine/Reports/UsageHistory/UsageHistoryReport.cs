@@ -39,7 +39,7 @@ namespace LicenseManager.ReportsEngine.Reports.UsageHistory
                 {
                     DateFrom = parameters.DateFrom,
                     DateTo = parameters.DateTo,
-                    Desc = parameters.SortOrder.ToUpper() == "DESC",
+                    Desc = parameters.SortOrder != null && parameters.SortOrder.ToUpper() == "DESC",
                     GroupGuids = parameters.GroupGuids != null
                         ? parameters.GroupGuids.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries)
                         : new string[0],

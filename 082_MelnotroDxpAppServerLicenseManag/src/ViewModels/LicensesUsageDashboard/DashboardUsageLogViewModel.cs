@@ -41,7 +41,7 @@ namespace Melnotro.DxpAppServer.LicenseManagerUI.ViewModels.LicensesUsageDashboa
                 {
                     DateFrom = parameters.DateFrom,
                     DateTo = parameters.DateTo,
-                    Desc = parameters.SortOrder.ToLower() == "desc",
+                    Desc = parameters.SortOrder != null && parameters.SortOrder.ToLower() == "desc",
                     GroupGuids = parameters.GroupGuids != null ? parameters.GroupGuids.Split(new[] { "," }, System.StringSplitOptions.RemoveEmptyEntries) : new string[] { },
                     IsExcludeGroupGuids = parameters.IsExcludeGroupGuids,
                     LicenseGuids = parameters.LicenseGuids != null ? parameters.LicenseGuids.Split(new[] {","}, System.StringSplitOptions.RemoveEmptyEntries) : new string[]{},

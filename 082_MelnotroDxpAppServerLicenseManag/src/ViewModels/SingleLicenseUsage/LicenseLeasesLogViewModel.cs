@@ -38,7 +38,7 @@ namespace Melnotro.DxpAppServer.LicenseManagerUI.ViewModels.SingleLicenseUsage
                 {
                     DateFrom = parameters.DateFrom,
                     DateTo = parameters.DateTo,
-                    Desc = parameters.SortOrder.ToLower() == "desc",
+                    Desc = parameters.SortOrder != null && parameters.SortOrder.ToLower() == "desc",
                     GroupGuids = parameters.GroupGuids != null ? parameters.GroupGuids.
                         Split(new[]{ "," },StringSplitOptions.RemoveEmptyEntries) : new string [0],
                     LicenseGuids = parameters.LicenseGuids != null ? parameters.LicenseGuids.

@@ -419,7 +419,7 @@ namespace Melnotro.Sdk.DxpAppServer
         {
             get
             {
-                // Cached on first read, like Parameters; a later set does not refresh this cache.
+                // Cached on first read, like Parameters; a set replaces the cached wrapper.
                 if (this.groups == null)
                 {
                     this.groups = new IDSAssets(this.User.Groups.Records);
@@ -430,6 +430,7 @@ namespace Melnotro.Sdk.DxpAppServer
             set
             {
                 this.User.Groups.Records = value.ParametersList;
+                this.groups = value;
             }
         }
 
@@ -1158,8 +1159,8 @@ namespace Melnotro.Sdk.DxpAppServer
         {
             get
             {
-                // Cached on first read; a later set replaces the service records but not this
-                // cached wrapper.
+                // Cached on first read; a later set replaces the service records and this cached
+                // wrapper.
                 if (this.records == null)
                 {
                     this.records = new IDSUserList(this.QueryUsers.Records);
@@ -1170,6 +1171,7 @@ namespace Melnotro.Sdk.DxpAppServer
             set
             {
                 this.QueryUsers.Records = value.UserList;
+                this.records = value;
             }
         }
 
@@ -1329,6 +1331,7 @@ namespace Melnotro.Sdk.DxpAppServer
             set
             {
                 this.QueryGroups.Groups.Records = value.ParametersList;
+                this.groups = value;
             }
         }
 
@@ -1489,6 +1492,7 @@ namespace Melnotro.Sdk.DxpAppServer
             set
             {
                 this.QueryGroupMemberships.GroupMemberships.Records = value.ParametersList;
+                this.groupMemberships = value;
             }
         }
 
@@ -1586,6 +1590,7 @@ namespace Melnotro.Sdk.DxpAppServer
             set
             {
                 this.Account.Parameters.Records = value.PrameterList;
+                this.parameters = value;
             }
         }
 
@@ -1606,6 +1611,7 @@ namespace Melnotro.Sdk.DxpAppServer
             set
             {
                 this.Account.Groups.Records = value.ParametersList;
+                this.groups = value;
             }
         }
 
@@ -1628,6 +1634,7 @@ namespace Melnotro.Sdk.DxpAppServer
             set
             {
                 this.Account.Users.Records = value.UserList;
+                this.users = value;
             }
         }
 
@@ -1820,7 +1827,7 @@ namespace Melnotro.Sdk.DxpAppServer
             {
                 if (this.records == null)
                 {
-                    // Cached on first read; later assignments do not refresh it.
+                    // Cached on first read; a later assignment replaces it.
                     this.records = new IDSAccountList(this.QueryAccounts.Records);
                 }
                 return this.records;
@@ -1829,6 +1836,7 @@ namespace Melnotro.Sdk.DxpAppServer
             set
             {
                 this.QueryAccounts.Records = value.AccountList;
+                this.records = value;
             }
         }
 

@@ -345,6 +345,7 @@ namespace Melnotro.Sdk.DxpAppServer
             set
             {
                 ItemRevision.StateChanges = value.LifeCycleStateChangeList;
+                stateChanges = value;
             }
         }
 
@@ -1203,8 +1204,8 @@ namespace Melnotro.Sdk.DxpAppServer
             {
                 if (linkParameters == null)
                 {
-                    // Built once, on first read, over the proxy list present at that time. The
-                    // setter replaces only the proxy's list.
+                    // Built on first read over the proxy list present at that time. The setter
+                    // replaces the proxy's list and this cached wrapper.
                     linkParameters = new VaultItemRevisionLinkParameterList(ItemRevisionLink.LinkParameters);
                 }
 
@@ -1213,6 +1214,7 @@ namespace Melnotro.Sdk.DxpAppServer
             set
             {
                 ItemRevisionLink.LinkParameters = value.ItemRevisionLinkParameterList;
+                linkParameters = value;
             }
         }
     }

@@ -8,8 +8,7 @@ namespace Melnotro.Sdk.DxpAppServer.PartCatalog
         #region Private Fields
 
         /// <summary>
-        /// Lazy wrapper caches. They are filled on first get; only the MOrganization setter
-        /// refreshes its cache.
+        /// Lazy wrapper caches. They are filled on first get and replaced by the setters.
         /// </summary>
         private CATMOrganization organizationM;
         private CATMItemCategory itemCategoryM;
@@ -81,8 +80,7 @@ namespace Melnotro.Sdk.DxpAppServer.PartCatalog
         }
 
         /// <summary>
-        /// Same caching rule as MOrganization: after a set, the getter can still return the old
-        /// wrapper.
+        /// Same caching rule as MOrganization.
         /// </summary>
         public CATMItemCategory MItemCategory
         {
@@ -98,11 +96,12 @@ namespace Melnotro.Sdk.DxpAppServer.PartCatalog
             set
             {
                 Cat_batchedMItem.MItemCategory = value.CatManufacturerItemCategory;
+                itemCategoryM = value;
             }
         }
 
         /// <summary>
-        /// Same caching rule: setting does not replace an already cached wrapper.
+        /// Same caching rule as MOrganization.
         /// </summary>
         public CATMItem MItem
         {
@@ -118,6 +117,7 @@ namespace Melnotro.Sdk.DxpAppServer.PartCatalog
             set
             {
                 Cat_batchedMItem.MItem = value.CatMItem;
+                itemM = value;
             }
         }
 

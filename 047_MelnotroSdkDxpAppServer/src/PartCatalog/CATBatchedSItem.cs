@@ -8,7 +8,7 @@ namespace Melnotro.Sdk.DxpAppServer.PartCatalog
         #region Private Fields
 
         /// <summary>
-        /// Lazy wrapper caches, filled on first get; only the SOrganization setter clears its cache.
+        /// Lazy wrapper caches, filled on first get and cleared by the setters.
         /// </summary>
         private CATSOrganization organizationS;
         private CATSItemCategory itemCategoryS;
@@ -89,7 +89,7 @@ namespace Melnotro.Sdk.DxpAppServer.PartCatalog
         }
 
         /// <summary>
-        /// Cached on first get; the setter swaps the proxy but not the cache.
+        /// Same caching rule as SOrganization.
         /// </summary>
         public CATSItemCategory SItemCategory
         {
@@ -105,11 +105,12 @@ namespace Melnotro.Sdk.DxpAppServer.PartCatalog
             set
             {
                 CatBatchedSItem.SItemCategory = value.SupplierItemCategory;
+                itemCategoryS = null;
             }
         }
 
         /// <summary>
-        /// Cached on first get; the setter swaps the proxy but not the cache.
+        /// Same caching rule as SOrganization.
         /// </summary>
         public CATSItem SItem
         {
@@ -125,11 +126,12 @@ namespace Melnotro.Sdk.DxpAppServer.PartCatalog
             set
             {
                 CatBatchedSItem.SItem = value.SupplierItem;
+                itemS = null;
             }
         }
 
         /// <summary>
-        /// Cached on first get; the setter swaps the proxy but not the cache.
+        /// Same caching rule as SOrganization.
         /// </summary>
         public CATSItemHistory SItemHistory
         {
@@ -145,12 +147,12 @@ namespace Melnotro.Sdk.DxpAppServer.PartCatalog
             set
             {
                 CatBatchedSItem.SItemHistory = value.SupplierItemHistory;
+                itemHistoryS = null;
             }
         }
 
         /// <summary>
-        /// Cached on first get: replacing the list here does not refresh a list wrapper already
-        /// handed out.
+        /// Same caching rule as SOrganization.
         /// </summary>
         public CATSItemPricingList SItemPricings
         {
@@ -166,6 +168,7 @@ namespace Melnotro.Sdk.DxpAppServer.PartCatalog
             set
             {
                 CatBatchedSItem.SItemPricings = value.SupplierItemPricingList;
+                itemPricingsS = null;
             }
         }
 

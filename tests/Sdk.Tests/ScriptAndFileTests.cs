@@ -50,6 +50,24 @@ namespace Sdk.Tests
         }
 
         [Fact]
+        public void ReleasedDataOfARevisionWithoutGuidIsPackedIntoDataZip()
+        {
+            var source = Path.Combine(dir, "source", "Sub");
+            Directory.CreateDirectory(source);
+            File.WriteAllText(Path.Combine(source, "a.txt"), "a");
+            var script = new VaultScript(dir);
+            script.AddCommandGroup("G1").CreateCommandReleaseItemRevision()
+                .AddReleaseItem(new VaultItemRevision(), new VaultItemRevisionLinkList(), Path.GetDirectoryName(source));
+
+            script.Prepare("S-1");
+
+            using (var zip = ZipFile.Read(Path.Combine(dir, "Data.zip")))
+            {
+                Assert.Contains(zip.EntryFileNames, name => name.StartsWith("RelItemRev_") && name.EndsWith("/Sub/a.txt"));
+            }
+        }
+
+        [Fact]
         public void PclFileReadsBackWhatItSaved()
         {
             var path = Path.Combine(dir, "part.pcl");

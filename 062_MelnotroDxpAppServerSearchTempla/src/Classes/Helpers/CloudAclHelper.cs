@@ -103,8 +103,8 @@ namespace Melnotro.DxpAppServer.SearchTemplatesService.Classes.Helpers
 
         /// <summary>
         /// Checks only the local ACL table, not the remote service that the other methods here
-        /// write to. The rule matches the base method: the highest matching value must contain all
-        /// bits of minLevel.
+        /// write to. The rule matches the base method: the matching values taken together must
+        /// contain all bits of minLevel.
         /// </summary>
         public override bool HasPermission(int minLevel, String objectGuid, IDSUser user)
         {
@@ -113,7 +113,9 @@ namespace Melnotro.DxpAppServer.SearchTemplatesService.Classes.Helpers
                 List<string> trustees = GetTrusteeList(user);
                 var accessRights = dataContext.ACL
                     .Where(acl => acl.OBJECTGUID == objectGuid && trustees.Contains(acl.TRUSTEEGUID))
-                    .Max(acl => (int?)acl.ACCESSRIGHTS);
+                    .Select(acl => (int?)acl.ACCESSRIGHTS)
+                    .ToList()
+                    .Aggregate((int?)null, (acc, r) => r == null ? acc : (acc ?? 0) | r.Value);
                 if (accessRights != null && (((int)accessRights & minLevel) == minLevel))
                 {
                     return true;

@@ -39,6 +39,16 @@ namespace IDS.Tests
         }
 
         [Fact]
+        public void AUserNameWithABackslashIsFoundByName()
+        {
+            var guid = ids.AddUser(@"corp\hugo", "pw");
+            var client = new IDSClient(ids.HostedUrl);
+            client.Login("system", "system", false);
+
+            Assert.Equal(guid, client.GetUserByName(@"corp\hugo").UserId);
+        }
+
+        [Fact]
         public void APasswordIsResetThroughTheMailedToken()
         {
             var guid = ids.AddUser("gina", "pw");

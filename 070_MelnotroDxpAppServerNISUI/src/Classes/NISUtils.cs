@@ -61,10 +61,10 @@ namespace Melnotro.DxpAppServer.NIS.UI.Classes
                 {
                     // Same derivation as DownloadUrl, ending in "api/ExecutePackage" instead.
                     executeUrl = NetConfiguration.Classes.AppsServerConfigWrapper.Instance.NISServiceUrl.Replace("NISWebService.asmx", "api/ExecutePackage");
-                    if(new Uri(executeUrl).Host.Equals("localhost", StringComparison.InvariantCultureIgnoreCase))
-                    {
-                        executeUrl = Regex.Replace(executeUrl, "localhost", HttpContext.Current.Request.Url.Host, RegexOptions.IgnoreCase);
-                    }
+                }
+                if(new Uri(executeUrl).Host.Equals("localhost", StringComparison.InvariantCultureIgnoreCase))
+                {
+                    return Regex.Replace(executeUrl, "localhost", HttpContext.Current.Request.Url.Host, RegexOptions.IgnoreCase);
                 }
                 return executeUrl;
             }

@@ -149,10 +149,8 @@ namespace Melnotro.Sdk.DxpAppServer
                 identityMessageInspector.SetIdentity(identity);
             }
 
-            // If Login throws, the proxy is not closed here and SessionID keeps its previous
-            // value.
-            var loginResult = proxy.Login(idsApiVersion, userName, password, secureLogin, loginOptions);
-            proxy.CloseWcfClient();
+            // If Login throws, the proxy is aborted and SessionID keeps its previous value.
+            var loginResult = proxy.Using(client => client.Login(idsApiVersion, userName, password, secureLogin, loginOptions));
 
             if (loginResult != null)
             {
@@ -177,9 +175,7 @@ namespace Melnotro.Sdk.DxpAppServer
 
         public IDSLoginResult LoginOnBehalf(string sessionId, string userGuid)
         {
-            var proxy = CreateProxyClient();
-            var loginResult = proxy.LoginOnBehalf(idsApiVersion, sessionId, userGuid);
-            proxy.CloseWcfClient();
+            var loginResult = CreateProxyClient().Using(client => client.LoginOnBehalf(idsApiVersion, sessionId, userGuid));
 
             if (loginResult != null)
             {
@@ -390,11 +386,8 @@ namespace Melnotro.Sdk.DxpAppServer
 
             IDSServiceProxy.IDS_QueryUsers resultUsers = null;
 
-            var proxy = CreateProxyClient();
-
-            resultUsers = proxy.QueryUsersDetails(idsApiVersion, SessionID, userFilter, batchSize, locator);
-
-            proxy.CloseWcfClient();
+            var requestLocator = locator;
+            resultUsers = CreateProxyClient().Using(client => client.QueryUsersDetails(idsApiVersion, SessionID, userFilter, batchSize, requestLocator));
 
             if (resultUsers != null)
             {
@@ -531,11 +524,8 @@ namespace Melnotro.Sdk.DxpAppServer
                 }
             }
 
-            var proxy = CreateProxyClient();
-
-            var queryGroups = proxy.QueryGroupDetails(idsApiVersion, SessionID, groupFilter, batchSize, locator);
-
-            proxy.CloseWcfClient();
+            var requestLocator = locator;
+            var queryGroups = CreateProxyClient().Using(client => client.QueryGroupDetails(idsApiVersion, SessionID, groupFilter, batchSize, requestLocator));
 
             if (queryGroups != null)
             {

@@ -17,11 +17,8 @@ namespace Melnotro.Sdk.DxpAppServer
 
         public string LoginNtlm()
         {
-            var client = CreateIdsNtlmProxyClient();
-            var result = client.Login();
-            // The client is not closed if Login throws, because there is no try/finally here.
-            client.CloseWcfClient();
-            return result;
+            // The client is aborted if Login throws.
+            return CreateIdsNtlmProxyClient().Using(client => client.Login());
         }
 
         private IdsNtlmServiceClient CreateIdsNtlmProxyClient()

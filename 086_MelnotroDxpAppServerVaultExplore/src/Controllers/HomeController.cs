@@ -10,7 +10,7 @@ namespace Melnotro.DxpAppServer.VaultExplorer.Plugins.AspectLifecycle.Controller
     {
         public ActionResult Index(string itemGuid)
         {
-            return View("Index", itemGuid);
+            return View("Index", (object)itemGuid);
         }
     }
 }

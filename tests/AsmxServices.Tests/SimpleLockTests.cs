@@ -51,6 +51,15 @@ namespace AsmxServices.Tests
         }
 
         [Fact]
+        public void AnotherUsersLockIsNotTakenOver()
+        {
+            var id = NewId();
+            Assert.True(service.Lock(services.User.SessionId, group, new List<string> { id }, out error), error);
+            Assert.False(service.Lock(services.Other.SessionId, group, new List<string> { id }, out error));
+            Assert.True(service.IsInLock(services.Other.SessionId, id, group, services.User.User.UserId, out error));
+        }
+
+        [Fact]
         public void AdministratorForcesALockAndSeesEveryLock()
         {
             var id = NewId();

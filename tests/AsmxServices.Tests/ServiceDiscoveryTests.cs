@@ -63,12 +63,13 @@ namespace AsmxServices.Tests
         }
 
         [Fact]
-        public void UsageIsTheSizeOfTheDataFolderInsideTheInstallFolder()
+        public void UsageIsTheSizeOfTheInstallFolderHoldingTheDataFolder()
         {
             var data = new DirectoryInfo(AppsServerConfigWrapper.Instance.DataPath);
             data.Create();
             File.WriteAllBytes(Path.Combine(data.FullName, "usage.bin"), new byte[12345]);
-            Func<long> size = () => data.EnumerateFiles("*", SearchOption.AllDirectories).Sum(f => f.Length);
+            var root = new DirectoryInfo(AppsServerConfigWrapper.Instance.RootFolder);
+            Func<long> size = () => root.EnumerateFiles("*", SearchOption.AllDirectories).Sum(f => f.Length);
 
             var before = size();
             var used = new ServiceDiscovery().GetServerUsageInfo().DiskSpaceUsed;

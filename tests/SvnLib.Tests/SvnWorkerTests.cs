@@ -159,6 +159,15 @@ namespace SvnLib.Tests
         }
 
         [Fact]
+        public void ALogFromARevisionRunsToTheHead()
+        {
+            worker.CreateRepository("repo");
+            worker.CreateDirectory("repo", "a", "made a");
+            worker.CreateDirectory("repo", "b", "made b");
+            Assert.Equal(new long[] { 2 }, worker.GetLog("repo", 2).Select(l => l.Revision));
+        }
+
+        [Fact]
         public void SvnserveServesTheRepositoryToItsUsers()
         {
             worker.CreateRepository("repo");

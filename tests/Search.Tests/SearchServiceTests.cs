@@ -161,6 +161,12 @@ namespace Search.Tests
         }
 
         [Fact]
+        public void ARawQueryWithoutHitsHasNoParameters()
+        {
+            Assert.Empty(service.GetParametersByRawQuery(indexName, new SearchConditionStrictQuery(Id, "none")));
+        }
+
+        [Fact]
         public void UpdateFieldsAndRemoveDocuments()
         {
             service.UpdateFields(indexName, new SearchConditionStrictQuery(Id, "doc2"),

@@ -43,6 +43,20 @@ namespace VCSManagement.Tests
         }
 
         [Fact]
+        public void AnExternalRepositorySharedWithEveryoneListsItsShares()
+        {
+            var browser = fixture.Browser();
+            browser.Send("GET", "");
+            var id = (string)JToken.Parse(browser.Send("POST", "api/repository",
+                "{\"HRID\":\"open\",\"IsExternal\":1,\"URL\":\"svn://example.org/open\",\"RepositoryUserName\":\"u\",\"RepositoryPassword\":\"p\"}"))["GUID"];
+
+            browser.Send("POST", "api/repository/" + id + "/shares", "{\"ShareType\":\"User\",\"Permission\":\"ReadOnly\",\"VcsUserName\":\"guest\",\"ShareIds\":[{\"Id\":\"*\",\"Name\":\"Public\"}]}");
+
+            Assert.Contains("\"VcsUserName\":\"guest\"", browser.Send("GET", "api/repository/" + id + "/shares"));
+            Assert.Equal(HttpStatusCode.OK, browser.Status);
+        }
+
+        [Fact]
         public void AnInternalRepositoryIsSharedWithAUserAndARole()
         {
             var user = new Melnotro.Sdk.DxpAppServer.IDSUser { UserName = "carol", FirstName = "Carol", LastName = "Tester", Email = "carol@localhost", AccountId = UiFixture.DefaultAccountGuid };

@@ -184,6 +184,15 @@ namespace LicenseManagerUI.Tests
         }
 
         [Fact]
+        public void TheRealTimeDashboardNeedsNoSortOrder()
+        {
+            var answer = JObject.Parse(fixture.Browser().Send("POST", "LicensesUsageDashboard/GetRealTimeUsage", Filter().Replace("\"asc\"", "null")));
+
+            Assert.True((bool)answer["success"], (string)answer["errorMessage"]);
+            Assert.Single(answer["viewModel"]["Usages"]);
+        }
+
+        [Fact]
         public void TheUsageHistoryUsageLogAndLeasesLogReadTheDatabase()
         {
             var browser = fixture.Browser();

@@ -102,6 +102,23 @@ namespace IDS.Tests
         }
 
         [Fact]
+        public void AccountInfoCarriesNoPasswordHashOfItsUsers()
+        {
+            ids.AddUser("hank", "pw");
+            var account = Service.GetAccountInfo(new GetAccountInfoRequest { SessionID = Admin }).AccountDetails;
+            Assert.All(account.Users.Records, u => Assert.Null(u.Parameters.GetParameterByName("PasswordMD5")));
+        }
+
+        [Fact]
+        public void AnOrdinaryUserCannotUpdateTheAccount()
+        {
+            ids.AddUser("ivan", "pw");
+            var account = Service.GetAccountInfo(new GetAccountInfoRequest { SessionID = Admin }).AccountDetails;
+            account.Parameters.Records.Single(p => p.Name == "Fax").Value = "555-0199";
+            Assert.Throws<Exception>(() => Service.UpdateAccount(new UpdateAccountRequest { SessionID = ids.Login("ivan", "pw").SessionId, Account = account }));
+        }
+
+        [Fact]
         public void SpacesAndTheirToolsAreKept()
         {
             var space = new IDS_Space { SpaceID = Guid.NewGuid().ToString().ToUpper(), Name = "Docs", Domain = "docs.localhost", DefaultLanguage = "en" };

@@ -52,6 +52,14 @@ namespace UserManagement.Tests
             }
         }
 
+        /// <summary>Replaces one attribute of jdoe in the directory.</summary>
+        public void ChangeDoe(string attribute, string value)
+        {
+            File.WriteAllText(Path.Combine(Slapd, "change.ldif"), string.Join("\n", "dn: uid=jdoe,ou=people,dc=example,dc=org", "changetype: modify",
+                "replace: " + attribute, attribute + ": " + value, ""));
+            Assert.Equal(0, Run("/usr/bin/ldapmodify", "-x -H ldap://127.0.0.1:" + LdapPort + "/ -D cn=admin,dc=example,dc=org -w secret -f " + Slapd + "/change.ldif"));
+        }
+
         public override void Dispose()
         {
             base.Dispose();
@@ -175,6 +183,23 @@ namespace UserManagement.Tests
             Assert.Equal("LDAP://127.0.0.1:" + UserFixture.LdapPort, (string)edited["LdapUrl"]);
             browser.Send("DELETE", "api/ldaptasks/" + id);
             Assert.Empty(JArray.Parse(browser.Send("GET", "api/ldaptasks")));
+        }
+
+        [Fact]
+        public void AChangedDirectoryNameIsWrittenOnTheNextRun()
+        {
+            var browser = fixture.Browser();
+            browser.Send("POST", "api/ldaptasks", "{\"Name\":\"Engineers\",\"LdapUrl\":\"ldap://127.0.0.1:" + UserFixture.LdapPort + "\",\"LdapScope\":\"2\",\"LdapFilter\":\"(objectClass=inetOrgPerson)\"," +
+                "\"BindUserName\":\"cn=admin,dc=example,dc=org\",\"BindPassword\":\"secret\",\"FullName\":\"uid\",\"FirstName\":\"givenName\",\"LastName\":\"sn\",\"Email\":\"mail\",\"AuthType\":2,\"LdapDN\":\"ou=people,dc=example,dc=org\"}");
+            var id = (string)JArray.Parse(browser.Send("GET", "api/ldaptasks")).Single()["TaskId"];
+            Assert.Equal("OK", browser.Send("GET", "LdapSync/Start"));
+
+            fixture.ChangeDoe("sn", "Smith");
+            Assert.Equal("OK", browser.Send("GET", "LdapSync/Start"));
+            var users = browser.Send("GET", "api/users?UserName=jd");
+            browser.Send("DELETE", "api/ldaptasks/" + id);
+
+            Assert.Contains("\"LastName\":\"Smith\"", users);
         }
 
         [Fact]

@@ -75,6 +75,16 @@ namespace AppRegistry.Tests
         }
 
         [Fact]
+        public void TwoPartVersionIsStoredAsItsFourPartForm()
+        {
+            var registry = fixture.Registry(fixture.Admin.SessionId);
+            var product = new ASR_Product { HRID = "RegistryShortVersionProduct", CategoryGuid = registry.AddCategory("Extensions").Guid, ProductLineGuid = Guid.NewGuid().ToString().ToUpper() };
+            var version = registry.PublishNewProduct(product, new ASR_ProductVersion { Title = "1.2", Version = "1.2", PlatformVersion = new ASR_PlatformVersion(), Resources = new ASR_ProductResource[0] });
+
+            Assert.Equal("1.2.0.0", registry.GetProductVersionByGUID(version.Guid, new ASR_PlatformVersion(), "").Version);
+        }
+
+        [Fact]
         public void UnknownSessionIsRefused()
         {
             Assert.ThrowsAny<FaultException>(() => fixture.Soap().GetCategories(Guid.NewGuid().ToString()));

@@ -22,7 +22,7 @@ namespace VaultExplorer.Tests
     {
         public const string Children = "Melnotro.DxpAppServer.VaultExplorer.Plugins.AspectChildren";
         public const string Lifecycle = "Melnotro.DxpAppServer.VaultExplorer.Plugins.AspectLifecycle";
-        private const string Scheme = "A8011D75-58AB-4639-B84E-27828EEE9214", Definition = "008E7217-812B-4589-BA94-4D81F634D04D";
+        public const string Scheme = "A8011D75-58AB-4639-B84E-27828EEE9214", Definition = "008E7217-812B-4589-BA94-4D81F634D04D";
 
         private readonly Cassini.Server vault, notifications;
 
@@ -240,6 +240,24 @@ namespace VaultExplorer.Tests
             Assert.Contains("C1", children);
             Assert.Contains("Rev. 1", lifecycle);
             Assert.Contains("Submitted", lifecycle);
+        }
+
+        [Fact]
+        public void TheLifecycleHeaderShowsTheLatestRevisionsState()
+        {
+            // Revision 1 went on to Submitted; revision 2, the latest, is still Planned.
+            var item = new VaultItem("RES-001", ContentTypeGuid.PcbDesign, fixture.Parts, ExplorerFixture.Definition, ExplorerFixture.Scheme);
+            var first = new VaultItemRevision(true) { HRID = "RES-001-1", RevisionId = "1", RevisionIdLevels = new System.Collections.Generic.List<string> { "1" } };
+            var second = new VaultItemRevision(true) { HRID = "RES-001-2", RevisionId = "2", RevisionIdLevels = new System.Collections.Generic.List<string> { "2" } };
+            item.Revisions.Add(first);
+            item.Revisions.Add(second);
+            fixture.Vault.AddItem(item);
+            fixture.Vault.AddLifeCycleStateChange(new VaultLifeCycleStateChange { ItemRevisionGUID = first.GUID, LifeCycleStateTransitionGUID = "351E646D-E749-4E50-B992-7DF3981C9773" });
+
+            var lifecycle = fixture.Browser().Send("GET", "Explorer/Plugin?pluginName=" + ExplorerFixture.Lifecycle + "&revisionGuid=" + second.GUID + "&contentTypeGuid=" + ContentTypeGuid.PcbDesign);
+
+            Assert.Contains("Latest - Rev. 2", lifecycle);
+            Assert.Matches("<div class=\"row2\"[^>]*>Planned</div>", lifecycle);
         }
     }
 }

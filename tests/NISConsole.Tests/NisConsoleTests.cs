@@ -185,5 +185,13 @@ namespace NISConsole.Tests
             var updates = browser.Send("GET", "Nis/UpdatesManual");
             Assert.Contains("NcManualUpdate 1.0.0.0", updates);
         }
+
+        [Fact]
+        public void AVersionMadeForAnOlderPlatformMatchesANewerOne()
+        {
+            // Made for DXP 1.0.5.0, deployed with DXP 2.0.0.0: the major part decides.
+            Assert.True(Melnotro.DxpAppServer.NIS.UI.Classes.NISUtils.FindMatch(new[] { new ASR_Platform { Name = "DXP", Value = "1.0.5.0" } },
+                new[] { new ASR_Platform { Name = "DXP", Value = "2.0.0.0" } }));
+        }
     }
 }

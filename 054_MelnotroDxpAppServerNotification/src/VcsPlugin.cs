@@ -116,7 +116,16 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.VcsPlugin
                                         Text = System.Text.Encoding.UTF8.GetBytes(notifParams.MessageText)
                                     };
                                     context.Messages.Add(newMessage);
-                                    context.SaveChanges();
+                                    try
+                                    {
+                                        context.SaveChanges();
+                                    }
+                                    catch (Exception)
+                                    {
+                                        // A failed new message is detached, so the next event's save does not retry it.
+                                        context.Entry(newMessage).State = System.Data.Entity.EntityState.Detached;
+                                        throw;
+                                    }
 
                                     // The followers of the project.
                                     context.Database.ExecuteSqlCommand(

@@ -118,7 +118,16 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.TasksPlugin
                                         Text = System.Text.Encoding.UTF8.GetBytes(notifParams.MessageText)
                                     };
                                     context.Messages.Add(newMessage);
-                                    context.SaveChanges();
+                                    try
+                                    {
+                                        context.SaveChanges();
+                                    }
+                                    catch (Exception)
+                                    {
+                                        // A failed new message is detached, so the next event's save does not retry it.
+                                        context.Entry(newMessage).State = System.Data.Entity.EntityState.Detached;
+                                        throw;
+                                    }
 
                                     parser.SendNotifications(context, newMessage.Guid, notifParams);
                                     ts.Complete();

@@ -262,10 +262,10 @@ namespace Melnotro.DxpAppServer.PlmSync.Classes.Parser
                         // enumerate the result twice.
                         var partData = res as Melnotro.Sdk.DxpAppServer.PlmSyncServiceProxy.PlmData[] ?? res.ToArray();
 
-                        Melnotro.Sdk.DxpAppServer.PlmSyncServiceProxy.PlmData azd;
+                        Melnotro.Sdk.DxpAppServer.PlmSyncServiceProxy.PlmData itemPlmData;
 
-                        azd = partData.FirstOrDefault(item => item.InnerId == itemGuidVault);
-                        if ((azd == null) || (string.IsNullOrEmpty(azd.ExternalId)))
+                        itemPlmData = partData.FirstOrDefault(item => item.InnerId == itemGuidVault);
+                        if ((itemPlmData == null) || (string.IsNullOrEmpty(itemPlmData.ExternalId)))
                         {
                             PlmSyncLogHelper.Trace("Link MasterPart - Item not found. It is possible when acquiring items.");
                             // Exits the switch, not just the try block. The revision waits until
@@ -273,20 +273,20 @@ namespace Melnotro.DxpAppServer.PlmSync.Classes.Parser
                             break;
                         }
 
-                        var rev = partData.FirstOrDefault(r => r.InnerId == revisionGuid);
+                        var revisionPlmData = partData.FirstOrDefault(r => r.InnerId == revisionGuid);
 
                         // The revision has no part yet, so the parts that share the item's master
                         // reference are looked up instead.
-                        if ((rev == null) || (string.IsNullOrEmpty(rev.ExternalId)))
+                        if ((revisionPlmData == null) || (string.IsNullOrEmpty(revisionPlmData.ExternalId)))
                         {
-                            if (!CanQuote(azd.ExternalId))
+                            if (!CanQuote(itemPlmData.ExternalId))
                             {
-                                PlmSyncLogHelper.Error(string.Format("Can not link ALU_ItemRevision with Part. ExternalId {0} contains a quote character", azd.ExternalId));
+                                PlmSyncLogHelper.Error(string.Format("Can not link ALU_ItemRevision with Part. ExternalId {0} contains a quote character", itemPlmData.ExternalId));
                                 break;
                             }
                             // Определяем номер части в PLM
                             var commonPart = windchillSdk.GetObjects(attributeName,
-                             string.Format("{0}='{1}'", "masterReference", azd.ExternalId),
+                             string.Format("{0}='{1}'", "masterReference", itemPlmData.ExternalId),
                               "masterReference",
                               string.Empty);
                             //Обновим PLMElement в таблице
@@ -324,14 +324,14 @@ namespace Melnotro.DxpAppServer.PlmSync.Classes.Parser
                         {
                             // The revision already has a part. Its attributes are refreshed and
                             // the same link is saved again.
-                            UpdateParts(vaultClient, windchillSdk, settingsServiceClient, rev.ExternalId, itemGuidVault, revisionGuid, revisionHrid);
+                            UpdateParts(vaultClient, windchillSdk, settingsServiceClient, revisionPlmData.ExternalId, itemGuidVault, revisionGuid, revisionHrid);
 
-                            SaveIds(syncClient, revisionGuid, rev.ExternalId);
+                            SaveIds(syncClient, revisionGuid, revisionPlmData.ExternalId);
 
                             PlmSyncLogHelper.Trace(
                                    string.Format(
                                        "Actual (last) Part linked. Create new revision and link ALU_ItemRevision ({0}) - Part ({1})",
-                                       revisionGuid, rev.ExternalId));
+                                       revisionGuid, revisionPlmData.ExternalId));
                         }
 
                         PlmSyncLogHelper.Trace(string.Format("Link ALU_ItemRevision {0} complete", itemHridVault));

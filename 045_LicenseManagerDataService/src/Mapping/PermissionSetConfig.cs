@@ -1,40 +1,28 @@
+using System.ComponentModel.DataAnnotations.Schema;
 using LicenseManager.DataService.Models;
 
-namespace LicenseManager.DataService.Mapping {
+namespace LicenseManager.DataService.Mapping
+{
     /// <summary>
-    /// Writable permission set over LM_PERMISSIONSET; ProductLineId and PublisherId are required.
+    /// Maps permission sets; each one must belong to a product line and a publisher.
     /// </summary>
-    internal sealed class PermissionSetFirebirdConfig : NamedEntityFirebirdConfig<PermissionSet> {
-        public PermissionSetFirebirdConfig() {
-            Property(item => item.IsActive).IsRequired().HasColumnName("ISACTIVE");
-            Property(t => t.PermissionSetFamilyId).HasMaxLength(36).HasColumnName("PERMISSIONSETFAMILYGUID");
-            Property(t => t.DesignCapabilityId).HasMaxLength(36).HasColumnName("DESIGNCAPABILITYGUID");
-            Property(t => t.ProductLineId).IsRequired().HasMaxLength(36).HasColumnName("PRODUCTLINEGUID");
-            Property(t => t.PublisherId).IsRequired().HasMaxLength(36).HasColumnName("PUBLISHERGUID");
-
-            ToTable("LM_PERMISSIONSET");
+    internal sealed class PermissionSetConfig : NamedEntityConfig<PermissionSet>
+    {
+        protected override void Initialize()
+        {
+            base.Initialize();
+            Property(item => item.IsActive).IsRequired().HasColumnName("IsActive");
+            // Family and design capability are optional links; product line and publisher are
+            // required.
+            Property(t => t.PermissionSetFamilyId).HasMaxLength(36).HasColumnName("PermissionSetFamilyGUID");
+            Property(t => t.DesignCapabilityId).HasMaxLength(36).HasColumnName("DesignCapabilityGUID");
+            Property(t => t.ProductLineId).IsRequired().HasMaxLength(36).HasColumnName("ProductLineGUID");
+            Property(t => t.PublisherId).IsRequired().HasMaxLength(36).HasColumnName("PublisherGUID");
         }
-    }
 
-    /// <summary>
-    /// Read shape over LM_VPERMISSIONSET, adding the family and design capability sequences, which
-    /// may be null.
-    /// </summary>
-    internal sealed class PermissionSetViewFirebirdConfig : NamedEntityFirebirdConfig<PermissionSetView> {
-        public PermissionSetViewFirebirdConfig() {
-            Property(t => t.PermissionSetFamilyId).HasMaxLength(36).HasColumnName("PERMISSIONSETFAMILYGUID");
-            Property(t => t.DesignCapabilityId).HasMaxLength(36).HasColumnName("DESIGNCAPABILITYGUID");
-            Property(t => t.DesignCapabilitySequence).IsOptional().HasColumnName("DESIGNCAPABILITYSEQUENCE");
-            Property(t => t.ProductLineId).IsRequired().HasMaxLength(36).HasColumnName("PRODUCTLINEGUID");
-            Property(t => t.PublisherId).IsRequired().HasMaxLength(36).HasColumnName("PUBLISHERGUID");
-            Property(t => t.PermissionSetFamilySequence).IsOptional().HasColumnName("PERMISSIONSETFAMILYSEQUENCE");
-
-            HasMany(t => t.PermissionMapsView).WithRequired(t => t.PermissionSetView).HasForeignKey(t => t.PermissionSetId);
-
-            // The view has no IsActive column, so the property is kept out of the mapping.
-            Ignore(v => v.IsActive);
-
-            ToTable("LM_VPERMISSIONSET");
+        protected override string GetTableName()
+        {
+            return "PermissionSet";
         }
     }
 }

@@ -73,7 +73,7 @@ namespace Melnotro.Sdk.DxpAppServer.ProjectsProxy {
         }
     }
 
-    // The same interface with the Actions of 051's ASMX (http://tempuri.org/<Operation>) stands in Reference.2.cs;
+    // The same interface with the Actions of 051's ASMX (http://tempuri.org/<Operation>) stands in ProjectsServiceSoap.cs;
     // this WCF-style copy (http://tempuri.org/ProjectsService/<Operation>) is left out of the build.
 #if PROJECTS_WCF_STYLE_ACTIONS
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

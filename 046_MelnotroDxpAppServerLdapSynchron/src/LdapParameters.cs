@@ -18,9 +18,9 @@ namespace Melnotro.DxpAppServer.LdapSynchronization
 
         public static LdapParameters Parse(String source)
         {
-            var nls = new LdapParameters();
+            var ldapParameters = new LdapParameters();
             
-            nls.sourceString = source;
+            ldapParameters.sourceString = source;
 
             // Input without "//" leaves one part, and reading the second part throws
             // IndexOutOfRangeException.
@@ -28,7 +28,7 @@ namespace Melnotro.DxpAppServer.LdapSynchronization
                 StringSplitOptions.RemoveEmptyEntries);
 
             // Passed by ref so the array element is replaced by the text after the domain.
-            nls.domain = CutDomain(ref stringParts[1]);
+            ldapParameters.domain = CutDomain(ref stringParts[1]);
 
             var queryParameters = stringParts[1].Split(new Char[] { ',' } );
 
@@ -49,37 +49,37 @@ namespace Melnotro.DxpAppServer.LdapSynchronization
                 switch (parameter.header)
                 {
                     case "CN":
-                        nls.cn += "." + parameter.value;
+                        ldapParameters.cn += "." + parameter.value;
                         break;
                     case "OU":
-                        nls.ou += "." + parameter.value;
+                        ldapParameters.ou += "." + parameter.value;
                         break;
                     case "DC":
-                        nls.dc += "." + parameter.value;
+                        ldapParameters.dc += "." + parameter.value;
                         break;
                 }
             }
 
             // Removes the leading dot that every appended value brings.
-            var length = nls.CN.Length;
+            var length = ldapParameters.CN.Length;
             if (length > 0)
             {
-                nls.cn = nls.CN.Substring(1, length-1);
+                ldapParameters.cn = ldapParameters.CN.Substring(1, length-1);
             }
 
-            length = nls.OU.Length;
+            length = ldapParameters.OU.Length;
             if (length > 0)
             {
-                nls.ou = nls.OU.Substring(1, length - 1);
+                ldapParameters.ou = ldapParameters.OU.Substring(1, length - 1);
             }
 
-            length = nls.DC.Length;
+            length = ldapParameters.DC.Length;
             if (length > 0)
             {
-                nls.dc = nls.DC.Substring(1, length - 1);
+                ldapParameters.dc = ldapParameters.DC.Substring(1, length - 1);
             }
 
-            return nls;
+            return ldapParameters;
         }
 
         private static String CutDomain(ref String source)

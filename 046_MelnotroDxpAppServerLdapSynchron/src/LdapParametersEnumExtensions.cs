@@ -1,6 +1,6 @@
 namespace Melnotro.DxpAppServer.LdapSynchronization
 {
-    public static class LDPAParametersEnumExtentions
+    public static class LdapParametersEnumExtensions
     {
         /// <summary>
         /// True only when CN and OU are both present and at least one of domain and DC is present.

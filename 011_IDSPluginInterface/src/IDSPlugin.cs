@@ -87,16 +87,16 @@ namespace IDSPluginInterface
     
     public class LoadAssemblyAttributesProxy : MarshalByRefObject
     {
-        public IDSPluginAttribute[] LoadAssemblyAttributes(string assFile)
+        public IDSPluginAttribute[] LoadAssemblyAttributes(string assemblyFile)
         {
             // LoadFrom loads the file into the current application domain, so a host that calls
             // this through a proxy created in a separate domain can read the declarations and then
             // unload that domain without keeping the plugin assembly loaded.
-            Assembly ass = Assembly.LoadFrom(assFile);
+            Assembly assembly = Assembly.LoadFrom(assemblyFile);
             // GetCustomAttributes with a concrete attribute type returns an array of that type, so
             // the "as" cast yields a typed array. An assembly with no declarations gives an empty
             // array.
-            IDSPluginAttribute[] attributes = ass.GetCustomAttributes(typeof(IDSPluginAttribute), false)
+            IDSPluginAttribute[] attributes = assembly.GetCustomAttributes(typeof(IDSPluginAttribute), false)
                                                      as IDSPluginAttribute[];
             return attributes;
         }

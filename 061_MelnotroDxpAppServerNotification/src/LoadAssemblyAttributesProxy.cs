@@ -8,11 +8,11 @@ namespace Melnotro.DxpAppServer.NotificationPlugins
         /// Meant to run inside a separate loading context, so the plug-in assembly loads there and
         /// not into the caller's domain.
         /// </summary>
-        public NotificationPluginAttribute[] LoadAssemblyAttributes(string assFile)
+        public NotificationPluginAttribute[] LoadAssemblyAttributes(string assemblyFile)
         {
-            var ass = Assembly.LoadFrom(assFile);
+            var assembly = Assembly.LoadFrom(assemblyFile);
             // Returns null when the cast fails; AllowMultiple = false gives at most one element.
-            var attrs = ass.GetCustomAttributes(typeof(NotificationPluginAttribute), false) as NotificationPluginAttribute[];
+            var attrs = assembly.GetCustomAttributes(typeof(NotificationPluginAttribute), false) as NotificationPluginAttribute[];
             return attrs;
         }
     }

@@ -66,13 +66,13 @@ namespace Melnotro.DxpAppServer.VaultExplorer.Plugins.AspectLifecycle.Classes.Li
             if (ItemRevision.StateChanges.Count == 0) // Если пусто, значит добавляем первое состояние LifeCycleDefinition
             {
                 var state = new LifeCycleRevisionState();
-                var lch = GetVaultLifeCycleState(ItemRevision.LifeCycleStateGUID);
-                if (lch != null)
+                var lifeCycleState = GetVaultLifeCycleState(ItemRevision.LifeCycleStateGUID);
+                if (lifeCycleState != null)
                 {
-                    state.Row1 = lch.HRID;
+                    state.Row1 = lifeCycleState.HRID;
                     state.Row2 = ItemRevision.LastModifiedAt.ToString("dd-MMM-yyyy hh:mm");
-                    state.Color = ShellUtils.GetRevisionStateTrueColor(lch.Color);
-                    state.TextColor = ShellUtils.GetRevisionStateTrueColor(lch.TextColor);
+                    state.Color = ShellUtils.GetRevisionStateTrueColor(lifeCycleState.Color);
+                    state.TextColor = ShellUtils.GetRevisionStateTrueColor(lifeCycleState.TextColor);
                 }                
                 revision.States.Add(state);
             }
@@ -80,13 +80,13 @@ namespace Melnotro.DxpAppServer.VaultExplorer.Plugins.AspectLifecycle.Classes.Li
             foreach (var stateChange in ItemRevision.StateChanges)
             {
                 var state = new LifeCycleRevisionState();
-                var lch = GetVaultLifeCycleState(stateChange.LifeCycleStateAfterGUID);
-                if (lch != null)
+                var lifeCycleState = GetVaultLifeCycleState(stateChange.LifeCycleStateAfterGUID);
+                if (lifeCycleState != null)
                 {
-                    state.Row1 = lch.HRID;
+                    state.Row1 = lifeCycleState.HRID;
                     state.Row2 = stateChange.LastModifiedAt.ToString("dd-MMM-yyyy hh:mm");
-                    state.Color = ShellUtils.GetRevisionStateTrueColor(lch.Color);
-                    state.TextColor = ShellUtils.GetRevisionStateTrueColor(lch.TextColor);
+                    state.Color = ShellUtils.GetRevisionStateTrueColor(lifeCycleState.Color);
+                    state.TextColor = ShellUtils.GetRevisionStateTrueColor(lifeCycleState.TextColor);
                 }                
                 revision.States.Add(state);
             }

@@ -97,8 +97,8 @@ namespace UserManagement
 
             // The forms ticket's user data carries the identity-service data used to build the
             // principal.
-            var iDsIdentity = formsIdentity.Ticket.UserData;
-            HttpContext.Current.User = new IDSPrincipal(principal, iDsIdentity);
+            var ticketUserData = formsIdentity.Ticket.UserData;
+            HttpContext.Current.User = new IDSPrincipal(principal, ticketUserData);
         }
 
         protected void Application_EndRequest()

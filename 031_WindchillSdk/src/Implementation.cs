@@ -215,7 +215,7 @@ namespace Windchill.Sdk
         {
             var objectsUfidList = objectsUfid.Split('|');
             var res = windChillClient.Fetch(objectsUfidList, new[] { attributes });
-            var result = GetGenericBusinessObjecs(res);
+            var result = GetGenericBusinessObjects(res);
             return result;
         }
 
@@ -223,7 +223,7 @@ namespace Windchill.Sdk
         {
             var objectsUfidList = objectsUfid.Split('|');
             var res = windChillClient.CheckOut(objectsUfidList, String.Empty, new[] { attributes });
-            var result = GetGenericBusinessObjecs(res);
+            var result = GetGenericBusinessObjects(res);
             return result;
         }
 
@@ -231,7 +231,7 @@ namespace Windchill.Sdk
         {
             var checkedOutUfidList = checkedOutUfid.Split('|');
             var res = windChillClient.CheckIn(checkedOutUfidList, comment, new string[0]);
-            var result = GetGenericBusinessObjecs(res);
+            var result = GetGenericBusinessObjects(res);
             return result;
         }
 
@@ -239,7 +239,7 @@ namespace Windchill.Sdk
         {
             var checkedOutUfidList = checkedOutUfid.Split('|');
             var res = windChillClient.CancelCheckOut(checkedOutUfidList, new string[0]);
-            var result = GetGenericBusinessObjecs(res);
+            var result = GetGenericBusinessObjects(res);
             return result;
         }
 
@@ -247,14 +247,14 @@ namespace Windchill.Sdk
         {
             var objectsUfidList = objectsUfid.Split('|');
             var res = windChillClient.GetIterationHistory(objectsUfidList, new[] { attributes });
-            var result = GetGenericBusinessObjecs(res);
+            var result = GetGenericBusinessObjects(res);
             return result;
         }
 
         IGenericBusinessObject[] IWindchillSdk.GetObjects(string objectType, string filter, string attributes, string containerId)
         {
             var foundParts = windChillClient.Query(objectType, filter, containerId, new[] { attributes });
-            var result = GetGenericBusinessObjecs(foundParts);
+            var result = GetGenericBusinessObjects(foundParts);
             return result;
         }
 
@@ -455,7 +455,7 @@ namespace Windchill.Sdk
             windChillClient.CheckIn(new[] { part.ufid }, "Creating link in", new[] { "name" }).Single();
         }
 
-        private IGenericBusinessObject[] GetGenericBusinessObjecs(comptcwindchillwsGenericBusinessObject[] windchillObjects)
+        private IGenericBusinessObject[] GetGenericBusinessObjects(comptcwindchillwsGenericBusinessObject[] windchillObjects)
         {
             var result = windchillObjects.Select(obj => new GenericBusinessObject
             {

@@ -215,47 +215,41 @@ namespace Windchill.Sdk
         {
             var objectsUfidList = objectsUfid.Split('|');
             var res = windChillClient.Fetch(objectsUfidList, new[] { attributes });
-            var result = GetGenericBusinessObjects(res);
-            return result;
+            return GetGenericBusinessObjects(res);
         }
 
         IGenericBusinessObject[] IWindchillSdk.CheckOutObjects(string objectsUfid, string attributes)
         {
             var objectsUfidList = objectsUfid.Split('|');
             var res = windChillClient.CheckOut(objectsUfidList, String.Empty, new[] { attributes });
-            var result = GetGenericBusinessObjects(res);
-            return result;
+            return GetGenericBusinessObjects(res);
         }
 
         IGenericBusinessObject[] IWindchillSdk.CheckInObject(string checkedOutUfid, string comment)
         {
             var checkedOutUfidList = checkedOutUfid.Split('|');
             var res = windChillClient.CheckIn(checkedOutUfidList, comment, new string[0]);
-            var result = GetGenericBusinessObjects(res);
-            return result;
+            return GetGenericBusinessObjects(res);
         }
 
         IGenericBusinessObject[] IWindchillSdk.UndoCheckout(string checkedOutUfid)
         {
             var checkedOutUfidList = checkedOutUfid.Split('|');
             var res = windChillClient.CancelCheckOut(checkedOutUfidList, new string[0]);
-            var result = GetGenericBusinessObjects(res);
-            return result;
+            return GetGenericBusinessObjects(res);
         }
 
         IGenericBusinessObject[] IWindchillSdk.GetHistory(string objectsUfid, string attributes)
         {
             var objectsUfidList = objectsUfid.Split('|');
             var res = windChillClient.GetIterationHistory(objectsUfidList, new[] { attributes });
-            var result = GetGenericBusinessObjects(res);
-            return result;
+            return GetGenericBusinessObjects(res);
         }
 
         IGenericBusinessObject[] IWindchillSdk.GetObjects(string objectType, string filter, string attributes, string containerId)
         {
             var foundParts = windChillClient.Query(objectType, filter, containerId, new[] { attributes });
-            var result = GetGenericBusinessObjects(foundParts);
-            return result;
+            return GetGenericBusinessObjects(foundParts);
         }
 
         IGenericBusinessObject IWindchillSdk.GetObjectByUfid(string objectsUfid, string attributes)
@@ -301,8 +295,7 @@ namespace Windchill.Sdk
                                              };
             // Refetches so the caller gets the requested attributes, not only the ones the create
             // returned.
-            var result = ((IWindchillSdk)this).GetObjectByUfid(gbo.Ufid, attributes);
-            return result;
+            return ((IWindchillSdk)this).GetObjectByUfid(gbo.Ufid, attributes);
         }
 
         Boolean IWindchillSdk.UpdatePart(string typeIdentifier, string partId, IWindChillItemParameters parameters)
@@ -351,8 +344,7 @@ namespace Windchill.Sdk
         string IWindchillSdk.GetPartLifecycleState(string partId)
         {
             var part = windChillClient.Fetch(new[] { partId }, new[] { "state.state" }).Single();
-            var state = part.properties.GetPropertyValue("state.state");
-            return state;
+            return part.properties.GetPropertyValue("state.state");
         }
 
         void IWindchillSdk.SetPartLifecycleState(string partId, string state)

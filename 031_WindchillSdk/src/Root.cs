@@ -12,20 +12,17 @@ namespace Windchill.Sdk
     {
         IWindchillSdk IWindchillSdkRoot.CreateSdk(string login, string pass, string url)
         {
-            var sdk = new Implementation(login, pass, url);
-            return sdk;
+            return new Implementation(login, pass, url);
         }
 
         IWindChillItemParameters IWindchillSdkRoot.CreateItemParameters()
         {
-            var parameters = new ItemParameters();
-            return parameters;
+            return new ItemParameters();
         }
 
         IGenericBusinessObject IWindchillSdkRoot.CreateGenericBusinessObject()
         {
-            var result = new GenericBusinessObject();
-            return result;
+            return new GenericBusinessObject();
         }
     }
 }

@@ -120,12 +120,12 @@ namespace Melnotro.DxpAppServer.StatusReport.Classes
             manager.RegisterCollector(new IISInfo());
             manager.RegisterCollector(new Vault());
             manager.RegisterCollector(new BackupTool());
-            manager.RegisterCollector(new DataPrivider());
+            manager.RegisterCollector(new DataProvider());
             manager.RegisterCollector(new FrameworkInfo());
             manager.RegisterCollector(new EventLogViewer());
             manager.RegisterCollector(new WindowsCollector());
             manager.RegisterCollector(new Permission());
-            manager.RegisterCollector(new WebResposne());
+            manager.RegisterCollector(new WebResponses());
             manager.RegisterCollector(new DbCollector());
             manager.RegisterCollector(new Firebird());
 

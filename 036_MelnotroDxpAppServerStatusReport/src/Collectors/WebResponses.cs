@@ -11,7 +11,7 @@ namespace Melnotro.DxpAppServer.StatusReport.Classes.Collectors
     /// <summary>
     /// Saves the page each configured service URL returns, one .html per service key.
     /// </summary>
-    public class WebResposne : Collector
+    public class WebResponses : Collector
     {
         protected readonly string Path = "WebResponses";
 

@@ -8,7 +8,7 @@ namespace Melnotro.DxpAppServer.StatusReport.Classes.Collectors
     /// <summary>
     /// Lists every registered ADO.NET provider factory with all of its columns.
     /// </summary>
-    public class DataPrivider : Collector
+    public class DataProvider : Collector
     {
         private const string FileName = @"DataProviderInfo.txt";
         public override void Prepare()

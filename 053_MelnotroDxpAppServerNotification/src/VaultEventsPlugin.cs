@@ -203,7 +203,7 @@ namespace Melnotro.DxpAppServer.NotificationPlugins.VaultEventsPlugin
                                 }
                                 else
                                 {
-                                    // Task: #19230 PELLELIX generate messages with old dates
+                                    // PELLELIX generate messages with old dates
                                     NLogHelper.Trace("message expired and will marked as processed: id ='{0}', Content='{1}'", mes.ID, mes.Content);
                                 }
                             }

@@ -193,7 +193,7 @@ namespace DXPAppServerRegistry.Controllers
 
         }
 
-        // ASR-2622 filter products without download URL. This method does client app filtration.
+        // Filter products without download URL. This method does client app filtration.
         private void FilterEmptyURL(List<ASR_Product> productsList)
         {
             foreach (var product in productsList)
@@ -238,7 +238,7 @@ namespace DXPAppServerRegistry.Controllers
             {
                 throw new Exception(ErrorMessages.AdminPrivilegesRequired());
             }
-            if (version.MelnotroUpdate == 1 && !IsMelnotroAdmin()) //  ASR-4305
+            if (version.MelnotroUpdate == 1 && !IsMelnotroAdmin())
             {
                 throw new Exception(ErrorMessages.AdminPrivilegesRequired());
             }
@@ -380,7 +380,7 @@ namespace DXPAppServerRegistry.Controllers
                 throw new Exception(ErrorMessages.InvalidIdentifierError("Product", product.Guid));
             }
 
-            if (!IsUserProductOwner(dataEntities, writeProduct.Guid) && !IsMelnotroAdmin()) //ASR-1472
+            if (!IsUserProductOwner(dataEntities, writeProduct.Guid) && !IsMelnotroAdmin())
             {
                 throw new Exception(ErrorMessages.OwnerUserPrivilegesRequired(product.Guid));
             }

@@ -18,7 +18,7 @@ namespace DXPAppServerRegistry.Models
     [XmlType("ASR_StateTransition")]
     public class ASR_StateTransitionXML
     {
-        //Public transition used by administrators only, has to be treated as protected state for publishers (TRANS-626)
+        //Public transition used by administrators only, has to be treated as protected state for publishers
         private const string PublicTransitionGUID = "9A2DDB1C-9220-40BF-9CE8-4E8D7DCD65A7";
         /// <summary>
         /// This and the public transition make up AdminTransitions, the transitions that only

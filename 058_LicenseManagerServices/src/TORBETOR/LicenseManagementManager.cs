@@ -388,7 +388,7 @@ namespace LicenseManager.Services.TORBETOR
                     throw new Exception("License type should be 'Private License server'");
                 }
                 
-                // AXI-885: License lease can be without product line
+                // License lease can be without product line
                 if (!propertySet[LeasedLicense.CommonSection].ContainsKey(LeasedLicense.CommonProductLineGuid))
                 {
                     if (oldVaultAlf)
@@ -622,7 +622,7 @@ namespace LicenseManager.Services.TORBETOR
             // already filter by group.
             if (originalAssigment != null && originalAssigment.GroupId != licenseGroupAssignment.GroupId)
             {
-                // AXI-2669: Looks like we have an update to an existing Assignment Record that's target Group has been changed
+                // Looks like we have an update to an existing Assignment Record that's target Group has been changed
                 // DXPG must backlevel the original Assignment to force all client to release their seats gracefully
                 // the ReleaseUnused method will end up removing the original assginment record for us
                 torbetorLicenseRepository.RemoveLicenseAssignment(licenseGroupAssignment.Id);

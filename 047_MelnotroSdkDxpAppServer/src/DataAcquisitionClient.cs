@@ -48,7 +48,7 @@ namespace Melnotro.Sdk.DxpAppServer
             var binding = new BasicHttpBinding();
             // 1024 * 1024 * 1024 = 1,073,741,824 bytes, a 1 GiB reply limit, which still fits in
             // an int.
-            binding.MaxReceivedMessageSize = (int)1024 * 1024 * 1024;
+            binding.MaxReceivedMessageSize = 1024 * 1024 * 1024;
             // The long timeouts leave room for large acquisition trees to be built or executed on
             // the server.
             binding.OpenTimeout = TimeSpan.FromMinutes(20);

@@ -60,7 +60,7 @@ namespace Melnotro.Sdk.DxpAppServer
                 BasicHttpBinding binding = new BasicHttpBinding();
                 // 1024 * 1024 * 1024 = 1,073,741,824 bytes (1 GiB), the reply size limit over
                 // HTTP.
-                binding.MaxReceivedMessageSize = (int)1024 * 1024 * 1024;
+                binding.MaxReceivedMessageSize = 1024 * 1024 * 1024;
                 binding.OpenTimeout = TimeSpan.FromMinutes(20);
                 binding.SendTimeout = TimeSpan.FromMinutes(20);
                 binding.ReceiveTimeout = TimeSpan.FromMinutes(20);

@@ -124,7 +124,7 @@ namespace Melnotro.Sdk.DxpAppServer
         public void DeleteMItems(List<string> guids)
         {
             ALU_EditResultList editResultList;
-            editResultList = proxyClient.DeleteCAT_MItems(APIVersion, SessionID, null, (_StringList)new StringList(guids));
+            editResultList = proxyClient.DeleteCAT_MItems(APIVersion, SessionID, null, new StringList(guids));
             CheckEditResultList(editResultList);
         }
         public void UpdateMItems(CATMItemList manufacturerItemList)
@@ -169,7 +169,7 @@ namespace Melnotro.Sdk.DxpAppServer
             ALU_GetResult vaultResult;
             do
             {
-                _CAT_MItemList page = proxyClient.GETCat_FullItem(APIVersion, SessionID, null, filter, outputCursor, (_StringList)new StringList(guids), out vaultResult);
+                _CAT_MItemList page = proxyClient.GETCat_FullItem(APIVersion, SessionID, null, filter, outputCursor, new StringList(guids), out vaultResult);
                 CheckGetResult(vaultResult);
                 result.AddRange(page);
                 outputCursor = vaultResult.OutputCursor;
@@ -189,7 +189,7 @@ namespace Melnotro.Sdk.DxpAppServer
             ALU_GetResult vaultResult;
             do
             {
-                _CAT_MItemDetailList page = proxyClient.GetCAT_MItemDetails(APIVersion, SessionID, null, filter, outputCursor, (_StringList)new StringList(manufacturerItemGuids), out outputOptions, out vaultResult);
+                _CAT_MItemDetailList page = proxyClient.GetCAT_MItemDetails(APIVersion, SessionID, null, filter, outputCursor, new StringList(manufacturerItemGuids), out outputOptions, out vaultResult);
                 CheckGetResult(vaultResult);
                 orderedResult.AddRange(page);
                 outputCursor = vaultResult.OutputCursor;
@@ -206,7 +206,7 @@ namespace Melnotro.Sdk.DxpAppServer
             ALU_GetResult vaultResult;
             do
             {
-                _CAT_PricingDetailList page = proxyClient.GETCAT_PricingDetails(APIVersion, SessionID, null, filter, outputCursor, (_StringList)new StringList(manufactrurerItemGuids), out outputOptions, out vaultResult);
+                _CAT_PricingDetailList page = proxyClient.GETCAT_PricingDetails(APIVersion, SessionID, null, filter, outputCursor, new StringList(manufactrurerItemGuids), out outputOptions, out vaultResult);
                 CheckGetResult(vaultResult);
                 result.AddRange(page);
                 outputCursor = vaultResult.OutputCursor;
@@ -227,7 +227,7 @@ namespace Melnotro.Sdk.DxpAppServer
         public void DeleteMItemCategories(List<string> guids)
         {
             ALU_EditResultList editResultList;
-            editResultList = proxyClient.DeleteCAT_MItemCategories(APIVersion, SessionID, null, (_StringList)new StringList(guids));
+            editResultList = proxyClient.DeleteCAT_MItemCategories(APIVersion, SessionID, null, new StringList(guids));
             CheckEditResultList(editResultList);
         }
         public void UpdateMItemCategories(CATMItemCategoryList manufacturerItemCategoryList)
@@ -263,7 +263,7 @@ namespace Melnotro.Sdk.DxpAppServer
         public void DeleteMOrganizations(List<string> guids)
         {
             ALU_EditResultList editResultList;
-            editResultList = proxyClient.DeleteCAT_MOrganizations(APIVersion, SessionID, null, (_StringList)new StringList(guids));
+            editResultList = proxyClient.DeleteCAT_MOrganizations(APIVersion, SessionID, null, new StringList(guids));
             CheckEditResultList(editResultList);
         }
         public void UpdateMOranizations(CATMOrganizationList manufacturerOrganizationList)
@@ -299,7 +299,7 @@ namespace Melnotro.Sdk.DxpAppServer
         public void DeleteCATMOrganizationSynonyms(List<string> guids)
         {
             ALU_EditResultList editResultList;
-            editResultList = proxyClient.DeleteCAT_MOrganizationSynonyms(APIVersion, SessionID, null, (_StringList)new StringList(guids));
+            editResultList = proxyClient.DeleteCAT_MOrganizationSynonyms(APIVersion, SessionID, null, new StringList(guids));
             CheckEditResultList(editResultList);
         }
         public void UpdateCATMOrganizationSynonyms(CATMOrganizationSynonymList manufacturerOrganizationSynonymList)
@@ -335,7 +335,7 @@ namespace Melnotro.Sdk.DxpAppServer
         public void DeleteSItemCategories(List<string> guids)
         {
             ALU_EditResultList editResultList;
-            editResultList = proxyClient.DeleteCAT_SItemCategories(APIVersion, SessionID, null, (_StringList)new StringList(guids));
+            editResultList = proxyClient.DeleteCAT_SItemCategories(APIVersion, SessionID, null, new StringList(guids));
             CheckEditResultList(editResultList);
         }
         public void UpdateSItemCategories(CATSItemCategoryList supplierItemCategoryList)
@@ -383,7 +383,7 @@ namespace Melnotro.Sdk.DxpAppServer
         public void DeleteSItemHistories(List<string> guids)
         {
             ALU_EditResultList editResultList;
-            editResultList = proxyClient.DeleteCAT_SItemHistories(APIVersion, SessionID, null, (_StringList)new StringList(guids));
+            editResultList = proxyClient.DeleteCAT_SItemHistories(APIVersion, SessionID, null, new StringList(guids));
             CheckEditResultList(editResultList);
         }
         public void UpdateSItemHistories(CATSItemHistoryList supplierItemHistoryList)
@@ -427,7 +427,7 @@ namespace Melnotro.Sdk.DxpAppServer
         public void DeleteSItemPricings(List<string> guids)
         {
             ALU_EditResultList editResultList;
-            editResultList = proxyClient.DeleteCAT_SItemPricings(APIVersion, SessionID, null, (_StringList)new StringList(guids));
+            editResultList = proxyClient.DeleteCAT_SItemPricings(APIVersion, SessionID, null, new StringList(guids));
             CheckEditResultList(editResultList);
         }
         public void UpdateSItemPricings(CATSItemPricingList supplierItemPricingList)
@@ -471,7 +471,7 @@ namespace Melnotro.Sdk.DxpAppServer
         public void DeleteSItems(List<string> guids)
         {
             ALU_EditResultList editResultList;
-            editResultList = proxyClient.DeleteCAT_SItems(APIVersion, SessionID, null, (_StringList)new StringList(guids));
+            editResultList = proxyClient.DeleteCAT_SItems(APIVersion, SessionID, null, new StringList(guids));
             CheckEditResultList(editResultList);
         }
         public void UpdateSItems(CATSItemList supplierItemList)
@@ -503,7 +503,7 @@ namespace Melnotro.Sdk.DxpAppServer
             ALU_GetResult vaultResult;
             do
             {
-                _CAT_SItemDetailList page = proxyClient.GetCAT_SItemDetails(APIVersion, SessionID, null, filter, outputCursor, (_StringList)new StringList(supplierItemGuids), out outputOption, out vaultResult);
+                _CAT_SItemDetailList page = proxyClient.GetCAT_SItemDetails(APIVersion, SessionID, null, filter, outputCursor, new StringList(supplierItemGuids), out outputOption, out vaultResult);
                 CheckGetResult(vaultResult);
                 result.AddRange(page);
                 outputCursor = vaultResult.OutputCursor;
@@ -532,7 +532,7 @@ namespace Melnotro.Sdk.DxpAppServer
         public void DeleteSOrganizations(List<string> guids)
         {
             ALU_EditResultList editResultList;
-            editResultList = proxyClient.DeleteCAT_SOrganizations(APIVersion, SessionID, null, (_StringList)new StringList(guids));
+            editResultList = proxyClient.DeleteCAT_SOrganizations(APIVersion, SessionID, null, new StringList(guids));
             CheckEditResultList(editResultList);
         }
         public void UpdateMOranizations(CATSOrganizationList supplierOrganizationList)

@@ -1,4 +1,3 @@
-using ms = System.IO;
 using Melnotro.Synchronization.Providers;
 
 namespace Melnotro.Synchronization.Providers.Stream

@@ -193,9 +193,8 @@ namespace Melnotro.DxpAppServer.NIS.Packagers
                 string payloadDir = Path.Combine(PackageDir, extensionDir);
                 if (Directory.Exists(payloadDir))
                     Utils.EmptyDirectory(payloadDir);
-                string resourceDir = payloadDir;
-                if (Directory.Exists(resourceDir))
-                    Utils.DeleteDirectory(resourceDir);
+                if (Directory.Exists(payloadDir))
+                    Utils.DeleteDirectory(payloadDir);
             }
         }
 

@@ -80,6 +80,31 @@ namespace TnsReader.Tests
         }
 
         [Fact]
+        public void CertconfigMakesTheCertificateWithA2048BitKey()
+        {
+            var hostConfig = Path.Combine(Path.GetTempPath(), "TnsReader.Tests." + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(hostConfig, "<sites><site name=\"Default Web Site\" /></sites>");
+            string output;
+            var store = new X509Store(StoreName.My, StoreLocation.LocalMachine);
+            store.Open(OpenFlags.ReadWrite);
+            var before = store.Certificates.Cast<X509Certificate2>().Select(c => c.Thumbprint).ToList();
+            store.Close();
+            try
+            {
+                Assert.Equal(0, Run(hostConfig, out output, "certconfig", "sitename=Default Web Site", "port=9443"));
+                store.Open(OpenFlags.ReadWrite);
+                var made = store.Certificates.Cast<X509Certificate2>().Where(c => !before.Contains(c.Thumbprint)).ToList();
+                made.ForEach(store.Remove);
+                Assert.Equal(2048, Assert.Single(made).PublicKey.Key.KeySize);
+            }
+            finally
+            {
+                store.Close();
+                File.Delete(hostConfig);
+            }
+        }
+
+        [Fact]
         public void CertconfigWithoutAPortAndACallWithoutParametersEndWithTheErrorExit()
         {
             string output;

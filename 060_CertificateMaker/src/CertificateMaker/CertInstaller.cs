@@ -54,7 +54,7 @@ namespace CertificateMaker
 
             if (certificate == null)
             {
-                X509CertBuilder builder = new X509CertBuilder(new[] { strCertificateName }, certLocExp, CertStrength.bits_1024);
+                X509CertBuilder builder = new X509CertBuilder(new[] { strCertificateName }, certLocExp, CertStrength.bits_2048);
                 certificate = builder.MakeCertificate("<certificate-password>", certLocExp, 10);
                 certStore.Add(certificate);
             }

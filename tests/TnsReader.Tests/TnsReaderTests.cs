@@ -105,6 +105,14 @@ namespace TnsReader.Tests
         }
 
         [Fact]
+        public void MadeCertificatesAreSignedWithSha256()
+        {
+            var certificate = new CertificateMaker.X509CertBuilder(new[] { "CN=TNSREADER.TESTS" }, "CN=TNSREADER.TESTS", CertificateMaker.CertStrength.bits_2048)
+                .MakeCertificate("password", "CN=TNSREADER.TESTS", 1);
+            Assert.Equal("sha256RSA", certificate.SignatureAlgorithm.FriendlyName);
+        }
+
+        [Fact]
         public void CertconfigWithoutAPortAndACallWithoutParametersEndWithTheErrorExit()
         {
             string output;

@@ -31,7 +31,7 @@ namespace CertificateMaker
     /// </summary>
     public class X509CertBuilder
     {
-        private const string SignatureAlgorithm = "SHA1WithRSA";
+        private const string SignatureAlgorithm = "SHA256WithRSA";
         private readonly int strength;
         private readonly CryptoApiRandomGenerator randomGenerator = new CryptoApiRandomGenerator();
         private readonly SecureRandom random;

@@ -82,6 +82,17 @@ namespace AsmxServices.Tests
         }
 
         [Fact]
+        public void AnotherUsersTemplateIsNotUpdatedUnderTheCallersAuthorId()
+        {
+            var template = service.AddSearchTemplate(services.User.SessionId, Template(1));
+            template.CREATEDBYGUID = services.Other.User.UserId;
+            template.PARAMETERS = "p=2";
+
+            Assert.Throws<ApplicationException>(() => service.UpdateSearchTemplate(services.Other.SessionId, template));
+            Assert.Equal("p=1", service.GetSearchTemplateByGUID(services.User.SessionId, template.GUID).PARAMETERS);
+        }
+
+        [Fact]
         public void WritesAreRefusedInSlaveMode()
         {
             // A server whose LocalVault.ini names a master sync agent, in an application domain of its own.

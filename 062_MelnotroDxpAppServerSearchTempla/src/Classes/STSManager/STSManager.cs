@@ -209,17 +209,18 @@ namespace Melnotro.DxpAppServer.SearchTemplatesService.Classes.STSManager
         }
 
         /// <summary>
-        /// Checks rights before existence, then duplicates. The duplicate checks skip the
+        /// Checks rights before existence, then duplicates. The rights are checked on the stored
+        /// template, whose author the caller cannot change. The duplicate checks skip the
         /// template's own GUID so that it can keep its current name and shortcut.
         /// </summary>
         public STS_TEMPLATE UpdateTemplateValidation(STS_TEMPLATE template, DataContext context)
         {
-            if (!HasPermissionOnTemplate((int)AccessLevel.Update, template))
+            var res = context.Templates.FirstOrDefault(t => t.GUID == template.GUID);
+
+            if (!HasPermissionOnTemplate((int)AccessLevel.Update, res ?? template))
             {
                 throw new ApplicationException(this.PrevilegeError(template.GUID));
             }
-
-            var res = context.Templates.FirstOrDefault(t => t.GUID == template.GUID);
 
             if (res == null)
             {

@@ -93,6 +93,16 @@ namespace AsmxServices.Tests
         }
 
         [Fact]
+        public void AnotherUsersTemplateIsNotDeletedUnderTheCallersAuthorId()
+        {
+            var template = service.AddSearchTemplate(services.User.SessionId, Template(0));
+            template.CREATEDBYGUID = services.Other.User.UserId;
+
+            Assert.Throws<ApplicationException>(() => service.DeleteSearchTemplate(services.Other.SessionId, template));
+            Assert.NotNull(service.GetSearchTemplateByGUID(services.User.SessionId, template.GUID));
+        }
+
+        [Fact]
         public void WritesAreRefusedInSlaveMode()
         {
             // A server whose LocalVault.ini names a master sync agent, in an application domain of its own.

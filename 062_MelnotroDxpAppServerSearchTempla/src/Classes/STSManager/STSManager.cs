@@ -310,12 +310,14 @@ namespace Melnotro.DxpAppServer.SearchTemplatesService.Classes.STSManager
                 // before Complete rolls the removal back.
                 using (var ts = new TransactionScope())
                 {
-                    if (!this.HasPermissionOnTemplate((int)AccessLevel.Delete, template))
+                    var res = context.Templates.FirstOrDefault(t => t.GUID == template.GUID);
+
+                    // The rights are checked on the stored template, whose author the caller
+                    // cannot change.
+                    if (!this.HasPermissionOnTemplate((int)AccessLevel.Delete, res ?? template))
                     {
                         throw new ApplicationException(this.PrevilegeError(template.GUID));
                     }
-
-                    var res = context.Templates.FirstOrDefault(t => t.GUID == template.GUID);
 
                     if (res == null)
                     {

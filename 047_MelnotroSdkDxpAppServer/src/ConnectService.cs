@@ -1,3 +1,4 @@
+using System;
 using System.ServiceModel;
 using Melnotro.Sdk.DxpAppServer.VaultServiceProxy;
 
@@ -16,15 +17,14 @@ namespace Melnotro.Sdk.DxpAppServer
         /// <returns> VaultPort ServiceClient </returns>
         public static VaultPortClient CreateVaultPortClient(string url)
         {
-            // TransportCredentialOnly signs in with NTLM over plain HTTP and leaves the message
-            // unencrypted, so the url must use the http scheme; an https address is rejected when
-            // the channel opens. The current Windows account is used, and no proxy authentication
-            // is sent.
+            // NTLM sign-in: an https url gets Transport security, so the messages are encrypted;
+            // an http url gets TransportCredentialOnly, which leaves them unencrypted. The current
+            // Windows account is used, and no proxy authentication is sent.
             VaultPortClient vaultPort = new VaultPortClient(new BasicHttpBinding()
             {
                 Security = new BasicHttpSecurity()
                 {
-                    Mode = BasicHttpSecurityMode.TransportCredentialOnly,
+                    Mode = new Uri(url).Scheme == Uri.UriSchemeHttps ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.TransportCredentialOnly,
                     Transport = new HttpTransportSecurity()
                     {
                         ClientCredentialType = HttpClientCredentialType.Ntlm,

@@ -1,4 +1,5 @@
 using Melnotro.Sdk.DxpAppServer.IdsNtlmServiceProxy;
+using System;
 using System.ServiceModel;
 
 namespace Melnotro.Sdk.DxpAppServer
@@ -26,9 +27,9 @@ namespace Melnotro.Sdk.DxpAppServer
             var endpoint = new EndpointAddress(this.ServiceUrl);
             var binding = new BasicHttpBinding();
 
-            // TransportCredentialOnly sends Windows credentials over HTTP without transport
-            // encryption. This mode does not accept an https address.
-            binding.Security.Mode = BasicHttpSecurityMode.TransportCredentialOnly;
+            // Windows credentials go with Transport security over an https address, encrypted; over
+            // an http address TransportCredentialOnly sends them without transport encryption.
+            binding.Security.Mode = endpoint.Uri.Scheme == Uri.UriSchemeHttps ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.TransportCredentialOnly;
             binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Windows;
             var client = new IdsNtlmServiceClient(binding, endpoint);
             client.Endpoint.Behaviors.Add(new FaultFormatingBehavior());

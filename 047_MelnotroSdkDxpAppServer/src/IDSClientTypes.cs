@@ -1515,9 +1515,14 @@ namespace Melnotro.Sdk.DxpAppServer
         }
         public IDSAccount()
         {
-            // No parameter, group or user containers are created, so the list properties throw on
-            // a new account until they are assigned.
-            this.Account = new IDS_Account();
+            // The parameter, group and user containers start empty, as the plain user constructor
+            // does, so the list properties can be read and assigned on a new account.
+            this.Account = new IDS_Account()
+            {
+                Parameters = new IDS_Parameters() { Records = new _IDS_ParameterList() },
+                Groups = new IDS_Assets() { Records = new _IDS_ParametersList() },
+                Users = new IDS_Users() { Records = new _IDS_UserList() }
+            };
         }
 
         #region Public Properties
@@ -1579,8 +1584,7 @@ namespace Melnotro.Sdk.DxpAppServer
             {
                 if (this.parameters == null)
                 {
-                    // Throws when the account carries no parameter container, as an account built
-                    // with the parameterless constructor does.
+                    // Throws when the account carries no parameter container.
                     this.parameters = new IDSParameterList(Account.Parameters.Records);
                 }
 

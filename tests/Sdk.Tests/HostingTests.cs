@@ -67,6 +67,20 @@ namespace Sdk.Tests
         }
     }
 
+    /// <summary>Keeps the body of the UpdateAccount call it gets and answers it.</summary>
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
+    public class UpdateAccountEndpoint : IAnyMessage
+    {
+        public string Body;
+
+        public Message Handle(Message request)
+        {
+            Body = request.GetReaderAtBodyContents().ReadOuterXml();
+            var converter = TypedMessageConverter.Create(typeof(UpdateAccountResponse), "http://tempuri.org/IIDSService/UpdateAccountResponse");
+            return converter.ToMessage(new UpdateAccountResponse(), request.Version);
+        }
+    }
+
     // One at a time with VaultClientTests' host: Mono's HttpListener refuses hosts opened side by side ("Prefix already in use").
     [Collection("ServiceHosts")]
     public class HostingTests
@@ -122,6 +136,30 @@ namespace Sdk.Tests
                 Thread.Sleep(1500);
                 client.ValidateSession("S-1");
                 Assert.Equal(2, endpoint.Calls);
+            }
+            finally
+            {
+                host.Close();
+            }
+        }
+
+        [Fact]
+        public void ANewAccountGoesToTheServiceWithTheParametersAndUsersGivenIt()
+        {
+            var uri = FreeLocalUri();
+            var endpoint = new UpdateAccountEndpoint();
+            var host = new ServiceHost(endpoint, uri);
+            host.AddServiceEndpoint(typeof(IAnyMessage), new BasicHttpBinding(), "");
+            host.Open();
+            try
+            {
+                var account = new IDSAccount { AccountId = "A-1" };
+                account.Parameters.Add(new IDSParameter("Phone", "555-0100"));
+                account.Users.Add(new IDSUser { UserName = "ann" });
+                new IDSClient(uri) { SessionID = "S-1" }.UpdateAccount(account);
+
+                Assert.Contains("555-0100", endpoint.Body);
+                Assert.Contains("ann", endpoint.Body);
             }
             finally
             {

@@ -1141,9 +1141,8 @@ namespace Melnotro.Sdk.DxpAppServer
                 //https://vault:443/Services/?api=2.0&cls=JSONRPC&Service=VaultDB&partner=Desktop&sessionid=......
                 //To: https://vault:443/Services/ExecuteScript
 
-                String urlExecuteScript = "";
-                // When there is no query, urlExecuteScript stays empty and the result is just
-                // "/ExecuteScript", with no host.
+                String urlExecuteScript = serviceURL.ToString();
+                // An address without a query is taken as it is.
                 if (serviceURL.Query != "")
                 {
                     // This strips the query by text replacement on the whole URL string. If the

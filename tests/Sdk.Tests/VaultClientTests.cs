@@ -6,6 +6,7 @@ using System.Net.Sockets;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
+using System.Text;
 using Melnotro.NetConfiguration.Classes;
 using Melnotro.Sdk.DxpAppServer;
 using Melnotro.Sdk.DxpAppServer.VaultServiceProxy;
@@ -128,6 +129,46 @@ namespace Sdk.Tests
 
             Assert.Equal(AppsServerConfigWrapper.Instance.CatalogServerUrl, client.PartCatalogUrl);
             Assert.StartsWith("http://localhost", client.PartCatalogUrl);
+        }
+
+        /// <summary>Runs a script against a listener at /vault/Services/ plus the query; the request it got.</summary>
+        private static string UploadScript(string query, bool async, out Uri serviceUrl)
+        {
+            var tcp = new TcpListener(IPAddress.Loopback, 0);
+            tcp.Start();
+            var address = "http://localhost:" + ((IPEndPoint)tcp.LocalEndpoint).Port + "/vault/";
+            tcp.Stop();
+            var listener = new HttpListener();
+            listener.Prefixes.Add(address);
+            listener.Start();
+            try
+            {
+                string seen = null;
+                listener.GetContextAsync().ContinueWith(t =>
+                {
+                    seen = t.Result.Request.HttpMethod + " " + t.Result.Request.Url.PathAndQuery;
+                    var answer = Encoding.UTF8.GetBytes("<ExecuteScriptResult><Success>true</Success><Message/><TaskGUID>T-1</TaskGUID></ExecuteScriptResult>");
+                    t.Result.Response.OutputStream.Write(answer, 0, answer.Length);
+                    t.Result.Response.Close();
+                });
+                var vault = new VaultClient(address + "Services/" + query);
+                vault.Login("S-1");
+                var script = new VaultScript { IsMultipart = true };
+                Assert.Equal("T-1", (async ? vault.ExecuteScriptAsync(script) : vault.ExecuteScript(script)).TaskGUID);
+                serviceUrl = vault.ServiceURL;
+                return seen;
+            }
+            finally
+            {
+                listener.Close();
+            }
+        }
+
+        [Fact]
+        public void AScriptGoesToTheServicesAddressAlsoWhenItHasNoQuery()
+        {
+            Uri serviceUrl;
+            Assert.Equal("PUT /vault/Services/ExecuteScript", UploadScript("", false, out serviceUrl));
         }
 
         [Fact]

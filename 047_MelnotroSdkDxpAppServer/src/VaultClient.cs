@@ -1168,15 +1168,14 @@ namespace Melnotro.Sdk.DxpAppServer
                 //https://vault:443/Services/?api=2.0&cls=JSONRPC&Service=VaultDB&partner=Desktop&sessionid=......
                 //To: https://vault:443/Services/ExecuteScriptAsync
 
+                Uri urlServices = serviceURL;
                 if (serviceURL.Query != "")
                 {
-                    // This getter overwrites the serviceURL field, so after the first call
-                    // ServiceURL and GetExecuteScriptUrl both see the address without its query
-                    // string.
-                    serviceURL = new Uri(serviceURL.ToString().Replace(serviceURL.Query, ""));
+                    // The query is stripped from a copy; the serviceURL field keeps it.
+                    urlServices = new Uri(serviceURL.ToString().Replace(serviceURL.Query, ""));
                 }
 
-                return new Uri(serviceURL, "ExecuteScriptAsync").ToString();
+                return new Uri(urlServices, "ExecuteScriptAsync").ToString();
             }
         }
 

@@ -172,6 +172,14 @@ namespace Sdk.Tests
         }
 
         [Fact]
+        public void AnAsyncScriptLeavesTheServiceAddressAsGiven()
+        {
+            Uri serviceUrl;
+            Assert.Equal("PUT /vault/Services/ExecuteScriptAsync?SessionID=S-1", UploadScript("?cls=soap", true, out serviceUrl));
+            Assert.Equal("?cls=soap", serviceUrl.Query);
+        }
+
+        [Fact]
         public void RevisionIdsStartAndStepAlongTheSchemeLevels()
         {
             var scheme = new VaultRevisionNamingScheme();

@@ -1235,14 +1235,14 @@ namespace Melnotro.Sdk.DxpAppServer
         {
             ALU_GetResult result;
             string cursor = string.Empty;
-            _ALU_TagList tags;
+            _ALU_TagList tags = new _ALU_TagList();
             do
             {
-                // Each pass sends string.Empty as the filter, so the filter argument is ignored,
-                // and only the last page fetched is returned. The cursor stays empty, so the loop
-                // always ends after one call.
-                tags = proxyClient.GetALU_Tags(vaultApiVersion, SessionID, options, string.Empty, cursor, out result);
+                // The same cursor loop as GetItems: every page is fetched with the same filter.
+                _ALU_TagList getTags = proxyClient.GetALU_Tags(vaultApiVersion, SessionID, options, filter, cursor, out result);
                 CheckGetResult(result);
+                tags.AddRange(getTags);
+                cursor = result.OutputCursor;
             } while (result.MoreDataAvailable && !string.IsNullOrEmpty(cursor));
             return tags;
         }

@@ -131,6 +131,24 @@ namespace Sdk.Tests
             Assert.StartsWith("http://localhost", client.PartCatalogUrl);
         }
 
+        [Fact]
+        public void GetTagsSendsTheFilterAndFollowsTheCursor()
+        {
+            var filters = new List<string>();
+            wire.On<GetALU_TagsRequest, GetALU_TagsResponse>("GetALU_Tags", r =>
+            {
+                filters.Add(r.Filter);
+                var first = r.InputCursor == "";
+                return new GetALU_TagsResponse(new _ALU_TagList { new ALU_Tag { GUID = first ? "T1" : "T2" } },
+                    new ALU_GetResult { Success = true, MoreDataAvailable = first, OutputCursor = first ? "page-2" : "" });
+            });
+
+            var tags = client.GetTags("TAGFAMILYGUID='F'");
+
+            Assert.Equal(new[] { "T1", "T2" }, tags.Select(t => t.GUID));
+            Assert.Equal(new[] { "TAGFAMILYGUID='F'", "TAGFAMILYGUID='F'" }, filters);
+        }
+
         /// <summary>Runs a script against a listener at /vault/Services/ plus the query; the request it got.</summary>
         private static string UploadScript(string query, bool async, out Uri serviceUrl)
         {

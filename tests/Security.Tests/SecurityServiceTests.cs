@@ -106,6 +106,23 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void AListCheckGrantsTheObjectsWithEveryRequestedRightOnly()
+        {
+            string readOnly = NewObject(), readWrite = NewObject();
+            client.GrantAccessToUser(session, Objects(readOnly), "Project", user, 1);
+            client.GrantAccessToUser(session, Objects(readWrite), "Project", user, 3);
+            // The session's user as one who is no account administrator (those pass every object unchecked).
+            var caller = new Melnotro.Sdk.DxpAppServer.IDSClient(AppsServerConfigWrapper.Instance.IndetityServiceUrl).ValidateSession(session);
+            caller.User = new Melnotro.Sdk.DxpAppServer.IDSUser();
+
+            SecurityService.Contract._SS_ACLCheckRightsResultList results;
+            var anyGranted = new SecurityService.Security().DoCheckAccessRightsList(caller, new SecurityService.Contract._StringList { readOnly, readWrite },
+                new SecurityService.Contract._StringList { user }, 3, out results);
+            Assert.Equal(new[] { false, true }, results.Select(r => r.AccessGranted));
+            Assert.True(anyGranted);
+        }
+
+        [Fact]
         public void QueriedAccessListsComeInPages()
         {
             var objects = Objects(NewObject(), NewObject(), NewObject());

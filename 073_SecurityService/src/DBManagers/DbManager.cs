@@ -95,10 +95,10 @@ namespace SecurityService.DBManagers
 					return true;
 				}
 
-				// Unlike the single check, any overlapping bit is enough here; e.g. rights 4
-				// satisfies a request of 6. Object and trustee guids are matched as the database
-				// compares strings, not with the case-insensitive match used elsewhere.
-				var access = dataContext.AclData.Where(x => objectGUIDs.Contains(x.ObjectGuid) && trusteeGUIDs.Contains(x.TrusteeGuid) && (accessRights & x.AccessRights) > 0).Distinct();
+				// As in the single check, every requested bit must be present in one row; e.g.
+				// rights 4 does not satisfy a request of 6. Object and trustee guids are matched as
+				// the database compares strings, not with the case-insensitive match used elsewhere.
+				var access = dataContext.AclData.Where(x => objectGUIDs.Contains(x.ObjectGuid) && trusteeGUIDs.Contains(x.TrusteeGuid) && (accessRights & x.AccessRights) == accessRights).Distinct();
 				var accessGranted = access.Any();
 				checkResult.AddRange(objectGUIDs.Select(objectGuid =>
 				{

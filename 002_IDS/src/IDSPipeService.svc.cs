@@ -9,13 +9,23 @@ using Unity;
 
 namespace IDS
 {
+    // One instance per call, as WCF gives a binding without sessions: Request holds the caller's session and user,
+    // and Mono's default (PerSession) hands the instance on to the next call, which would then act as that caller.
     [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Required)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
     public class IDSPipeService : DBManager, IIDSService
     {
 
         public ActivateUserResponse ActivateUser(ActivateUserRequest request)
         {
             ValidateApiVersion(request.APIVersion);
+            // A user awaiting activation activates the account from the activation mail, without a session;
+            // any other user is activated by an account administrator (DoActivateUser checks which).
+            if (!string.IsNullOrEmpty(request.SessionID))
+            {
+                ValidateSessionGUID(request.SessionID);
+                SecureAccountAdminIDSWebMethod();
+            }
             DoActivateUser(request.UserID, request.NewPassword, request.ProfilePicture);
             return new ActivateUserResponse();
         }

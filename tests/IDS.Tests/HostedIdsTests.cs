@@ -39,6 +39,18 @@ namespace IDS.Tests
         }
 
         [Fact]
+        public void ADeactivatedUserIsNotActivatedWithoutAnAdministrator()
+        {
+            var guid = ids.AddUser("lena", "pw");
+            var client = new IDSClient(ids.HostedUrl);
+            client.Login("system", "system", false);
+            client.DeactiveUser(guid);
+
+            Assert.ThrowsAny<Exception>(() => new IDSClient(ids.HostedUrl).ActiveUser(guid, "pw2", ""));
+            Assert.Equal("User is not activated.", Assert.Throws<Exception>(() => ids.Login("lena", "pw2")).Message);
+        }
+
+        [Fact]
         public void AUserNameWithABackslashIsFoundByName()
         {
             var guid = ids.AddUser(@"corp\hugo", "pw");

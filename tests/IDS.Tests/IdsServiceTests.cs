@@ -58,7 +58,7 @@ namespace IDS.Tests
 
             Service.DeactivateUser(new DeactivateUserRequest { SessionID = Admin, UserID = guid });
             Assert.Equal("User is not activated.", Assert.Throws<Exception>(() => ids.Login("carl", "pw")).Message);
-            Service.ActivateUser(new ActivateUserRequest { UserID = guid, NewPassword = "pw2" });
+            Service.ActivateUser(new ActivateUserRequest { SessionID = Admin, UserID = guid, NewPassword = "pw2" });
             Assert.Equal(guid, ids.Login("carl", "pw2").User.UserId);
 
             Service.DeleteUser(new DeleteUserRequest { SessionID = Admin, UserID = guid });

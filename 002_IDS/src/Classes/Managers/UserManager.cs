@@ -402,6 +402,15 @@ namespace IDS.Classes.Managers
                     throw new Exception(string.Format("Activate User failed: This username is already active. UserGUID ({0})", userGuid));
                 }
 
+                // Only a user awaiting activation is activated without a session; a deactivated one is brought
+                // back by an administrator of the user's organisation or a global administrator, as DoDeactivateUser asks.
+                if (!user.ActivationStatus.Equals("Requires Activation", StringComparison.OrdinalIgnoreCase) &&
+                    (string.IsNullOrEmpty(request.CurrentUserGuid) ||
+                     (!user.OrganisationGuid.Equals(request.CurrentOrganisationGuid) && !new SessionManager().HasAdminRole(request.CurrentUserGuid))))
+                {
+                    throw new Exception("Insufficient privileges. Please contact your administrator.");
+                }
+
                 if (!IsValidEmail(user.Email))
                 {
                     throw new Exception(string.Format("Activate User failed: User email can not be empty. UserGUID ({0})", userGuid));

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using IDS.Classes;
+using IDS.Classes.Managers;
 using IDS.Contract;
 using IDS.Data;
 using Xunit;
@@ -177,6 +179,16 @@ namespace IDS.Tests
             Service.SpendReputationPointsForUser(new SpendReputationPointsForUserRequest { SessionID = Admin, UserID = guid, Points = 2 });
             var user = Service.QueryFullUserDetails(new QueryFullUserDetailsRequest { SessionID = Admin, UserID = guid }).UserDetails;
             Assert.Equal("3", user.Parameters.GetParameterByName("ReputationPoints"));
+        }
+
+        [Fact]
+        public void AnOrdinaryUserCannotResetAnotherUsersCredentials()
+        {
+            ids.AddUser("jack", "pw");
+            var guid = ids.AddUser("kate", "pw");
+            var parameters = new Dictionary<string, string> { { "login", "jack" }, { "pwd", "pw".GetMD5() }, { "guid", guid }, { "Email", "kate@localhost" } };
+            Assert.Throws<Exception>(() => new ResetMelnotroLiveManager().ResetMelnotroLive(parameters));
+            Assert.Equal(guid, ids.Login("kate", "pw").User.UserId);
         }
 
         [Fact]

@@ -21,6 +21,12 @@ namespace IDS.Classes.Managers
             };
 
             userMgr.OnLogin(request, login);
+            // A user may reset his own credentials; another user's takes an administrator of that user's
+            // organisation or a global administrator (ResetCredentials checks the organisation).
+            if (!login.User.UserId.Equals(parameter.UserGuid, StringComparison.OrdinalIgnoreCase))
+            {
+                new SessionManager().SecureAccountAdminIDSWebMethod(request);
+            }
             ResetCredentials(request, parameter.UserGuid, parameter.Email);
         }
 
@@ -32,6 +38,12 @@ namespace IDS.Classes.Managers
                 if (user == null)
                 {
                     throw new Exception("Reset credentials failed: Invalid user GUID");
+                }
+
+                if (!user.OrganisationGuid.Equals(request.CurrentOrganisationGuid) &&
+                    !new SessionManager().HasAdminRole(request.CurrentUserGuid))
+                {
+                    throw new Exception("Insufficient privileges. Please contact your administrator.");
                 }
 
                 user.Password = null;

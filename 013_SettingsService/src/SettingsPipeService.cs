@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.ServiceModel;
 using System.ServiceModel.Activation;
 using Melnotro.Sdk.DxpAppServer;
 using Melnotro.NetConfiguration.Classes;
@@ -10,7 +11,9 @@ using SettingsService.Properties;
 
 namespace SettingsService
 {
+    // One instance per call: Mono's default hands the instance, and so its repository's cached rows, on to later calls.
     [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Required)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
     public class SettingsPipeService : ISettingsService
     {
         private readonly SettingsRepository settingsRepository;

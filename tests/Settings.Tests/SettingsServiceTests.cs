@@ -83,6 +83,19 @@ namespace Settings.Tests
         }
 
         [Fact]
+        public void AValueWrittenThroughOneAddressIsReadNewThroughTheOther()
+        {
+            client.SetSetting(name, "1");
+            Assert.Equal("1", pipeClient.GetSetting(name));
+
+            client.SetSetting(name, "2");
+
+            Assert.Equal("2", pipeClient.GetSetting(name));
+            pipeClient.SetSetting(name, "3");
+            Assert.Equal("3", client.GetSetting(name));
+        }
+
+        [Fact]
         public void AnUnknownSessionIsRefused()
         {
             client.SessionId = Guid.NewGuid().ToString();

@@ -576,7 +576,9 @@ namespace Melnotro.DxpAppServer.SvnLib
             if (new FileInfo(result).Length == 0)
             {
                 File.WriteAllText(result, "[users]\n");
-                CreateUser("admin", "admin");
+                // A GUID password is random, so the account exists but cannot be used until its
+                // password is changed.
+                CreateUser("admin", Guid.NewGuid().ToString());
                 AddUserToGroup("Administrators", "admin");
             }
 

@@ -72,6 +72,13 @@ namespace SvnLib.Tests
         }
 
         [Fact]
+        public void TheFirstAdminAccountHasNoWellKnownPassword()
+        {
+            Assert.True(worker.UserExists("admin"));
+            Assert.DoesNotContain("admin = admin", File.ReadAllLines(Path.Combine(root, "passwd")));
+        }
+
+        [Fact]
         public void GroupsHoldMembersAndFollowRenames()
         {
             worker.CreateUser("alice", "a");

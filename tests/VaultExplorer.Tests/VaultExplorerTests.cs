@@ -134,6 +134,24 @@ namespace VaultExplorer.Tests
         }
 
         [Fact]
+        public void TheLifecyclePluginSignsInWithTheVisitorsOwnSessionOnly()
+        {
+            // Where a page request (not AJAX, whose redirects 075 answers with 401) is sent on.
+            Func<string, string> login = session =>
+            {
+                var request = (HttpWebRequest)WebRequest.Create("http://localhost:9717/vaultexplorer/" + ExplorerFixture.Lifecycle + "/Account/Login");
+                request.AllowAutoRedirect = false;
+                request.CookieContainer = new CookieContainer();
+                request.CookieContainer.Add(new Cookie("ALU_SID_1", session, "/", "localhost"));
+                try { using (var response = request.GetResponse()) return response.Headers["Location"]; }
+                catch (WebException e) when (e.Response != null) { return e.Response.Headers["Location"]; }
+            };
+
+            Assert.EndsWith(ExplorerFixture.Lifecycle + "/Aspect/Index", login(fixture.Admin.SessionId));
+            Assert.StartsWith("/shell/Account/Login", login("no-session"));
+        }
+
+        [Fact]
         public void TheFolderTreeAndAFoldersItemsAndRevisionsAreListed()
         {
             // A folder opened on its hash (a breadcrumb, back from Full item info): the tree, its header and rows as child actions.

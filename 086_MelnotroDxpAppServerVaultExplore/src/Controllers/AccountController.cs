@@ -16,7 +16,10 @@ namespace Melnotro.DxpAppServer.VaultExplorer.Plugins.AspectLifecycle.Controller
 
         public ActionResult Login()
         {
-            if (IDSUtils.CurrentProvider().ValidateUserAndCreateTicket("admin", "admin", true, System.Web.HttpContext.Current.Request.UserHostAddress, TimeSpan.FromDays(30)))
+            // Signs in with the visitor's own IDS session, the single sign-on cookie a sign-in at the
+            // Shell leaves.
+            var cookie = System.Web.HttpContext.Current.Request.Cookies[IDSMembershipProvider.SessionCookieName];
+            if (cookie != null && IDSUtils.CurrentProvider().ValidateUserAndCreateTicket(cookie.Value, true, TimeSpan.FromDays(30)))
             {
                 return RedirectToAction("Index", "Aspect");
             }

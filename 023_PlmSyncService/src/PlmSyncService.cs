@@ -15,8 +15,10 @@ using Melnotro.Sdk.DxpAppServer.Behaviors;
 
 namespace PlmSyncService
 {
+    // One instance per call: Mono's default hands the instance, and so its repository's tracked rows, on to later calls.
     [AspNetCompatibilityRequirements(
         RequirementsMode = AspNetCompatibilityRequirementsMode.Required)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
     [ServiceErrorBehavior(typeof(PlmSyncServiceErrorHandler))]
     public class PlmSyncService : IPlmSyncService
     {

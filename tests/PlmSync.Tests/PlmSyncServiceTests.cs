@@ -81,6 +81,19 @@ namespace PlmSync.Tests
         }
 
         [Fact]
+        public void AMappingRefusedByTheDatabaseDoesNotStopLaterOnes()
+        {
+            var refused = Mappings(1);
+            refused[0].ExternalId = null;
+            Assert.ThrowsAny<FaultException>(() => client.SetIds(refused));
+
+            var data = Mappings(1);
+            client.SetIds(data);
+
+            Assert.Equal(data[0].ExternalId, client.GetByInnerId(data[0].InnerId).ExternalId);
+        }
+
+        [Fact]
         public void MissingArgumentsAndUnknownSessionsAreRefused()
         {
             var fault = Assert.Throws<FaultException<PlmSyncServiceFault>>(() => client.GetByInnerId(null));

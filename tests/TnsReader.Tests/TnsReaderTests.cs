@@ -58,6 +58,7 @@ namespace TnsReader.Tests
                     var certificate = Assert.Single(made);
                     Assert.Equal(subject, certificate.Subject);
                     Assert.Equal(subject, certificate.Issuer);
+                    Assert.Equal(2048, certificate.PublicKey.Key.KeySize);
                     Assert.Equal(DateTime.UtcNow.Date, certificate.NotBefore.ToUniversalTime());
                     Assert.Equal(DateTime.UtcNow.Date.AddYears(10), certificate.NotAfter.ToUniversalTime());
 
@@ -75,31 +76,6 @@ namespace TnsReader.Tests
             }
             finally
             {
-                File.Delete(hostConfig);
-            }
-        }
-
-        [Fact]
-        public void CertconfigMakesTheCertificateWithA2048BitKey()
-        {
-            var hostConfig = Path.Combine(Path.GetTempPath(), "TnsReader.Tests." + Guid.NewGuid().ToString("N") + ".xml");
-            File.WriteAllText(hostConfig, "<sites><site name=\"Default Web Site\" /></sites>");
-            string output;
-            var store = new X509Store(StoreName.My, StoreLocation.LocalMachine);
-            store.Open(OpenFlags.ReadWrite);
-            var before = store.Certificates.Cast<X509Certificate2>().Select(c => c.Thumbprint).ToList();
-            store.Close();
-            try
-            {
-                Assert.Equal(0, Run(hostConfig, out output, "certconfig", "sitename=Default Web Site", "port=9443"));
-                store.Open(OpenFlags.ReadWrite);
-                var made = store.Certificates.Cast<X509Certificate2>().Where(c => !before.Contains(c.Thumbprint)).ToList();
-                made.ForEach(store.Remove);
-                Assert.Equal(2048, Assert.Single(made).PublicKey.Key.KeySize);
-            }
-            finally
-            {
-                store.Close();
                 File.Delete(hostConfig);
             }
         }

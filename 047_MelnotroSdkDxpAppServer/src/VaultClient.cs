@@ -282,9 +282,8 @@ namespace Melnotro.Sdk.DxpAppServer
         public VaultRevisionNamingScheme GetNamingSchemeByContentType(string contentTypeGUID)
         {
             ALU_GetResult result;
-            // The out result is never checked here, so a failed call is not reported unless the
-            // list itself is null.
             _ALU_RevisionNamingSchemeList schemeList = proxyClient.GetALU_RevisionNamingSchemes(vaultApiVersion, SessionID, new VaultRequestOptions(VaultRequestOption.IncludeAllChildObjects), string.Empty, string.Empty, out result);
+            CheckGetResult(result);
             foreach (ALU_RevisionNamingScheme scheme in schemeList)
             {
                 // A scheme linked to this content type takes priority over the general scheme.

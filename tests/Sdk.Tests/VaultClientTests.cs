@@ -122,6 +122,15 @@ namespace Sdk.Tests
         }
 
         [Fact]
+        public void AFailedSchemeQueryRaisesItsMessage()
+        {
+            wire.On<GetALU_RevisionNamingSchemesRequest, GetALU_RevisionNamingSchemesResponse>("GetALU_RevisionNamingSchemes", r =>
+                new GetALU_RevisionNamingSchemesResponse(new _ALU_RevisionNamingSchemeList(), new ALU_GetResult { Success = false, Message = "Session expired" }));
+
+            Assert.Equal("Session expired", Assert.Throws<ApplicationException>(() => client.GetNamingSchemeByContentType("CT")).Message);
+        }
+
+        [Fact]
         public void AnEmptyCatalogueAddressFromTheVaultFallsBackToTheAppServerSetting()
         {
             wire.On<GetCatalogServiceURLRequest, GetCatalogServiceURLResponse>("GetCatalogServiceURL", r =>

@@ -316,8 +316,9 @@ namespace Melnotro.Sdk.DxpAppServer
         {
             ALU_GetResult result;
             // Same lookup order as for naming schemes: a specific link first, then the general
-            // definition, then any link. The out result is not checked.
+            // definition, then any link.
             _ALU_LifeCycleDefinitionList lifecycleList = proxyClient.GetALU_LifeCycleDefinitions(vaultApiVersion, SessionID, new VaultRequestOptions(VaultRequestOption.IncludeAllChildObjects), string.Empty, string.Empty, out result);
+            CheckGetResult(result);
             foreach (ALU_LifeCycleDefinition lifecycle in lifecycleList)
             {
                 if (lifecycle.ControlPerContentType && lifecycle.ContentTypeLinks.Count > 0)

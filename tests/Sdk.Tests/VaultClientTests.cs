@@ -122,12 +122,15 @@ namespace Sdk.Tests
         }
 
         [Fact]
-        public void AFailedSchemeQueryRaisesItsMessage()
+        public void AFailedSchemeOrLifecycleQueryRaisesItsMessage()
         {
             wire.On<GetALU_RevisionNamingSchemesRequest, GetALU_RevisionNamingSchemesResponse>("GetALU_RevisionNamingSchemes", r =>
                 new GetALU_RevisionNamingSchemesResponse(new _ALU_RevisionNamingSchemeList(), new ALU_GetResult { Success = false, Message = "Session expired" }));
+            wire.On<GetALU_LifeCycleDefinitionsRequest, GetALU_LifeCycleDefinitionsResponse>("GetALU_LifeCycleDefinitions", r =>
+                new GetALU_LifeCycleDefinitionsResponse(new _ALU_LifeCycleDefinitionList(), new ALU_GetResult { Success = false, Message = "Session expired" }));
 
             Assert.Equal("Session expired", Assert.Throws<ApplicationException>(() => client.GetNamingSchemeByContentType("CT")).Message);
+            Assert.Equal("Session expired", Assert.Throws<ApplicationException>(() => client.GetLifeCycleDefinitionByContentType("CT")).Message);
         }
 
         [Fact]

@@ -10,23 +10,8 @@ namespace VaultExplorer.Classes
     /// <summary>
     /// Per-user caches kept in session state.
     /// </summary>
-    public static class SessionManager
+    public static partial class SessionManager
     {
-        public static VaultFolderList GetVaultFolderList(IVaultRepository vaultRepository)
-        {
-
-            VaultFolderList folderList =HttpContext.Current.Session["VaultExplorer_VaultFolderList"] as VaultFolderList;
-            // The stored time is the expiry, 30 minutes ahead, not the last update. It is written
-            // together with the list, so the cast is reached only when the list exists.
-            if (folderList == null || DateTime.Now > (DateTime)HttpContext.Current.Session["VaultExplorer_VaultFolderList_LastUpdated"])
-            {
-                folderList = vaultRepository.FolderList(null);
-                HttpContext.Current.Session["VaultExplorer_VaultFolderList"] = folderList;
-                HttpContext.Current.Session["VaultExplorer_VaultFolderList_LastUpdated"] = DateTime.Now + TimeSpan.FromMinutes(30);
-            }
-            return folderList;
-        }
-
         /// <summary>
         /// Adds the folder and its ancestors to the session's tab map of GUID to HRID. Nothing is
         /// added when the folder is already a key.

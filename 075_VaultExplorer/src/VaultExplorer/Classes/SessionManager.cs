@@ -6,7 +6,7 @@ using VaultExplorer.ViewModel;
 
 namespace VaultExplorer.Classes
 {
-    public static class SessionManager
+    public static partial class SessionManager
     {
         private const string FolderListName = "VaultExplorer_VaultFolderList";
         private const string ItemRevisionViewModelListName = "VaultExplorer_VaultItemsRevisionsViewModelList";

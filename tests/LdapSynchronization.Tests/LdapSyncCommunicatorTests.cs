@@ -138,6 +138,34 @@ namespace LdapSynchronization.Tests
         }
 
         [Fact]
+        public void AUserGoneFromTheDirectoryKeepsAGroupJoinedByHandBesideImportedMembers()
+        {
+            string error;
+            Assert.True(fx.Client.AddTask(fx.Task("t4", "ou=people,dc=example,dc=org"), out error), error);
+            try
+            {
+                Assert.True(fx.Client.StartImmediate(out error), error);
+                var ids = new IDSClientWrapper(AppsServerConfigWrapper.Instance.IndetityServiceUrl)
+                {
+                    SyncCredentialsLogin = AppsServerConfigWrapper.Instance.SystemUserName,
+                    SyncCredentialsPassword = AppsServerConfigWrapper.Instance.SystemUserPassword
+                };
+                var userId = ids.CreateUserAndAccount(new LdapUser("asmith") { FirstName = "Ann", LastName = "Smith", Email = "asmith@example.org", Domain = "127.0.0.1", AuthType = 2 });
+                var engineers = ids.IDSClient.GetAccountInfo().Groups.First(g => g.First(e => e.Name == "Name").Value == "Engineers");
+                ids.IDSClient.AddUserToGroups(userId, engineers.First(e => e.Name == "GroupId").Value);
+                Assert.True(fx.Client.StartImmediate(out error), error);
+            }
+            finally
+            {
+                fx.Client.RemoveTask("t4", out error);
+            }
+
+            var account = new IDSClient(AppsServerConfigWrapper.Instance.IndetityServiceUrl) { SessionID = fx.Server.Login() }.GetAccountInfo();
+            var user = Assert.Single(account.Users, u => u.UserName == "asmith");
+            Assert.Equal(new[] { "Engineers" }, user.Groups.Select(g => g.First(e => e.Name == "Name").Value));
+        }
+
+        [Fact]
         public void ATaskWhoseDirectoryRefusesIsNotAdded()
         {
             var task = fx.Task("t2", "ou=people,dc=example,dc=org");

@@ -158,7 +158,7 @@ namespace Melnotro.DxpAppServer.LdapSynchronization.LDAPSynchronization
 						foreach (IDSParameterList record in records.GroupMemberships)
 						{
 							var taskId = record.FirstOrDefault(x => x.Name == "TaskId");
-							if (taskId != null)
+							if (taskId != null && record.Any(x => x.Name == "UserId" && x.Value == userChanges.UserInVaultId))
 							{
 								if (!string.IsNullOrEmpty(taskId.Value))
 								{
@@ -421,7 +421,7 @@ namespace Melnotro.DxpAppServer.LdapSynchronization.LDAPSynchronization
 		}
 
 		/// <summary>
-		/// Removes all groups that have TaskId != null
+		/// Removes the user from the groups where its own membership has a TaskId
 		/// </summary>
 		/// <param name="user"> </param>
 		private void RemoveUserFromGroup(LdapUser user)
@@ -444,7 +444,7 @@ namespace Melnotro.DxpAppServer.LdapSynchronization.LDAPSynchronization
 					foreach (IDSParameterList record in records.GroupMemberships)
 					{
 						var taskId = record.FirstOrDefault(x => x.Name == "TaskId");
-						if (taskId != null && !string.IsNullOrEmpty(taskId.Value))
+						if (taskId != null && !string.IsNullOrEmpty(taskId.Value) && record.Any(x => x.Name == "UserId" && x.Value == user.IdsUserObject.UserId))
 						{
 							groupsToRemoveFromGuids.Add(group.GroupInVaultId);
 						}
